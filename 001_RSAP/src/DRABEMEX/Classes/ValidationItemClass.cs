@@ -1,0 +1,21 @@
+using DRABEMEX.UI.Controls.MenuItem;
+using System;
+
+#nullable enable
+
+namespace DRABEMEX.Classes
+{
+    public class ValidationItemClass
+    {
+        public String ValidationText;
+
+        public ValidationFlag ValidationSeverity;
+
+        public string? ObjectName;
+
+        public ValidationItemClass()
+        {
+            this.ValidationSeverity = ValidationFlag.Red;
+        }
+    }
+}

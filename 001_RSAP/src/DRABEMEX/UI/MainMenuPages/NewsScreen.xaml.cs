@@ -1,0 +1,30 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace DRABEMEX.UI.MainMenuPages
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class NewsScreen : ContentPage
+    {
+        /// <summary>
+        /// Disables the tapped effect/ select item
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        void Handle_ItemTapped(object sender, ItemTappedEventArgs e)
+        {
+            //diable select effect
+            var item = sender as ListView;
+            item.SelectedItem = null;
+        }
+
+        NewsScreenData myData = new NewsScreenData();
+        
+        public NewsScreen()
+        {
+            InitializeComponent();
+            myData.GetDataCommand.Execute(null);
+            BindingContext = myData;
+        }
+    }
+}

@@ -1,0 +1,30 @@
+using System.Runtime.ExceptionServices;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.Xml.Serialization;
+using Newtonsoft.Json;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+using DRABEMEX.UI.Controls;
+using Acr.UserDialogs;
+using DRABEMEX.Classes;
+using DRABEMEX.Classes.Web_Services;
+using System.Net.Http;
+using Rg.Plugins.Popup.Extensions;
+using Plugin.Connectivity;
+using Telerik.XamarinForms.Primitives;
+using Xamarin.Essentials;
+using Microsoft.AppCenter.Analytics;
+
+
+
+namespace DRABEMEX.UI.MainMenuPages
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class Uploads : ContentPage
+    {
+        public Uploads()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,33 @@
+using DRABEMEX.Classes.RdSAPClassCode.Legionella;
+using DRABEMEX.MyEnums.LegionellaEnums;
+using DRABEMEX.RdSAP;
+using DRABEMEX.UI.RdSapPages.Legionella;
+using DRABEMEX.UI.RdSapPages.SubControls.Legionella;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace DRABEMEX.UI.RdSapPages.SubControls.Legionella
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class LRASubControlColdWaterDefectsPage : LegionellaForm
+    {
+        private int CisternNumber;
+
+        public LRASubControlColdWaterDefectsPage(int cisternNumber, Survey_Class currentSurvey) : base (currentSurvey, cisternNumber){}
+        protected override void InitializeDerivedComponent(int cisternNumber)
+        {
+            InitializeComponent();
+            CisternNumber = cisternNumber;
+            Title = string.Format("Cold Water Cistern {0} Defects", CisternNumber + 1);
+            CleanTitle = string.Copy(Title);
+            GrdMain.Children.Add(new LRASubControlRiskDefect(CurrentSurvey, this, LegionellaDefectType.ColdWaterCistern,
+                "Add Defect or Risk", CisternNumber));
+        }
+
+        protected override void SetupViewModel()
+        {
+            //Not Used
+        }
+
+    }
+}

@@ -1,0 +1,10 @@
+/*
+ * Report output formats: a directory, an email, or a viewable report.
+ */
+namespace RSAP.Classes
+{
+    public enum ReportFormat 
+    {
+        Directory, Email, Viewable
+    }
+}

@@ -1,0 +1,136 @@
+/*
+ * Keeps the dead-leg entries in the survey's legionella data in step with the stack of item
+ * controls that displays them. The constructor builds one collapsed item control for each existing
+ * entry and then validates the section. AddNewItem and RemoveItem change the collection and the
+ * stack together. Each wraps its work in an Actions marker, so ValidateScreen skips validation
+ * while the change is in progress and then runs once after the marker is removed.
+ */
+using Newtonsoft.Json;
+using RSAP.Annotations;
+using RSAP.MyEnums;
+using RSAP.MyEnums.ValidationEnums;
+using RSAP.Pickers;
+using RSAP.RdSAP.Survey_Class;//LegionellaClass
+using RSAP.UI;
+using RSAP.UI.RdSapPages.Legionella;
+using RSAP.UI.RdSapPages.SubControls.Legionella;
+using RSAP.UI.RdSapPages.SubPages;
+using RSAP.Validation;
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using Xamarin.Forms;
+
+namespace RSAP.Classes.ViewModels.Legionella
+{
+    public class LRASubDeadLegsViewModel : LRASubRiskDefectViewModel
+    {
+        public ObservableCollection<LegionellaDeadLegsClass> Items
+        {
+            get
+            {
+                // Returns the survey's own collection, so adding or removing through Items changes
+                // the survey object directly. It is null when there is no survey or no legionella
+                // data.
+                return CurrentSurvey?.LegionellaData?.DeadLegs;
+            }
+        }
+        public LRASubDeadLegsViewModel(Survey_Class currentSurvey, LegionellaForm containingPage,
+            LRASubControlRiskDefect control) : base(currentSurvey, containingPage, control, true)
+        {
+            SetupRows();
+            ValidateScreen();
+        }
+
+        protected override void SetupRows()
+        {
+            foreach (var v in Items)
+            {
+                SetupItem(v);
+            }
+        }
+
+        protected virtual void SetupItem(LegionellaDeadLegsClass newShower)
+        {
+            // Subscribing to the record lets the base handler LegionellaOnPropertyChanged react to
+            // field edits. Controls are appended, so the on-screen order follows the call order,
+            // which for SetupRows is the collection order.
+            newShower.PropertyChanged += LegionellaOnPropertyChanged;
+            LRASubControlRiskDefectsItem LRASubDeadLegsItemControl =
+                new LRASubControlRiskDefectsItem(CurrentSurvey, newShower);
+            LRASubDeadLegsItemControl.RemoveMe += RemoveItem;
+            LRASubDeadLegsItemControl.Collapse();
+            thisControl.StkRiskDefects.Children.Add(LRASubDeadLegsItemControl);
+        }
+
+        protected override async void RemoveItem(object sender, EventArgs e)
+        {
+            Actions.AddAction("RemoveItem");
+            var subform = (LRASubControlRiskDefectsItem)sender;
+            if (subform == null) return;
+
+            var confirm = await MasterScreen.Instance.DisplayAlert("Confirm Delete",
+                "Are you sure you want to remove this Entry?", "Yes", "No", FlowDirection.LeftToRight);
+            if (!confirm) return;
+
+            thisControl.StkRiskDefects.Children.Remove(subform);
+            // The control is removed before the record. The cast assumes that the item control's
+            // CurrentItemViewModel is an LRASubDeadLegsItemViewModel, whose ThisDeadLeg is the
+            // exact record to take out of Items.
+            Items.Remove(((LRASubDeadLegsItemViewModel)subform.SubRiskDefectItemViewModel.CurrentItemViewModel).ThisDeadLeg);
+
+            //Remove image
+            if (!string.IsNullOrEmpty(subform.SubRiskDefectItemViewModel.PhotoName))
+            {
+                var helper = new ImageHelper(subform.SubRiskDefectItemViewModel.PhotoName, CurrentSurvey.Info.GUID);
+                helper.DeleteImages(CurrentSurvey);
+            }
+
+            Actions.RemoveAction("RemoveItem");
+            ValidateScreen();
+        }
+
+        protected override void ValidateScreen()
+        {
+            // While any action marker is pending, as during AddNewItem or RemoveItem, validation
+            // is deferred until the marker is removed and this method is called again.
+            if (Actions.ActionsList.Count > 0) return;
+            if (CurrentDwellingMenu?.ValidationController == null) return;
+
+            CurrentDwellingMenu?.ValidationController.ValidateSection(ValidationItems.LRADeadLegs);
+            CurrentDwellingMenu?.UpdateUI();
+
+            // The title is reset to a copy of InitialTitle before ShowValidation runs, so every
+            // validation pass starts from the same title.
+            containingPage.Title = string.Copy(InitialTitle);
+
+            CurrentDwellingMenu.ValidationController.ShowValidation(ValidationItems.LRADeadLegs,
+                (containingPage as LRASubDeadLegs)?.ValidationLRASubDeadLegs, containingPage);
+        }
+
+        public override void AddNewItem()
+        {
+            Actions.AddAction("AddNewItem");
+            // A new entry gets one more than the highest existing LineId, or 1 when the list is
+            // empty. With IDs 1, 2 and 5 present, the new entry is 6, so gaps left by removals
+            // below the maximum are never filled.
+            var newShower = new LegionellaDeadLegsClass
+            {
+                LineId = Items.Any()
+                    ? Items.Max(k => k.LineId) + 1
+                    : 1,
+                DeadLegsLocation = string.Empty,
+                DeadLegsType = 0,
+                Recommendation = 0,
+                ResponsiblePerson = 0,
+                Comments = string.Empty
+            };
+            Items.Add(newShower);
+
+            SetupItem(newShower);
+            Actions.RemoveAction("AddNewItem");
+            ValidateScreen();
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace RSAP.MyEnums
+{
+    public class DimensionsEnums
+    {
+        public enum DimensionType { External=1 , Internal=2 }
+    }
+}

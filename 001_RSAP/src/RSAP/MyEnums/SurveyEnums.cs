@@ -1,0 +1,118 @@
+namespace RSAP.MyEnums
+{
+    public class SurveyEnums
+    {
+        public SurveyEnums()
+        {
+        }
+
+        public enum BuildingType
+        {
+            House = 1,
+            Bungalow = 2,
+            Flat = 3,
+            Maisonette = 4,
+            ParkHome = 5
+        }
+
+        public enum CloneType
+        {
+            Clone = 1,
+            Visited = 2
+        }
+
+        public enum CountryCode
+        {
+            England = 1,
+            Wales = 2,
+            Scotland = 3,
+            Northern_Ireland = 4
+        }
+
+        public enum EPCLanguageType
+        {
+            English = 1,
+            Wales = 2
+        }
+
+        public enum PropertyAge
+        {
+            NotSelected = 0,
+            A = 1,
+            B = 2,
+            C = 3,
+            D = 4,
+            E = 5,
+            F = 6,
+            G = 7,
+            H = 8,
+            I = 9,
+            J = 10,
+            K = 11,
+            L = 12
+        }
+
+        public enum PropertyType
+        {
+            Detached = 1,
+            Semi_Detached = 2,
+            End_Terrace = 3,
+            Mid_Terrace = 4,
+            Enclosed_End_Terrace = 5,
+            Enclosed_Mid_Terrace = 6
+        }
+
+        public enum RelatedPartyDisclosureCode
+        {
+            No_Related_party = 1,
+            Relative_of_homeowner = 2,
+            Residing_at_the_property = 3,
+            Financial_interest_in_the_property = 4,
+            Owner_or_Director_of_the_organisation_dealing_with_the_property_transaction = 5,
+            Employed_by_the_professional_dealing_with_the_property_transaction = 6,
+            Relative_of_the_professional_dealing_with_the_property_transaction = 7
+        }
+
+        public enum ReportType
+        {
+            EPC = 1,
+            OA = 2,
+            GDIP = 3,
+            RCR = 4,
+            RAR = 5,
+            LRA = 6
+        }
+
+        public enum TenureType
+        {
+            Owner_occupied = 1,
+            Rental_social = 2,
+            Rental_private = 3,
+            Unknown = 4
+        }
+
+        public enum TerrainType
+        {
+            Dense_Urban = 1,
+            Low_rise_urban_suburban = 2,
+            Rural = 3
+        }
+
+        public enum TransactionType
+        {
+            Marketed_sale = 1,
+            non_marketed_sale = 2,
+            Rental_social = 3,
+            Rental_private = 4,
+            None_of_the_above = 5,
+            Not_recorded_Backward_Compability_Only = 7,
+            Rental = 8,
+            Assessment_for_Green_Deal = 9,
+            Following_Green_Deal = 10,
+            FiT_application = 11,
+            RHI_application = 12,
+            ECO_assessment = 13,
+            StockCondition = 14
+        }
+    }
+}

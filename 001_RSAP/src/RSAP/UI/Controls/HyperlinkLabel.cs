@@ -1,0 +1,13 @@
+/*
+ * Label subtype that adds no behaviour, so it shows exactly like Label.
+ */
+using Xamarin.Forms;
+namespace RSAP.UI.Controls
+{
+    public class HyperlinkLabel:Label
+    {
+        public HyperlinkLabel()
+        {
+        }
+    }
+}

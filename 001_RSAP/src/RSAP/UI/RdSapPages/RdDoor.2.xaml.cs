@@ -1,0 +1,8 @@
+using Xamarin.Forms;
+
+namespace RSAP.UI.RdSapPages
+{
+    public partial class RdDoor : TabbedPage
+    {
+    }
+}
