@@ -5,7 +5,7 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-namespace DRABEMEX
+namespace RSAP
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class UiNavigation : NavigationPage

@@ -1,5 +1,5 @@
 using RSAP;
-using RSAP.MyEnums.HeatingEnums;
+using static RSAP.MyEnums.HeatingEnums;
 using RSAP.RdSAP;
 using RSAP.UI.Controls;
 using System;

@@ -6,7 +6,7 @@ using System.IO;
 using System.Net.Http;
 using System.Threading.Tasks;
 
-namespace DRABEMEX.Classes
+namespace RSAP.Classes
 {
     public class Downloader
     {

@@ -7,7 +7,7 @@ using System;
 using System.Runtime.CompilerServices;
 using Xamarin.Forms;
 
-namespace DRABEMEX.Classes
+namespace RSAP.Classes
 {
     internal static class ErrorHandling
     {

@@ -14,7 +14,7 @@ using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 
-namespace DRABEMEX.Classes
+namespace RSAP.Classes
 {
     /// <summary>
     /// Holds one folder listing. Both lists start empty, so a new instance never holds null lists.

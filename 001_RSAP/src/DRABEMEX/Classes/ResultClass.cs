@@ -3,7 +3,7 @@
  */
 using Xamarin.Forms;
 
-namespace DRABEMEX.Classes
+namespace RSAP.Classes
 {
     public class ResultClass
     {

@@ -1,9 +1,9 @@
-using DRABEMEX.UI.Controls.MenuItem;
+using static RSAP.UI.Controls.MenuItem;
 using System;
 
 #nullable enable
 
-namespace DRABEMEX.Classes
+namespace RSAP.Classes
 {
     public class ValidationItemClass
     {

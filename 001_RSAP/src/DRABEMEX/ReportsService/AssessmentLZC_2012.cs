@@ -1,4 +1,4 @@
-namespace DRABEMEX.ReportsService {
+namespace RSAP.ReportsService {
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]

@@ -2,14 +2,14 @@ using System;
 using System.Runtime.Serialization;
 using System.ComponentModel;
 using System.Collections.ObjectModel;
-namespace DRABEMEX.ReportsService
+namespace RSAP.ReportsService
 {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="CO2_Emissions_12a2012", Namespace="http://schemas.datacontract.org/2004/07/Reports")]
     public class CO2_Emissions_12a2012 : object, System.ComponentModel.INotifyPropertyChanged {
         
-        private System.Collections.ObjectModel.ObservableCollection<DRABEMEX.ReportsService.CO2_Emissions_12a2012.AppendixQ_Items> AppendixQ_ItemField;
+        private System.Collections.ObjectModel.ObservableCollection<RSAP.ReportsService.CO2_Emissions_12a2012.AppendixQ_Items> AppendixQ_ItemField;
         
         private double Box261Field;
         private double Box261EField;
@@ -52,7 +52,7 @@ namespace DRABEMEX.ReportsService
         private double EIValueField;
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public  System.Collections.ObjectModel.ObservableCollection<DRABEMEX.ReportsService.CO2_Emissions_12a2012.AppendixQ_Items> AppendixQ_Item {
+        public  System.Collections.ObjectModel.ObservableCollection<RSAP.ReportsService.CO2_Emissions_12a2012.AppendixQ_Items> AppendixQ_Item {
             get {
                 return this.AppendixQ_ItemField;
             }

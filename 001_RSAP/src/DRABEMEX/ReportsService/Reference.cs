@@ -1,4 +1,4 @@
-namespace DRABEMEX.ReportsService {
+namespace RSAP.ReportsService {
     using System.Runtime.Serialization;
 
 

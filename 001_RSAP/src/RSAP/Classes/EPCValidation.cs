@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using RSAP.MyEnums;
 using RSAP.RdSAP;
-using RSAP.UI.Controls.MenuItem;
+using static RSAP.UI.Controls.MenuItem;
 using static RSAP.Calculation.Functions;
 using static RSAP.Pickers.RoofsPickers;
 using static RSAP.RdSAP.Extension_Class;

@@ -3,7 +3,6 @@
  * current environment, and reads and edits the per-survey notes kept in LocalData's user details.
  */
 using Plugin.Connectivity;
-using RSAP.B2Bsvc;
 using RSAP.Classes;
 using System.Collections.Generic;
 using System.Linq;

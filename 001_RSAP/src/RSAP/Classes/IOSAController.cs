@@ -1,4 +1,4 @@
-using RSAP.MyEnums.SurveyObjectEnums;
+using static RSAP.MyEnums.SurveyObjectEnums;
 using RSAP.RdSAP;
 
 namespace RSAP.Classes

@@ -10,7 +10,7 @@ using Xamarin.Essentials;
 using Xamarin.Forms;
 using Device = Xamarin.Forms.Device;
 using Environment = System.Environment;
-using RSAP.MyEnums.SurveyObjectEnums;
+using static RSAP.MyEnums.SurveyObjectEnums;
 using RSAP.Services;
 using System.Security.Cryptography;
 

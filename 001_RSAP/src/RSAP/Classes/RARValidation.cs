@@ -1,6 +1,6 @@
 using RSAP.MyEnums;
 using RSAP.RdSAP;
-using RSAP.UI.Controls.MenuItem;
+using static RSAP.UI.Controls.MenuItem;
 using System;
 using System.Collections.Generic;
 

@@ -7,7 +7,7 @@
  */
 using RSAP.MyEnums;
 using RSAP.RdSAP;
-using RSAP.UI.Controls.MenuItem;
+using static RSAP.UI.Controls.MenuItem;
 using System.Collections.Generic;
 using System.Linq;
 using static RSAP.MyEnums.DataFieldLookups;

@@ -2,7 +2,7 @@ using System.Collections.ObjectModel;
 using RSAP.Calculation.RdSAP_Calculation;
 using RSAP.RdSAP;
 using RSAP.ReportsService;
-using RSAP.Calculation.Other_Classes.MelnemexRdSAP;
+using static RSAP.Calculation.Other_Classes.MelnemexRdSAP;
 using System;
 
 namespace RSAP.Converters

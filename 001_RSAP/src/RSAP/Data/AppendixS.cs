@@ -14,7 +14,6 @@ using static RSAP.MyEnums.SurveyEnums;
 using static RSAP.MyEnums.WallsEnums;
 using static RSAP.MyEnums.FloorsEnums;
 using static RSAP.MyEnums.WindowsEnums;
-using RSAP.ViewModels;
 using Xamarin.Essentials;
 
 namespace RSAP.Data

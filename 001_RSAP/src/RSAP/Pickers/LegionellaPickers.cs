@@ -1,12 +1,11 @@
 namespace RSAP.Pickers
 {
-    using RSAP.MyEnums.LegionellaEnums;
-    using RSAP.MyEnums.StandardEnums;
+    using static RSAP.MyEnums.LegionellaEnums;
+    using static RSAP.MyEnums.StandardEnums;
     using System.Collections.Generic;
     using static RSAP.Pickers.PickerController;
-    using RSAP.BaseClasses;
 
-    using RSAP.MyEnums.SurveyEnums;
+    using static RSAP.MyEnums.SurveyEnums;
 
     public class LegionellaPickers
 	{

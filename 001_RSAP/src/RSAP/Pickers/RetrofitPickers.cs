@@ -1,8 +1,7 @@
-using RSAP.MyEnums.RetrofitEnums;
+using static RSAP.MyEnums.RetrofitEnums;
 using System;
 using System.Collections.Generic;
 using static RSAP.Pickers.PickerController;
-using RSAP.BaseClasses;
 
 namespace RSAP.Pickers
 {

@@ -1,7 +1,6 @@
-using RSAP.MyEnums.StandardEnums;
+using static RSAP.MyEnums.StandardEnums;
 using System.Collections.Generic;
 using static RSAP.Pickers.PickerController;
-using RSAP.BaseClasses;
 
 
 namespace RSAP.Pickers

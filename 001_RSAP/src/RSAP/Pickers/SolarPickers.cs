@@ -1,8 +1,7 @@
-using RSAP.MyEnums.SolarEnums;
+using static RSAP.MyEnums.SolarEnums;
 using System;
 using System.Collections.Generic;
 using static RSAP.Pickers.PickerController;
-using RSAP.BaseClasses;
 
 namespace RSAP.Pickers
 {

@@ -13,7 +13,7 @@ using System.Linq;
 using System.Text;
 using System.Xml;
 using System.Xml.Serialization;
-using RSAP.MyEnums.PlanUpEnums;
+using static RSAP.MyEnums.PlanUpEnums;
 using RSAP.RdSAP;
 
 namespace RSAP.PlanUpService

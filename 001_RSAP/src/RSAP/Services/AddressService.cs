@@ -9,7 +9,7 @@ namespace RSAP.Services
     using System.Threading.Tasks;
 
     using RSAP.AddressSearchService;
-    using RSAP.Classes.Globals;
+    using static RSAP.Classes.Globals;
 
     internal class AddressService
     {

@@ -4,23 +4,20 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Xml.Serialization;
 using System.Data;
-using DRABEMEX.Calculation.Other_Classes.GDIP_Params;
-using DRABEMEX.MyEnums;
-using DRABEMEX.Calculation.Calculation_2012;
-using DRABEMEX.Occupancy_Assessment;
-using DRABEMEX.RdSAP;
-using DRABEMEX.Data;
-using DRABEMEX.Occupancy_Assessment.XMLSchemaClasses;
-using DRABEMEX.Calculation.Other_Classes;
-using static DRABEMEX.RdSAP.Survey_Class;
-using DRABEMEX.Survey;
+using RSAP.MyEnums;
+using RSAP.Calculation.Calculation_2012;
+using RSAP.Occupancy_Assessment;
+using RSAP.RdSAP;
+using RSAP.Data;
+using RSAP.Calculation.Other_Classes;
+using static RSAP.RdSAP.Survey_Class;
 using Xamarin.Forms;
 
-namespace DRABEMEX.Calculation.Occupancy_Calculation
+namespace RSAP.Calculation.Occupancy_Calculation
 {
     public partial class OccupancyFunction2012
     {
-        private void M(DRABEMEX.Occupancy_Assessment.OccupancyClass.Recommendation Rec)
+        private void M(RSAP.Occupancy_Assessment.OccupancyClass.Recommendation Rec)
         {
             currentRec = Rec;
 
@@ -31,10 +28,10 @@ namespace DRABEMEX.Calculation.Occupancy_Calculation
             Upgrade_M(ref typicalImproveSurvey);
             Upgrade_M(ref originalSurvey);
 
-            if (OccupancyImproveCalc.OccupancyData.Gas.FuelBillInfo == DRABEMEX.Occupancy_Assessment.OccupancyClass.FuelBillInformation.NotPresent)
+            if (OccupancyImproveCalc.OccupancyData.Gas.FuelBillInfo == RSAP.Occupancy_Assessment.OccupancyClass.FuelBillInformation.NotPresent)
             {
-                OccupancyImproveCalc.OccupancyData.Gas.FuelBillInfo = DRABEMEX.Occupancy_Assessment.OccupancyClass.FuelBillInformation.NotAvailable;
-                TypicalOccupancyImproveCalc.OccupancyData.Gas.FuelBillInfo = DRABEMEX.Occupancy_Assessment.OccupancyClass.FuelBillInformation.NotAvailable;
+                OccupancyImproveCalc.OccupancyData.Gas.FuelBillInfo = RSAP.Occupancy_Assessment.OccupancyClass.FuelBillInformation.NotAvailable;
+                TypicalOccupancyImproveCalc.OccupancyData.Gas.FuelBillInfo = RSAP.Occupancy_Assessment.OccupancyClass.FuelBillInformation.NotAvailable;
             }
 
             bool mechanical = improveSurvey.WaterHeating.Code == 901;
@@ -87,7 +84,7 @@ namespace DRABEMEX.Calculation.Occupancy_Calculation
 
             if (originalSurvey.MainHeating[1].Present & !GDIPCalc)
             {
-                DRABEMEX.Occupancy_Assessment.OccupancyClass.MeasureOption newOption = new DRABEMEX.Occupancy_Assessment.OccupancyClass.MeasureOption(DRABEMEX.Occupancy_Assessment.OccupancyClass.MeasureOptionType._boolean, "Both Systems", GDIPCalc);
+                RSAP.Occupancy_Assessment.OccupancyClass.MeasureOption newOption = new RSAP.Occupancy_Assessment.OccupancyClass.MeasureOption(RSAP.Occupancy_Assessment.OccupancyClass.MeasureOptionType._boolean, "Both Systems", GDIPCalc);
                 currentRec.RecommendationOptions.Add(newOption);
             }
             SetupGDIP_BothSystems(survey.MainHeating[1]);
@@ -95,15 +92,15 @@ namespace DRABEMEX.Calculation.Occupancy_Calculation
 
         private void SetupGDIP_M()
         {
-            DRABEMEX.Occupancy_Assessment.OccupancyClass.MeasureOption option = currentRec.RecommendationOptions.Where(optionsList => optionsList.OptionName == "Flow Temperature").FirstOrDefault();
+            RSAP.Occupancy_Assessment.OccupancyClass.MeasureOption option = currentRec.RecommendationOptions.Where(optionsList => optionsList.OptionName == "Flow Temperature").FirstOrDefault();
             if (option == null)
             {
-                option = new DRABEMEX.Occupancy_Assessment.OccupancyClass.MeasureOption(DRABEMEX.Occupancy_Assessment.OccupancyClass.MeasureOptionType._integer, "Flow Temperature", -1);
+                option = new RSAP.Occupancy_Assessment.OccupancyClass.MeasureOption(RSAP.Occupancy_Assessment.OccupancyClass.MeasureOptionType._integer, "Flow Temperature", -1);
                 AddXMLOption(option, false);
             }
         }
 
-        private void N(DRABEMEX.Occupancy_Assessment.OccupancyClass.Recommendation Rec)
+        private void N(RSAP.Occupancy_Assessment.OccupancyClass.Recommendation Rec)
         {
             currentRec = Rec;
 
@@ -209,13 +206,13 @@ namespace DRABEMEX.Calculation.Occupancy_Calculation
                     survey.WaterHeating.SolarWater.CollectorType = 2;
                     switch (oaData.ShowerType)
                     {
-                        case DRABEMEX.Occupancy_Assessment.OccupancyClass.ShowerTypeCode.Electric: survey.WaterHeating.SolarWater.ShowerType = 2; break;
-                        case DRABEMEX.Occupancy_Assessment.OccupancyClass.ShowerTypeCode.Mixer: survey.WaterHeating.SolarWater.ShowerType = 1; break;
-                        case DRABEMEX.Occupancy_Assessment.OccupancyClass.ShowerTypeCode.Mixer_and_Electric: survey.WaterHeating.SolarWater.ShowerType = 3; break;
-                        case DRABEMEX.Occupancy_Assessment.OccupancyClass.ShowerTypeCode.None: survey.WaterHeating.SolarWater.ShowerType = 4; break;
-                        case DRABEMEX.Occupancy_Assessment.OccupancyClass.ShowerTypeCode.Pumped: survey.WaterHeating.SolarWater.ShowerType = 1; break;
-                        case DRABEMEX.Occupancy_Assessment.OccupancyClass.ShowerTypeCode.Pumped_and_Electric: survey.WaterHeating.SolarWater.ShowerType = 3; break;
-                        case DRABEMEX.Occupancy_Assessment.OccupancyClass.ShowerTypeCode.Unknown: survey.WaterHeating.SolarWater.ShowerType = 3; break;
+                        case RSAP.Occupancy_Assessment.OccupancyClass.ShowerTypeCode.Electric: survey.WaterHeating.SolarWater.ShowerType = 2; break;
+                        case RSAP.Occupancy_Assessment.OccupancyClass.ShowerTypeCode.Mixer: survey.WaterHeating.SolarWater.ShowerType = 1; break;
+                        case RSAP.Occupancy_Assessment.OccupancyClass.ShowerTypeCode.Mixer_and_Electric: survey.WaterHeating.SolarWater.ShowerType = 3; break;
+                        case RSAP.Occupancy_Assessment.OccupancyClass.ShowerTypeCode.None: survey.WaterHeating.SolarWater.ShowerType = 4; break;
+                        case RSAP.Occupancy_Assessment.OccupancyClass.ShowerTypeCode.Pumped: survey.WaterHeating.SolarWater.ShowerType = 1; break;
+                        case RSAP.Occupancy_Assessment.OccupancyClass.ShowerTypeCode.Pumped_and_Electric: survey.WaterHeating.SolarWater.ShowerType = 3; break;
+                        case RSAP.Occupancy_Assessment.OccupancyClass.ShowerTypeCode.Unknown: survey.WaterHeating.SolarWater.ShowerType = 3; break;
                     }
                 }
             }
@@ -234,14 +231,14 @@ namespace DRABEMEX.Calculation.Occupancy_Calculation
             data.orientation = (PVEnums.Orientation)CheckOption((double)data.orientation, "Orientation");
             data.pitch = (PVEnums.PitchType)CheckOption((double)data.pitch, "Pitch");
 
-            DRABEMEX.Occupancy_Assessment.OccupancyClass.MeasureOption newOption = new DRABEMEX.Occupancy_Assessment.OccupancyClass.MeasureOption(DRABEMEX.Occupancy_Assessment.OccupancyClass.MeasureOptionType._integer, "Overshading", 2);
+            RSAP.Occupancy_Assessment.OccupancyClass.MeasureOption newOption = new RSAP.Occupancy_Assessment.OccupancyClass.MeasureOption(RSAP.Occupancy_Assessment.OccupancyClass.MeasureOptionType._integer, "Overshading", 2);
             AddXMLOption(newOption, true);
             data.overshading = PVEnums.OvershadingType.Modest;
 
             return data;
         }
 
-        private void O(DRABEMEX.Occupancy_Assessment.OccupancyClass.Recommendation Rec)
+        private void O(RSAP.Occupancy_Assessment.OccupancyClass.Recommendation Rec)
         {
             currentRec = Rec;
 
@@ -271,7 +268,7 @@ namespace DRABEMEX.Calculation.Occupancy_Calculation
 
                 List<Survey_Class.ExtendedWindows> extWindows = new List<Survey_Class.ExtendedWindows>();
 
-                foreach (DRABEMEX.Aspect_Package.Window window in OccupancySAPDwelling.Windows)
+                foreach (RSAP.Aspect_Package.Window window in OccupancySAPDwelling.Windows)
                 {
                     //If the window is on the conservatory on the building, do not count it!
                     if (window.Name.Equals("Conservatory"))
@@ -349,7 +346,7 @@ namespace DRABEMEX.Calculation.Occupancy_Calculation
 
                 survey.Openings.ExtendedWindows = new ObservableCollection<Survey_Class.ExtendedWindows>(extWindows);
                 int singleGlazedPercentage = (int)(100 - survey.Openings.MultipleGlazedProportion);
-                DRABEMEX.Occupancy_Assessment.OccupancyClass.MeasureOption singlePercentage = new DRABEMEX.Occupancy_Assessment.OccupancyClass.MeasureOption(DRABEMEX.Occupancy_Assessment.OccupancyClass.MeasureOptionType._integer, "Single Glazed Percentage", singleGlazedPercentage);
+                RSAP.Occupancy_Assessment.OccupancyClass.MeasureOption singlePercentage = new RSAP.Occupancy_Assessment.OccupancyClass.MeasureOption(RSAP.Occupancy_Assessment.OccupancyClass.MeasureOptionType._integer, "Single Glazed Percentage", singleGlazedPercentage);
                 AddXMLOption(singlePercentage, true);
             }
             else
@@ -373,7 +370,7 @@ namespace DRABEMEX.Calculation.Occupancy_Calculation
                 }
 
                 int singleGlazedPercentage = (int)((singleArea / totalArea) * 100);
-                DRABEMEX.Occupancy_Assessment.OccupancyClass.MeasureOption singlePercentage = new DRABEMEX.Occupancy_Assessment.OccupancyClass.MeasureOption(DRABEMEX.Occupancy_Assessment.OccupancyClass.MeasureOptionType._integer, "Single Glazed Percentage", singleGlazedPercentage);
+                RSAP.Occupancy_Assessment.OccupancyClass.MeasureOption singlePercentage = new RSAP.Occupancy_Assessment.OccupancyClass.MeasureOption(RSAP.Occupancy_Assessment.OccupancyClass.MeasureOptionType._integer, "Single Glazed Percentage", singleGlazedPercentage);
                 AddXMLOption(singlePercentage, true);
             }
         }
@@ -389,7 +386,7 @@ namespace DRABEMEX.Calculation.Occupancy_Calculation
             return data;
         }
 
-        private void O2(DRABEMEX.Occupancy_Assessment.OccupancyClass.Recommendation Rec)
+        private void O2(RSAP.Occupancy_Assessment.OccupancyClass.Recommendation Rec)
         {
             currentRec = Rec;
 
@@ -402,7 +399,7 @@ namespace DRABEMEX.Calculation.Occupancy_Calculation
             ApplyImprovement(Improve.O2);
         }
 
-        private void O3(DRABEMEX.Occupancy_Assessment.OccupancyClass.Recommendation Rec)
+        private void O3(RSAP.Occupancy_Assessment.OccupancyClass.Recommendation Rec)
         {
             currentRec = Rec;
 
@@ -419,10 +416,10 @@ namespace DRABEMEX.Calculation.Occupancy_Calculation
         {
             WindowsData window = SetupGDIP_Windows(1.6, 0.74);
 
-            DRABEMEX.Occupancy_Assessment.OccupancyClass.MeasureOption newOption;
-            newOption = new DRABEMEX.Occupancy_Assessment.OccupancyClass.MeasureOption(DRABEMEX.Occupancy_Assessment.OccupancyClass.MeasureOptionType._double, "U Value", 1.6);
+            RSAP.Occupancy_Assessment.OccupancyClass.MeasureOption newOption;
+            newOption = new RSAP.Occupancy_Assessment.OccupancyClass.MeasureOption(RSAP.Occupancy_Assessment.OccupancyClass.MeasureOptionType._double, "U Value", 1.6);
             AddXMLOption(newOption, true);
-            newOption = new DRABEMEX.Occupancy_Assessment.OccupancyClass.MeasureOption(DRABEMEX.Occupancy_Assessment.OccupancyClass.MeasureOptionType._double, "g Value", 0.74);
+            newOption = new RSAP.Occupancy_Assessment.OccupancyClass.MeasureOption(RSAP.Occupancy_Assessment.OccupancyClass.MeasureOptionType._double, "g Value", 0.74);
             AddXMLOption(newOption, true);
 
             currentRec.RecommendationOptions.Clear();
@@ -430,7 +427,7 @@ namespace DRABEMEX.Calculation.Occupancy_Calculation
             if (!((survey.Openings.GlazedArea == 5) | (survey.Openings.GlazedArea == 4)))
             { // Sap 2012 window not sap 2005!
                 int singleGlazedPercentage = (int)(100 - survey.Openings.MultipleGlazedProportion);
-                newOption = new DRABEMEX.Occupancy_Assessment.OccupancyClass.MeasureOption(DRABEMEX.Occupancy_Assessment.OccupancyClass.MeasureOptionType._integer, "Single Glazed Percentage", singleGlazedPercentage);
+                newOption = new RSAP.Occupancy_Assessment.OccupancyClass.MeasureOption(RSAP.Occupancy_Assessment.OccupancyClass.MeasureOptionType._integer, "Single Glazed Percentage", singleGlazedPercentage);
                 AddXMLOption(newOption, true);
 
                 if (survey.Openings.MultipleGlazedProportion >= 80 & survey.Openings.WindowMultipleGlazedType == 1 & survey.Openings.PVCWindowFrames & survey.Openings.GlazingGap == 2)
@@ -461,7 +458,7 @@ namespace DRABEMEX.Calculation.Occupancy_Calculation
                 }
 
                 int singleGlazedPercentage = (int)((totalSingle / totalArea) * 100);
-                newOption = new DRABEMEX.Occupancy_Assessment.OccupancyClass.MeasureOption(DRABEMEX.Occupancy_Assessment.OccupancyClass.MeasureOptionType._integer, "Single Glazed Percentage", singleGlazedPercentage);
+                newOption = new RSAP.Occupancy_Assessment.OccupancyClass.MeasureOption(RSAP.Occupancy_Assessment.OccupancyClass.MeasureOptionType._integer, "Single Glazed Percentage", singleGlazedPercentage);
                 AddXMLOption(newOption, true);
 
                 if (((totalTrue / (totalTrue + totalFalse)) - (80.0 / 100.0)) > 0)
@@ -483,7 +480,7 @@ namespace DRABEMEX.Calculation.Occupancy_Calculation
             }
         }
 
-        private void P(DRABEMEX.Occupancy_Assessment.OccupancyClass.Recommendation Rec)
+        private void P(RSAP.Occupancy_Assessment.OccupancyClass.Recommendation Rec)
         {
             currentRec = Rec;
 
@@ -496,7 +493,7 @@ namespace DRABEMEX.Calculation.Occupancy_Calculation
             ApplyImprovement(Improve.P);
         }
 
-        private void Q(DRABEMEX.Occupancy_Assessment.OccupancyClass.Recommendation Rec)
+        private void Q(RSAP.Occupancy_Assessment.OccupancyClass.Recommendation Rec)
         {
             currentRec = Rec;
 
@@ -546,8 +543,8 @@ namespace DRABEMEX.Calculation.Occupancy_Calculation
                                     extension.WallInsulation = 1;
                                     extension.WallUValueKnown = true;
 
-                                    DRABEMEX.Occupancy_Assessment.OccupancyClass.MeasureOption newOption;
-                                    newOption = new DRABEMEX.Occupancy_Assessment.OccupancyClass.MeasureOption(DRABEMEX.Occupancy_Assessment.OccupancyClass.MeasureOptionType._double, "Wall Construction", extension.WallConstruction);
+                                    RSAP.Occupancy_Assessment.OccupancyClass.MeasureOption newOption;
+                                    newOption = new RSAP.Occupancy_Assessment.OccupancyClass.MeasureOption(RSAP.Occupancy_Assessment.OccupancyClass.MeasureOptionType._double, "Wall Construction", extension.WallConstruction);
                                     AddXMLOption(newOption, false);
                                 }
                             }
@@ -578,8 +575,8 @@ namespace DRABEMEX.Calculation.Occupancy_Calculation
                                     extension.AltWallInsulationType = 1;
                                     extension.AltWallUValueKnown = true;
 
-                                    DRABEMEX.Occupancy_Assessment.OccupancyClass.MeasureOption newOption;
-                                    newOption = new DRABEMEX.Occupancy_Assessment.OccupancyClass.MeasureOption(DRABEMEX.Occupancy_Assessment.OccupancyClass.MeasureOptionType._double, "Wall Construction", extension.WallConstruction);
+                                    RSAP.Occupancy_Assessment.OccupancyClass.MeasureOption newOption;
+                                    newOption = new RSAP.Occupancy_Assessment.OccupancyClass.MeasureOption(RSAP.Occupancy_Assessment.OccupancyClass.MeasureOptionType._double, "Wall Construction", extension.WallConstruction);
                                     AddXMLOption(newOption, false);
                                 }
                             }
@@ -614,13 +611,13 @@ namespace DRABEMEX.Calculation.Occupancy_Calculation
         {
             double uValue_temp = uValue;
 
-            DRABEMEX.Occupancy_Assessment.OccupancyClass.MeasureOption option = currentRec.RecommendationOptions.Where(optionsList => optionsList.OptionName == "U Value").FirstOrDefault();
+            RSAP.Occupancy_Assessment.OccupancyClass.MeasureOption option = currentRec.RecommendationOptions.Where(optionsList => optionsList.OptionName == "U Value").FirstOrDefault();
             if (option == null)
             {
-                option = new DRABEMEX.Occupancy_Assessment.OccupancyClass.MeasureOption(DRABEMEX.Occupancy_Assessment.OccupancyClass.MeasureOptionType._double, "U Value", uValue_temp);
+                option = new RSAP.Occupancy_Assessment.OccupancyClass.MeasureOption(RSAP.Occupancy_Assessment.OccupancyClass.MeasureOptionType._double, "U Value", uValue_temp);
                 currentRec.RecommendationOptions.Add(option);
 
-                option = new DRABEMEX.Occupancy_Assessment.OccupancyClass.MeasureOption(DRABEMEX.Occupancy_Assessment.OccupancyClass.MeasureOptionType._enum, "Insulation Location", 1);
+                option = new RSAP.Occupancy_Assessment.OccupancyClass.MeasureOption(RSAP.Occupancy_Assessment.OccupancyClass.MeasureOptionType._enum, "Insulation Location", 1);
                 currentRec.RecommendationOptions.Add(option);
             }
             else
@@ -631,7 +628,7 @@ namespace DRABEMEX.Calculation.Occupancy_Calculation
             return uValue_temp;
         }
 
-        private void Q1(DRABEMEX.Occupancy_Assessment.OccupancyClass.Recommendation Rec)
+        private void Q1(RSAP.Occupancy_Assessment.OccupancyClass.Recommendation Rec)
         {
             currentRec = Rec;
 

@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using DRABEMEX.RdSAP;
+using RSAP.RdSAP;
 
-namespace DRABEMEX.Calculation.Occupancy_Calculation
+namespace RSAP.Calculation.Occupancy_Calculation
 {
     public partial class OccupancyFunction2012
     {

@@ -1,23 +1,19 @@
 using Newtonsoft.Json;
-using DRABEMEX.Calculation.Calculation_2012;
-using DRABEMEX.Calculation.Occupancy_Calculation;
-using DRABEMEX.Calculation.Other_Classes;
-using DRABEMEX.Occupancy_Assessment;
-using DRABEMEX.Recommendations_Report;
-using DRABEMEX.RdSAP;
+using RSAP.Calculation.Calculation_2012;
+using RSAP.Calculation.Occupancy_Calculation;
+using RSAP.Calculation.Other_Classes;
+using RSAP.Occupancy_Assessment;
+using RSAP.RdSAP;
 using System;
 using System.Linq;
-using DRABEMEX.PCDFData;
-using DRABEMEX.Calculation.GDIP;
+using RSAP.PCDFData;
+using RSAP.Calculation.GDIP;
 using System.Collections.Generic;
-using DRABEMEX.Calculation.RdSAPtoSAP;
-using DRABEMEX.Pages.Occupancy_Pages;
-using DRABEMEX.Pages.DesktopApps;
-using DRABEMEX.CustomPopUp;
+using RSAP.Calculation.RdSAPtoSAP;
 using System.Xml.Serialization;
 using System.IO;
 
-namespace DRABEMEX.Calculation.Occupancy_Calculation
+namespace RSAP.Calculation.Occupancy_Calculation
 {
     public partial class OccupancyFunction2012
     {

@@ -1,21 +1,17 @@
-using Drabemex.Calculation.Occupancy_Calculation;  
 using System;  
 using System.Collections.Generic;  
 using System.Linq;  
-using DRABEMEX;  
-using DRABEMEX.Calculation.SAP2012Classes;  
-using DRABEMEX.Occupancy_Assessment;  
-using DRABEMEX.MyEnums;  
-using DRABEMEX.MyEnums.PlansGenEnums;  
-using DRABEMEX.Menus;  
+using RSAP;  
+using RSAP.Calculation.SAP2012Classes;  
+using RSAP.Occupancy_Assessment;  
+using RSAP.MyEnums;  
 
-using Drabemex.PCDFRules;  
 
-using DRABEMEX.Calculation.Calculation_2012;  
+using RSAP.Calculation.Calculation_2012;  
 using Newtonsoft.Json;  
-using DRABEMEX.Occupancy_Assessment.OccupancyClass;  
+using static RSAP.Occupancy_Assessment.OccupancyClass;  
 
-namespace DRABEMEX.Calculation.Occupancy_Calculation  
+namespace RSAP.Calculation.Occupancy_Calculation  
 {  
     public partial class OccupancyFunction2012  
     {  

@@ -1,17 +1,14 @@
-using DRABEMEX;
-using DRABEMEX.Data;
-using DRABEMEX.MyEnums.SAPShared;
-using DRABEMEX.MyEnums.SurveyEnums;
-using DRABEMEX.RdSAP;
-using DRABEMEX.MyEnums.FabricEnums;
-using DRABEMEX.MyEnums.HeatingEnums;
-using DRABEMEX.MyEnums.LightingEnums;
-using DRABEMEX.Occupancy_Assessment;
+using RSAP;
+using RSAP.Data;
+using static RSAP.MyEnums.SurveyEnums;
+using RSAP.RdSAP;
+using static RSAP.MyEnums.HeatingEnums;
+using RSAP.Occupancy_Assessment;
 using System;
 using System.Linq;
-using DRABEMEX.Calculation.Calculation_2012;
+using RSAP.Calculation.Calculation_2012;
 
-namespace DRABEMEX.Calculation.Occupancy_Calculation
+namespace RSAP.Calculation.Occupancy_Calculation
 {
     public partial class OccupancyFunction2012
     {

@@ -1,5 +1,5 @@
-using DRABEMEX.Classes;
-using DRABEMEX.MyEnums;
+using RSAP.Classes;
+using RSAP.MyEnums;
 using Rg.Plugins.Popup.Pages;
 using Rg.Plugins.Popup.Services;
 using System;
@@ -9,7 +9,7 @@ using Xamarin.Forms.Xaml;
 
 #pragma warning disable 618
 
-namespace DRABEMEX.UI.Controls
+namespace RSAP.UI.Controls
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class NewSurveySelection : PopupPage

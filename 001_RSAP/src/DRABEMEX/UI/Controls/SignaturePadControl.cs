@@ -5,13 +5,13 @@
  * argument and does not store it, so GetStringFromSignature returns an empty string until the
  * popup has closed once.
  */
-using DRABEMEX.UI.Controls.SubControls;
+using RSAP.UI.Controls.SubControls;
 using Rg.Plugins.Popup.Services;
 using System;
 using System.IO;
 using Xamarin.Forms;
 
-namespace DRABEMEX.UI.Controls
+namespace RSAP.UI.Controls
 {
     public class SignaturePadControl : ImageButton
     {

@@ -3,13 +3,12 @@
  * units high; AddError appends rows in call order and ResetErrors empties them.
  */
 using System.Collections.Generic;
-using DRABEMEX.Constants;
-using DRABEMEX.Classes;
+using RSAP.Classes;
 
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-namespace DRABEMEX.UI.Controls
+namespace RSAP.UI.Controls
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ValidationList : ContentView

@@ -5,7 +5,7 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-namespace DRABEMEX.UI.MainMenuPages
+namespace RSAP.UI.MainMenuPages
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class LoadingPage : ContentPage

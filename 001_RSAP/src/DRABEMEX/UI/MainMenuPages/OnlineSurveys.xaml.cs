@@ -1,14 +1,12 @@
 using Xamarin.Essentials;
-using DRABEMEX.Entity_Extensions;
 using System;
 using AcrUserDialogs = Acr.UserDialogs.UserDialogs;
-using DRABEMEX.Repository;
-using DRABEMEX.Services;
+using RSAP.Services;
 using Syncfusion.XForms.TabView;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-namespace DRABEMEX.UI.MainMenuPages
+namespace RSAP.UI.MainMenuPages
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class OnlineSurveys : ContentPage
@@ -20,7 +18,7 @@ namespace DRABEMEX.UI.MainMenuPages
         private ListView AllItemsListView;
         private ListView StartedItemsListView;
         private ListView LodgedItemsListView;
-        private DRABEMEX.UI.Controls.BusyIndicator myBusyIndicator;
+        private RSAP.UI.Controls.BusyIndicator myBusyIndicator;
 
         public OnlineSurveys()
         {
@@ -233,7 +231,7 @@ myBusyIndicator.StyleId = "myBusyIndicator";
 
             layoutGrid.Children.Add(FilterTabs);
 
-            myBusyIndicator = new DRABEMEX.UI.Controls.BusyIndicator
+            myBusyIndicator = new RSAP.UI.Controls.BusyIndicator
             {
                 MessageText = "Loading",
                 IsVisible = false

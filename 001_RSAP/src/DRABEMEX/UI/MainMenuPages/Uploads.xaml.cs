@@ -4,10 +4,9 @@ using System.Xml.Serialization;
 using Newtonsoft.Json;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using DRABEMEX.UI.Controls;
+using RSAP.UI.Controls;
 using Acr.UserDialogs;
-using DRABEMEX.Classes;
-using DRABEMEX.Classes.Web_Services;
+using RSAP.Classes;
 using System.Net.Http;
 using Rg.Plugins.Popup.Extensions;
 using Plugin.Connectivity;
@@ -17,7 +16,7 @@ using Microsoft.AppCenter.Analytics;
 
 
 
-namespace DRABEMEX.UI.MainMenuPages
+namespace RSAP.UI.MainMenuPages
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class Uploads : ContentPage

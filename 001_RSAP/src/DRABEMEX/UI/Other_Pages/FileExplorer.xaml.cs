@@ -7,9 +7,9 @@ using PCLStorage;
 using static PCLStorage.FileSystem;
 using Microsoft.AppCenter.Analytics;
 using Xamarin.Essentials;
-using DRABEMEX.Classes;
+using RSAP.Classes;
 
-namespace DRABEMEX.UI.Other_Pages
+namespace RSAP.UI.Other_Pages
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class FileExplorer : ContentPage

@@ -1,15 +1,10 @@
-using Drabemex.Common.Utilities;
-using DRABEMEX.BLL;
-using DRABEMEX.Services.Models.RdSap;
-using DRABEMEX.UI.Controls;
-using DRABEMEX.UI.RdSapPages.EPC_R.PopUps;
+using RSAP.UI.Controls;
 using System;
 using Telerik.XamarinForms.Input;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using static DRABEMEX.MainPage;
 
-namespace DRABEMEX.UI.RdSapPages
+namespace RSAP.UI.RdSapPages
 {
     /// <summary>
     /// Page Type:  RD sap Tabbed Page

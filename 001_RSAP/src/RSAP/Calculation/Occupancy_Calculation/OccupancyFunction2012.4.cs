@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using RSAP.Calculation;
 using RSAP.Occupancy_Assessment;
-using XMLFunctions;
 using static RSAP.Occupancy_Assessment.OccupancyClass;
 using System.Windows;
 using RSAP.MyEnums;

@@ -1,8 +1,6 @@
 using RSAP.Calculation.SAP2012Classes;
-using RSAP.Calculation.ShoeMyNameFunctions;
-using RSAP.Logging;
 using RSAP.MyEnums;
-using RSAP.MyEnums.HeatingEnums;
+using static RSAP.MyEnums.HeatingEnums;
 using RSAP.RdSAP;
 using System;
 

@@ -1,7 +1,6 @@
-using RSAP.MiscFunctions;
 using RSAP.MyEnums;
-using RSAP.MyEnums.HeatingEnums;
-using RSAP.MyEnums.WaterEnums;
+using static RSAP.MyEnums.HeatingEnums;
+using static RSAP.MyEnums.WaterEnums;
 using RSAP.PCDFData;
 using System;
 using System.Linq;

@@ -1,15 +1,11 @@
 using RSAP.Calculation.Other_Classes;
 using RSAP.Calculation.RdSAPtoSAP;
 using RSAP.Calculation.RHI_Calculation;
-using RSAP.Calculation.Melnemex_Classes;
 using RSAP.Classes;
 using RSAP.Data;
-using RSAP.Data.RHI;
-using RSAP.LogicClasses;
 using RSAP.MyEnums;
 using RSAP.PCDFData;
 using RSAP.RdSAP;
-using RSAP.Melnemex_Data;
 using System;
 using System.Collections.Generic;
 using System.IO;

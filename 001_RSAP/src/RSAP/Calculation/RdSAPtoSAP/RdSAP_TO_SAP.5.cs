@@ -1,5 +1,5 @@
 using RSAP.Data;
-using RSAP.MyEnums.Sap;
+using static RSAP.MyEnums.Sap;
 using RSAP.PCDFData;
 using System;
 using System.Collections.Generic;

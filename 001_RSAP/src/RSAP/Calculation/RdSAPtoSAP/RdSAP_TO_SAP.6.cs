@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using RSAP.Data;
-using RSAP.MyEnums.FloorsEnums;
-using RSAP.MyEnums.RoofsEnums;
-using RSAP.MyEnums.SurveyEnums;
+using static RSAP.MyEnums.FloorsEnums;
+using static RSAP.MyEnums.RoofsEnums;
+using static RSAP.MyEnums.SurveyEnums;
 using RSAP.RdSAP;
 
 namespace RSAP.Calculation.RdSAPtoSAP

@@ -7,7 +7,6 @@ using RSAP.Data;
 using RSAP.MyEnums;
 using RSAP.Services;
 using static RSAP.Calculation.SAPCalc;
-using RSAP.Multiple_Space_Heating;
 namespace RSAP.Calculation.RdSAPtoSAP
 {
     public partial class RdSAP_TO_SAP

@@ -4,7 +4,6 @@ using RSAP.Calculation.Calculation_2012;
 using RSAP.MyEnums;
 using RSAP.PCDFData;
 using RSAP.RdSAP;
-using RSAP.SAP;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,3 @@
-using RSAP.Models.RdSAPModels;
 using System;
 
 namespace RSAP.Classes.RdSAPClasses

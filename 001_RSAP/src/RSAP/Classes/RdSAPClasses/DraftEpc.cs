@@ -1,4 +1,4 @@
-using RSAP.Services.AlveTix;
+using static RSAP.Services.AlveTix;
 using System;
 using System.Linq;
 using System.Net;

@@ -11,7 +11,6 @@ using Microsoft.AppCenter.Analytics;
 using PCLStorage;
 using Acr.UserDialogs;
 using System.Xml.Serialization;
-using RSAP.UI.Classes;
 
 namespace RSAP.UI.MainMenuPages
 {

@@ -1,6 +1,5 @@
 using Microsoft.AppCenter.Analytics;
 using RSAP.Classes;
-using RSAP.Handlers;
 using RSAP.PCDFData;
 using RSAP.Services;
 using Syncfusion.SfImageEditor.XForms;

@@ -3,9 +3,7 @@ using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-using RSAP.BLL.ORM;
 using RSAP.UI.Controls;
-using RSAPMediaUploader;
 
 namespace RSAP.UI.MainMenuPages
 {

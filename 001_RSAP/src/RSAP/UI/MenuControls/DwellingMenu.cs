@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using RSAP.Classes;
-using RSAP.Classes.RdSAPClasses.Validation;
 using RSAP.MyEnums;
 using RSAP.RdSAP;
 using RSAP.UI.Controls;

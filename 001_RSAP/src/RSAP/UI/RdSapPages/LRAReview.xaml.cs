@@ -4,7 +4,6 @@ using RSAP.MyEnums;
 using RSAP.PDFService;
 using RSAP.RdSAP;
 using RSAP.Services;
-using RSAP.UI.RdSapPages.Assessment;
 using System;
 using System.Collections.Generic;
 using System.IO;

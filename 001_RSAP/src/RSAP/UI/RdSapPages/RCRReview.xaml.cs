@@ -1,5 +1,5 @@
 using RSAP.Classes;
-using RSAP.MyEnums.ValidationEnums;
+using static RSAP.MyEnums.ValidationEnums;
 using RSAP.PDFService;
 using RSAP.RdSAP;
 using RSAP.Services;

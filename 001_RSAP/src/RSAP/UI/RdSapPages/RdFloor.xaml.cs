@@ -7,9 +7,7 @@ using System.Linq;
 using System.ServiceModel;
 using RSAP.Classes;
 using RSAP.RdSAP;
-using RSAP.Saps.SAPData;
 using RSAP.UI.MenuControls;
-using RSAPWCF.Client;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

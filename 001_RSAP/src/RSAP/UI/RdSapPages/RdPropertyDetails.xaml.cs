@@ -9,7 +9,6 @@ using RSAP.UI.Controls;
 using RSAP.UI.MenuControls;
 using RSAP.UI.RdSapPages.SubControls;
 using RSAP.UI.RdSapPages.SubPages;
-using RSAP.UI.SAPSpecific.Other;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -1,4 +1,3 @@
-using RSAP.UI.Pages;
 using RSAP.UI.RdSapPages.SubControls;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -3,13 +3,6 @@ using System;
 using Plugin.Clipboard;
 using Plugin.Permissions;
 
-using RSAP.Controllers;
-using RSAP.Controllers.Connection;
-using RSAP.Controllers.FileDatabase;
-using RSAP.Controllers.Logging;
-using RSAP.Model;
-using RSAP.Model.Logging;
-using RSAP.Policies.RdSAP.EPC_R;
 using RSAP.UI.Controls;
 
 using Xamarin.Forms;

@@ -3,11 +3,7 @@
  * one dwelling menu, then locks every tab once the dwelling is lodged.
  */
 using RSAP.Classes;
-using RSAP.Journal;
 using RSAP.RdSAP;
-using RSAP.UI.Controls.Misc;
-using RSAP.UI.Controls.Rd;
-using RSAP.UI.MasterPages;
 using RSAP.UI.MenuControls;
 using RSAP.UI.RdSapPages.SubPages;
 using System.Linq;

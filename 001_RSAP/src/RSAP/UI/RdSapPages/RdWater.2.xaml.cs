@@ -3,7 +3,7 @@ using System.Linq;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using RSAP.RdSAP;
-using RSAP.PCDFData.PCDF;
+using static RSAP.PCDFData.PCDF;
 using RSAP.Pickers;
 using RSAP.UI.RdSapPages.SubPages;
 using static RSAP.MyEnums.SectionInformation;

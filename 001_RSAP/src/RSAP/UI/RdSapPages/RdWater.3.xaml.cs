@@ -1,6 +1,4 @@
 using RSAP.UI.Controls;
-using RSAP.Utilities;
-using RSAP.Utilities.Data.ApiService;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using static RSAP.Utilities.Data.ApiService.XMLProcessing;

@@ -7,7 +7,6 @@ using RSAP.Pickers;
 using RSAP.RdSAP;
 using RSAP.UI.MenuControls;
 using RSAP.UI.RdSapPages.SubControls;
-using RSAP.Utility_Classes;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

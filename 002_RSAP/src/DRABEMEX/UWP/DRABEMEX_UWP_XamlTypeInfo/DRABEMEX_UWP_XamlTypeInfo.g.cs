@@ -1,61 +1,61 @@
 #pragma warning disable 1591
 
-namespace DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo
+namespace RSAP.UWP.RSAP_UWP_XamlTypeInfo
 {
     partial class XamlTypeInfoProvider
     {
         private global::Windows.UI.Xaml.Markup.IXamlType CreateXamlType(int typeIndex)
         {
             global::Windows.UI.Xaml.Markup.IXamlType xamlType = null;
-            global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType userType;
+            global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType userType;
             string typeName = _typeNameTable[typeIndex];
             global::System.Type type = _typeTable[typeIndex];
 
             switch (typeIndex)
             {
             case 0:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Windows.UI.Xaml.ResourceDictionary"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Windows.UI.Xaml.ResourceDictionary"));
                 userType.Activator = Activate_0_XamlControlsResources;
                 userType.DictionaryAdd = MapAdd_0_XamlControlsResources;
                 xamlType = userType;
                 break;
 
             case 1:
-                xamlType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlSystemBaseType(typeName, type);
+                xamlType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlSystemBaseType(typeName, type);
                 break;
 
             case 2:
-                xamlType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlSystemBaseType(typeName, type);
+                xamlType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlSystemBaseType(typeName, type);
                 break;
 
             case 3:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Xamarin.Forms.Platform.UWP.WindowsBasePage"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Xamarin.Forms.Platform.UWP.WindowsBasePage"));
                 userType.Activator = Activate_3_WindowsPage;
                 xamlType = userType;
                 break;
 
             case 4:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Windows.UI.Xaml.Controls.Page"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Windows.UI.Xaml.Controls.Page"));
                 xamlType = userType;
                 break;
 
             case 5:
-                xamlType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlSystemBaseType(typeName, type);
+                xamlType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlSystemBaseType(typeName, type);
                 break;
 
             case 6:
-                xamlType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlSystemBaseType(typeName, type);
+                xamlType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlSystemBaseType(typeName, type);
                 break;
 
             case 7:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Xamarin.Forms.Platform.UWP.WindowsPage"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Xamarin.Forms.Platform.UWP.WindowsPage"));
                 userType.Activator = Activate_7_MainPage;
                 userType.SetIsLocalType();
                 xamlType = userType;
                 break;
 
             case 8:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Windows.UI.Xaml.DependencyObject"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Windows.UI.Xaml.DependencyObject"));
                 userType.Activator = Activate_8_TreeViewNode;
                 userType.AddMemberName("IsExpanded");
                 userType.AddMemberName("HasUnrealizedChildren");
@@ -69,40 +69,40 @@ namespace DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo
                 break;
 
             case 9:
-                xamlType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlSystemBaseType(typeName, type);
+                xamlType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlSystemBaseType(typeName, type);
                 break;
 
             case 10:
-                xamlType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlSystemBaseType(typeName, type);
+                xamlType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlSystemBaseType(typeName, type);
                 break;
 
             case 11:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, null);
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, null);
                 userType.CollectionAdd = VectorAdd_11_IList;
                 userType.SetIsReturnTypeStub();
                 xamlType = userType;
                 break;
 
             case 12:
-                xamlType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlSystemBaseType(typeName, type);
+                xamlType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlSystemBaseType(typeName, type);
                 break;
 
             case 13:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Object"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Object"));
                 userType.Activator = Activate_13_ItemViewConverter;
                 userType.SetIsBindable();
                 xamlType = userType;
                 break;
 
             case 14:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Object"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Object"));
                 userType.Activator = Activate_14_ItemViewConverter;
                 userType.SetIsBindable();
                 xamlType = userType;
                 break;
 
             case 15:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Object"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Object"));
                 userType.Activator = Activate_15_SetterValueBindingHelper;
                 userType.AddMemberName("Type");
                 userType.AddMemberName("Property");
@@ -114,26 +114,26 @@ namespace DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo
                 break;
 
             case 16:
-                xamlType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlSystemBaseType(typeName, type);
+                xamlType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlSystemBaseType(typeName, type);
                 break;
 
             case 17:
-                xamlType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlSystemBaseType(typeName, type);
+                xamlType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlSystemBaseType(typeName, type);
                 break;
 
             case 18:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Object"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Object"));
                 userType.CollectionAdd = VectorAdd_18_Collection;
                 userType.SetIsReturnTypeStub();
                 xamlType = userType;
                 break;
 
             case 19:
-                xamlType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlSystemBaseType(typeName, type);
+                xamlType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlSystemBaseType(typeName, type);
                 break;
 
             case 20:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Windows.UI.Xaml.DependencyObject"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Windows.UI.Xaml.DependencyObject"));
                 userType.Activator = Activate_20_ChartAnnotationLabelDefinition;
                 userType.AddMemberName("Format");
                 userType.AddMemberName("Template");
@@ -148,15 +148,15 @@ namespace DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo
                 break;
 
             case 21:
-                xamlType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlSystemBaseType(typeName, type);
+                xamlType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlSystemBaseType(typeName, type);
                 break;
 
             case 22:
-                xamlType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlSystemBaseType(typeName, type);
+                xamlType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlSystemBaseType(typeName, type);
                 break;
 
             case 23:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Enum"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Enum"));
                 userType.AddEnumValue("Left", Telerik.UI.Xaml.Controls.Chart.ChartAnnotationLabelLocation.Left);
                 userType.AddEnumValue("Top", Telerik.UI.Xaml.Controls.Chart.ChartAnnotationLabelLocation.Top);
                 userType.AddEnumValue("Right", Telerik.UI.Xaml.Controls.Chart.ChartAnnotationLabelLocation.Right);
@@ -166,29 +166,29 @@ namespace DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo
                 break;
 
             case 24:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.ValueType"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.ValueType"));
                 xamlType = userType;
                 break;
 
             case 25:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Object"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Object"));
                 xamlType = userType;
                 break;
 
             case 26:
-                xamlType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlSystemBaseType(typeName, type);
+                xamlType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlSystemBaseType(typeName, type);
                 break;
 
             case 27:
-                xamlType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlSystemBaseType(typeName, type);
+                xamlType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlSystemBaseType(typeName, type);
                 break;
 
             case 28:
-                xamlType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlSystemBaseType(typeName, type);
+                xamlType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlSystemBaseType(typeName, type);
                 break;
 
             case 29:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Windows.UI.Xaml.DependencyObject"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Windows.UI.Xaml.DependencyObject"));
                 userType.Activator = Activate_29_ChartPalette;
                 userType.AddMemberName("Name");
                 userType.AddMemberName("FillEntries");
@@ -200,7 +200,7 @@ namespace DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo
                 break;
 
             case 30:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Object"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Object"));
                 userType.Activator = Activate_30_PaletteEntryCollection;
                 userType.SetContentPropertyName("Telerik.UI.Xaml.Controls.Chart.PaletteEntryCollection.Brushes");
                 userType.AddMemberName("Brushes");
@@ -208,25 +208,25 @@ namespace DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo
                 break;
 
             case 31:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Object"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Object"));
                 userType.CollectionAdd = VectorAdd_31_List;
                 userType.SetIsReturnTypeStub();
                 xamlType = userType;
                 break;
 
             case 32:
-                xamlType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlSystemBaseType(typeName, type);
+                xamlType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlSystemBaseType(typeName, type);
                 break;
 
             case 33:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.UI.Xaml.Controls.Data.HexView.HexLayoutDefinitionBase"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.UI.Xaml.Controls.Data.HexView.HexLayoutDefinitionBase"));
                 userType.Activator = Activate_33_AngledHexLayoutDefinition;
                 userType.SetIsBindable();
                 xamlType = userType;
                 break;
 
             case 34:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Windows.UI.Xaml.DependencyObject"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Windows.UI.Xaml.DependencyObject"));
                 userType.AddMemberName("Orientation");
                 userType.AddMemberName("ItemLength");
                 userType.AddMemberName("ItemsSpacing");
@@ -235,25 +235,25 @@ namespace DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo
                 break;
 
             case 35:
-                xamlType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlSystemBaseType(typeName, type);
+                xamlType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlSystemBaseType(typeName, type);
                 break;
 
             case 36:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.UI.Xaml.Controls.Data.HexView.HexLayoutDefinitionBase"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.UI.Xaml.Controls.Data.HexView.HexLayoutDefinitionBase"));
                 userType.Activator = Activate_36_FlatLooseHexLayoutDefinition;
                 userType.SetIsBindable();
                 xamlType = userType;
                 break;
 
             case 37:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.UI.Xaml.Controls.Data.HexView.HexLayoutDefinitionBase"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.UI.Xaml.Controls.Data.HexView.HexLayoutDefinitionBase"));
                 userType.Activator = Activate_37_FlatTightHexLayoutDefinition;
                 userType.SetIsBindable();
                 xamlType = userType;
                 break;
 
             case 38:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Windows.UI.Xaml.DependencyObject"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Windows.UI.Xaml.DependencyObject"));
                 userType.Activator = Activate_38_HighlightStyle;
                 userType.AddMemberName("FontFamily");
                 userType.AddMemberName("FontWeight");
@@ -265,11 +265,11 @@ namespace DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo
                 break;
 
             case 39:
-                xamlType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlSystemBaseType(typeName, type);
+                xamlType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlSystemBaseType(typeName, type);
                 break;
 
             case 40:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Enum"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Enum"));
                 userType.AddEnumValue("Black", Telerik.UI.Xaml.Controls.Input.FontWeightName.Black);
                 userType.AddEnumValue("Bold", Telerik.UI.Xaml.Controls.Input.FontWeightName.Bold);
                 userType.AddEnumValue("ExtraBlack", Telerik.UI.Xaml.Controls.Input.FontWeightName.ExtraBlack);
@@ -285,7 +285,7 @@ namespace DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo
                 break;
 
             case 41:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Enum"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Enum"));
                 userType.AddEnumValue("Normal", global::Windows.UI.Text.FontStyle.Normal);
                 userType.AddEnumValue("Oblique", global::Windows.UI.Text.FontStyle.Oblique);
                 userType.AddEnumValue("Italic", global::Windows.UI.Text.FontStyle.Italic);
@@ -293,7 +293,7 @@ namespace DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo
                 break;
 
             case 42:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Windows.UI.Xaml.DependencyObject"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Windows.UI.Xaml.DependencyObject"));
                 userType.Activator = Activate_42_CalendarCellStyle;
                 userType.AddMemberName("ContentStyle");
                 userType.AddMemberName("DecorationStyle");
@@ -302,7 +302,7 @@ namespace DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo
                 break;
 
             case 43:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Windows.UI.Xaml.Controls.StyleSelector"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Windows.UI.Xaml.Controls.StyleSelector"));
                 userType.Activator = Activate_43_CalendarTimeRulerItemStyleSelector;
                 userType.AddMemberName("VerticalLineStyle");
                 userType.AddMemberName("HorizontalLineStyle");
@@ -312,11 +312,11 @@ namespace DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo
                 break;
 
             case 44:
-                xamlType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlSystemBaseType(typeName, type);
+                xamlType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlSystemBaseType(typeName, type);
                 break;
 
             case 45:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Windows.UI.Xaml.Controls.StyleSelector"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Windows.UI.Xaml.Controls.StyleSelector"));
                 userType.Activator = Activate_45_SpecialSlotStyleSelector;
                 userType.AddMemberName("DefaultStyle");
                 userType.AddMemberName("ReadOnlyStyle");
@@ -325,7 +325,7 @@ namespace DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo
                 break;
 
             case 46:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.UI.Xaml.Controls.RadControl"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.UI.Xaml.Controls.RadControl"));
                 userType.Activator = Activate_46_RadRadialMenu;
                 userType.SetContentPropertyName("Telerik.UI.Xaml.Controls.Primitives.RadRadialMenu.Items");
                 userType.AddMemberName("Items");
@@ -345,31 +345,31 @@ namespace DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo
                 break;
 
             case 47:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Windows.UI.Xaml.Controls.Control"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Windows.UI.Xaml.Controls.Control"));
                 userType.AddMemberName("CurrentVisualState");
                 xamlType = userType;
                 break;
 
             case 48:
-                xamlType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlSystemBaseType(typeName, type);
+                xamlType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlSystemBaseType(typeName, type);
                 break;
 
             case 49:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Collections.ObjectModel.Collection`1<Telerik.UI.Xaml.Controls.Primitives.RadialMenuItem>"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Collections.ObjectModel.Collection`1<Telerik.UI.Xaml.Controls.Primitives.RadialMenuItem>"));
                 userType.CollectionAdd = VectorAdd_49_ObservableCollection;
                 userType.SetIsReturnTypeStub();
                 xamlType = userType;
                 break;
 
             case 50:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Object"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Object"));
                 userType.Activator = Activate_50_Collection;
                 userType.CollectionAdd = VectorAdd_50_Collection;
                 xamlType = userType;
                 break;
 
             case 51:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.UI.Xaml.Controls.Primitives.RadDependencyObject"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.UI.Xaml.Controls.Primitives.RadDependencyObject"));
                 userType.Activator = Activate_51_RadialMenuItem;
                 userType.SetContentPropertyName("Telerik.UI.Xaml.Controls.Primitives.RadialMenuItem.ChildItems");
                 userType.AddMemberName("ChildItems");
@@ -389,72 +389,72 @@ namespace DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo
                 break;
 
             case 52:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Windows.UI.Xaml.DependencyObject"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Windows.UI.Xaml.DependencyObject"));
                 xamlType = userType;
                 break;
 
             case 53:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, null);
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, null);
                 userType.SetIsReturnTypeStub();
                 xamlType = userType;
                 break;
 
             case 54:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.UI.Xaml.Controls.Primitives.CommandServiceBase`1<Telerik.UI.Xaml.Controls.Primitives.RadRadialMenu>"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.UI.Xaml.Controls.Primitives.CommandServiceBase`1<Telerik.UI.Xaml.Controls.Primitives.RadRadialMenu>"));
                 userType.SetIsReturnTypeStub();
                 xamlType = userType;
                 break;
 
             case 55:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.UI.Xaml.Controls.Primitives.ServiceBase`1<Telerik.UI.Xaml.Controls.Primitives.RadRadialMenu>"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.UI.Xaml.Controls.Primitives.ServiceBase`1<Telerik.UI.Xaml.Controls.Primitives.RadRadialMenu>"));
                 xamlType = userType;
                 break;
 
             case 56:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.UI.Xaml.Controls.Primitives.AttachableObject`1<Telerik.UI.Xaml.Controls.Primitives.RadRadialMenu>"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.UI.Xaml.Controls.Primitives.AttachableObject`1<Telerik.UI.Xaml.Controls.Primitives.RadRadialMenu>"));
                 xamlType = userType;
                 break;
 
             case 57:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.UI.Xaml.Controls.Primitives.RadDependencyObject"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.UI.Xaml.Controls.Primitives.RadDependencyObject"));
                 userType.AddMemberName("Owner");
                 xamlType = userType;
                 break;
 
             case 58:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.UI.Xaml.Controls.Primitives.AttachableObjectCollection`2<Telerik.UI.Xaml.Controls.Primitives.RadRadialMenu, Telerik.UI.Xaml.Controls.Primitives.ControlCommandBase`1<Telerik.UI.Xaml.Controls.Primitives.RadRadialMenu>>"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.UI.Xaml.Controls.Primitives.AttachableObjectCollection`2<Telerik.UI.Xaml.Controls.Primitives.RadRadialMenu, Telerik.UI.Xaml.Controls.Primitives.ControlCommandBase`1<Telerik.UI.Xaml.Controls.Primitives.RadRadialMenu>>"));
                 userType.CollectionAdd = VectorAdd_58_CommandCollection;
                 userType.SetIsReturnTypeStub();
                 xamlType = userType;
                 break;
 
             case 59:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Collections.ObjectModel.ObservableCollection`1<Telerik.UI.Xaml.Controls.Primitives.ControlCommandBase`1<Telerik.UI.Xaml.Controls.Primitives.RadRadialMenu>>"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Collections.ObjectModel.ObservableCollection`1<Telerik.UI.Xaml.Controls.Primitives.ControlCommandBase`1<Telerik.UI.Xaml.Controls.Primitives.RadRadialMenu>>"));
                 userType.CollectionAdd = VectorAdd_59_AttachableObjectCollection;
                 xamlType = userType;
                 break;
 
             case 60:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Collections.ObjectModel.Collection`1<Telerik.UI.Xaml.Controls.Primitives.ControlCommandBase`1<Telerik.UI.Xaml.Controls.Primitives.RadRadialMenu>>"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Collections.ObjectModel.Collection`1<Telerik.UI.Xaml.Controls.Primitives.ControlCommandBase`1<Telerik.UI.Xaml.Controls.Primitives.RadRadialMenu>>"));
                 userType.Activator = Activate_60_ObservableCollection;
                 userType.CollectionAdd = VectorAdd_60_ObservableCollection;
                 xamlType = userType;
                 break;
 
             case 61:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Object"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Object"));
                 userType.Activator = Activate_61_Collection;
                 userType.CollectionAdd = VectorAdd_61_Collection;
                 xamlType = userType;
                 break;
 
             case 62:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.UI.Xaml.Controls.Primitives.AttachableObject`1<Telerik.UI.Xaml.Controls.Primitives.RadRadialMenu>"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.UI.Xaml.Controls.Primitives.AttachableObject`1<Telerik.UI.Xaml.Controls.Primitives.RadRadialMenu>"));
                 xamlType = userType;
                 break;
 
             case 63:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.UI.Xaml.Controls.Primitives.AttachableObject`1<Windows.UI.Xaml.FrameworkElement>"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.UI.Xaml.Controls.Primitives.AttachableObject`1<Windows.UI.Xaml.FrameworkElement>"));
                 userType.Activator = Activate_63_RadialMenuTriggerBehavior;
                 userType.AddMemberName("AttachTriggers");
                 userType.SetIsBindable();
@@ -462,13 +462,13 @@ namespace DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo
                 break;
 
             case 64:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.UI.Xaml.Controls.Primitives.RadDependencyObject"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.UI.Xaml.Controls.Primitives.RadDependencyObject"));
                 userType.AddMemberName("Owner");
                 xamlType = userType;
                 break;
 
             case 65:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Enum"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Enum"));
                 userType.AddEnumValue("None", Telerik.UI.Xaml.Controls.Primitives.RadialMenuAttachTriggers.None);
                 userType.AddEnumValue("PointerPressed", Telerik.UI.Xaml.Controls.Primitives.RadialMenuAttachTriggers.PointerPressed);
                 userType.AddEnumValue("PointerOver", Telerik.UI.Xaml.Controls.Primitives.RadialMenuAttachTriggers.PointerOver);
@@ -478,7 +478,7 @@ namespace DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo
                 break;
 
             case 66:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Windows.UI.Xaml.FrameworkElement"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Windows.UI.Xaml.FrameworkElement"));
                 userType.Activator = Activate_66_BusyIndicatorAnimationAdapter;
                 userType.AddMemberName("Animation");
                 userType.SetIsBindable();
@@ -486,18 +486,18 @@ namespace DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo
                 break;
 
             case 67:
-                xamlType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlSystemBaseType(typeName, type);
+                xamlType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlSystemBaseType(typeName, type);
                 break;
 
             case 68:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.UI.Xaml.Controls.Data.ListView.Primitives.ListViewGroupHeader"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.UI.Xaml.Controls.Data.ListView.Primitives.ListViewGroupHeader"));
                 userType.Activator = Activate_68_ExtendedGroupHeader;
                 userType.SetIsBindable();
                 xamlType = userType;
                 break;
 
             case 69:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.UI.Xaml.Controls.RadContentControl"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.UI.Xaml.Controls.RadContentControl"));
                 userType.Activator = Activate_69_ListViewGroupHeader;
                 userType.AddMemberName("IsExpanded");
                 userType.AddMemberName("IsFrozen");
@@ -505,7 +505,7 @@ namespace DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo
                 break;
 
             case 70:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Windows.UI.Xaml.Controls.ContentControl"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Windows.UI.Xaml.Controls.ContentControl"));
                 userType.Activator = Activate_70_RadContentControl;
                 userType.AddMemberName("CurrentVisualState");
                 userType.AddMemberName("IsLoaded");
@@ -515,11 +515,11 @@ namespace DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo
                 break;
 
             case 71:
-                xamlType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlSystemBaseType(typeName, type);
+                xamlType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlSystemBaseType(typeName, type);
                 break;
 
             case 72:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.UI.Xaml.Controls.Data.RadListView"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.UI.Xaml.Controls.Data.RadListView"));
                 userType.AddMemberName("EnableNativeFocus");
                 userType.AddMemberName("ListView");
                 userType.AddMemberName("VerticalScrollBarVisibility");
@@ -528,7 +528,7 @@ namespace DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo
                 break;
 
             case 73:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.UI.Xaml.Controls.RadControl"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.UI.Xaml.Controls.RadControl"));
                 userType.Activator = Activate_73_RadListView;
                 userType.AddMemberName("RealizedItemsBufferScale");
                 userType.AddMemberName("EmptyContent");
@@ -584,52 +584,52 @@ namespace DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo
                 break;
 
             case 74:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.XamarinForms.DataControls.FormsListViewControlBase"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.XamarinForms.DataControls.FormsListViewControlBase"));
                 userType.SetIsReturnTypeStub();
                 xamlType = userType;
                 break;
 
             case 75:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.XamarinForms.Common.RadView"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.XamarinForms.Common.RadView"));
                 xamlType = userType;
                 break;
 
             case 76:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Xamarin.Forms.View"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Xamarin.Forms.View"));
                 xamlType = userType;
                 break;
 
             case 77:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Xamarin.Forms.VisualElement"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Xamarin.Forms.VisualElement"));
                 xamlType = userType;
                 break;
 
             case 78:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Xamarin.Forms.NavigableElement"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Xamarin.Forms.NavigableElement"));
                 xamlType = userType;
                 break;
 
             case 79:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Xamarin.Forms.Element"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Xamarin.Forms.Element"));
                 xamlType = userType;
                 break;
 
             case 80:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Xamarin.Forms.BindableObject"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Xamarin.Forms.BindableObject"));
                 xamlType = userType;
                 break;
 
             case 81:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Object"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Object"));
                 xamlType = userType;
                 break;
 
             case 82:
-                xamlType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlSystemBaseType(typeName, type);
+                xamlType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlSystemBaseType(typeName, type);
                 break;
 
             case 83:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Enum"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Enum"));
                 userType.AddEnumValue("None", Telerik.UI.Xaml.Controls.Data.EmptyContentDisplayMode.None);
                 userType.AddEnumValue("DataSourceNull", Telerik.UI.Xaml.Controls.Data.EmptyContentDisplayMode.DataSourceNull);
                 userType.AddEnumValue("DataSourceEmpty", Telerik.UI.Xaml.Controls.Data.EmptyContentDisplayMode.DataSourceEmpty);
@@ -638,250 +638,250 @@ namespace DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo
                 break;
 
             case 84:
-                xamlType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlSystemBaseType(typeName, type);
+                xamlType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlSystemBaseType(typeName, type);
                 break;
 
             case 85:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Enum"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Enum"));
                 userType.AddEnumValue("Frozen", Telerik.UI.Xaml.Controls.Data.ListViewGroupHeaderDisplayMode.Frozen);
                 userType.AddEnumValue("Scrollable", Telerik.UI.Xaml.Controls.Data.ListViewGroupHeaderDisplayMode.Scrollable);
                 xamlType = userType;
                 break;
 
             case 86:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.UI.Xaml.Controls.Primitives.CommandServiceBase`1<Telerik.UI.Xaml.Controls.Data.RadListView>"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.UI.Xaml.Controls.Primitives.CommandServiceBase`1<Telerik.UI.Xaml.Controls.Data.RadListView>"));
                 userType.SetIsReturnTypeStub();
                 xamlType = userType;
                 break;
 
             case 87:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.UI.Xaml.Controls.Primitives.ServiceBase`1<Telerik.UI.Xaml.Controls.Data.RadListView>"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.UI.Xaml.Controls.Primitives.ServiceBase`1<Telerik.UI.Xaml.Controls.Data.RadListView>"));
                 xamlType = userType;
                 break;
 
             case 88:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.UI.Xaml.Controls.Primitives.AttachableObject`1<Telerik.UI.Xaml.Controls.Data.RadListView>"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.UI.Xaml.Controls.Primitives.AttachableObject`1<Telerik.UI.Xaml.Controls.Data.RadListView>"));
                 xamlType = userType;
                 break;
 
             case 89:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.UI.Xaml.Controls.Primitives.RadDependencyObject"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.UI.Xaml.Controls.Primitives.RadDependencyObject"));
                 userType.AddMemberName("Owner");
                 xamlType = userType;
                 break;
 
             case 90:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Enum"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Enum"));
                 userType.AddEnumValue("Auto", Telerik.Core.Data.BatchLoadingMode.Auto);
                 userType.AddEnumValue("Explicit", Telerik.Core.Data.BatchLoadingMode.Explicit);
                 xamlType = userType;
                 break;
 
             case 91:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.Core.ViewModelBase"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.Core.ViewModelBase"));
                 userType.SetIsReturnTypeStub();
                 xamlType = userType;
                 break;
 
             case 92:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Object"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Object"));
                 xamlType = userType;
                 break;
 
             case 93:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.Data.Core.DataDescriptorCollection`1<Telerik.Data.Core.SortDescriptorBase>"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.Data.Core.DataDescriptorCollection`1<Telerik.Data.Core.SortDescriptorBase>"));
                 userType.CollectionAdd = VectorAdd_93_SortDescriptorCollection;
                 userType.SetIsReturnTypeStub();
                 xamlType = userType;
                 break;
 
             case 94:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Collections.ObjectModel.ObservableCollection`1<Telerik.Data.Core.SortDescriptorBase>"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Collections.ObjectModel.ObservableCollection`1<Telerik.Data.Core.SortDescriptorBase>"));
                 userType.CollectionAdd = VectorAdd_94_DataDescriptorCollection;
                 xamlType = userType;
                 break;
 
             case 95:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Collections.ObjectModel.Collection`1<Telerik.Data.Core.SortDescriptorBase>"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Collections.ObjectModel.Collection`1<Telerik.Data.Core.SortDescriptorBase>"));
                 userType.Activator = Activate_95_ObservableCollection;
                 userType.CollectionAdd = VectorAdd_95_ObservableCollection;
                 xamlType = userType;
                 break;
 
             case 96:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Object"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Object"));
                 userType.Activator = Activate_96_Collection;
                 userType.CollectionAdd = VectorAdd_96_Collection;
                 xamlType = userType;
                 break;
 
             case 97:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.Data.Core.OrderedDescriptor"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.Data.Core.OrderedDescriptor"));
                 userType.AddMemberName("Comparer");
                 xamlType = userType;
                 break;
 
             case 98:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.Data.Core.DataDescriptor"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.Data.Core.DataDescriptor"));
                 userType.AddMemberName("SortOrder");
                 xamlType = userType;
                 break;
 
             case 99:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.Core.ViewModelBase"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.Core.ViewModelBase"));
                 xamlType = userType;
                 break;
 
             case 100:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, null);
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, null);
                 userType.SetIsReturnTypeStub();
                 xamlType = userType;
                 break;
 
             case 101:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Enum"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Enum"));
                 userType.AddEnumValue("Ascending", global::Telerik.Data.Core.SortOrder.Ascending);
                 userType.AddEnumValue("Descending", global::Telerik.Data.Core.SortOrder.Descending);
                 xamlType = userType;
                 break;
 
             case 102:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.Data.Core.DataDescriptorCollection`1<Telerik.Data.Core.GroupDescriptorBase>"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.Data.Core.DataDescriptorCollection`1<Telerik.Data.Core.GroupDescriptorBase>"));
                 userType.CollectionAdd = VectorAdd_102_GroupDescriptorCollection;
                 userType.SetIsReturnTypeStub();
                 xamlType = userType;
                 break;
 
             case 103:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Collections.ObjectModel.ObservableCollection`1<Telerik.Data.Core.GroupDescriptorBase>"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Collections.ObjectModel.ObservableCollection`1<Telerik.Data.Core.GroupDescriptorBase>"));
                 userType.CollectionAdd = VectorAdd_103_DataDescriptorCollection;
                 xamlType = userType;
                 break;
 
             case 104:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Collections.ObjectModel.Collection`1<Telerik.Data.Core.GroupDescriptorBase>"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Collections.ObjectModel.Collection`1<Telerik.Data.Core.GroupDescriptorBase>"));
                 userType.Activator = Activate_104_ObservableCollection;
                 userType.CollectionAdd = VectorAdd_104_ObservableCollection;
                 xamlType = userType;
                 break;
 
             case 105:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Object"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Object"));
                 userType.Activator = Activate_105_Collection;
                 userType.CollectionAdd = VectorAdd_105_Collection;
                 xamlType = userType;
                 break;
 
             case 106:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.Data.Core.OrderedDescriptor"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.Data.Core.OrderedDescriptor"));
                 userType.AddMemberName("DisplayContent");
                 xamlType = userType;
                 break;
 
             case 107:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.Data.Core.DataDescriptorCollection`1<Telerik.Data.Core.FilterDescriptorBase>"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.Data.Core.DataDescriptorCollection`1<Telerik.Data.Core.FilterDescriptorBase>"));
                 userType.CollectionAdd = VectorAdd_107_FilterDescriptorCollection;
                 userType.SetIsReturnTypeStub();
                 xamlType = userType;
                 break;
 
             case 108:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Collections.ObjectModel.ObservableCollection`1<Telerik.Data.Core.FilterDescriptorBase>"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Collections.ObjectModel.ObservableCollection`1<Telerik.Data.Core.FilterDescriptorBase>"));
                 userType.CollectionAdd = VectorAdd_108_DataDescriptorCollection;
                 xamlType = userType;
                 break;
 
             case 109:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Collections.ObjectModel.Collection`1<Telerik.Data.Core.FilterDescriptorBase>"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Collections.ObjectModel.Collection`1<Telerik.Data.Core.FilterDescriptorBase>"));
                 userType.Activator = Activate_109_ObservableCollection;
                 userType.CollectionAdd = VectorAdd_109_ObservableCollection;
                 xamlType = userType;
                 break;
 
             case 110:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Object"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Object"));
                 userType.Activator = Activate_110_Collection;
                 userType.CollectionAdd = VectorAdd_110_Collection;
                 xamlType = userType;
                 break;
 
             case 111:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.Data.Core.DataDescriptor"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.Data.Core.DataDescriptor"));
                 xamlType = userType;
                 break;
 
             case 112:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.Data.Core.DataDescriptorCollection`1<Telerik.Data.Core.AggregateDescriptorBase>"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.Data.Core.DataDescriptorCollection`1<Telerik.Data.Core.AggregateDescriptorBase>"));
                 userType.CollectionAdd = VectorAdd_112_AggregateDescriptorCollection;
                 userType.SetIsReturnTypeStub();
                 xamlType = userType;
                 break;
 
             case 113:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Collections.ObjectModel.ObservableCollection`1<Telerik.Data.Core.AggregateDescriptorBase>"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Collections.ObjectModel.ObservableCollection`1<Telerik.Data.Core.AggregateDescriptorBase>"));
                 userType.CollectionAdd = VectorAdd_113_DataDescriptorCollection;
                 xamlType = userType;
                 break;
 
             case 114:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Collections.ObjectModel.Collection`1<Telerik.Data.Core.AggregateDescriptorBase>"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Collections.ObjectModel.Collection`1<Telerik.Data.Core.AggregateDescriptorBase>"));
                 userType.Activator = Activate_114_ObservableCollection;
                 userType.CollectionAdd = VectorAdd_114_ObservableCollection;
                 xamlType = userType;
                 break;
 
             case 115:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Object"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Object"));
                 userType.Activator = Activate_115_Collection;
                 userType.CollectionAdd = VectorAdd_115_Collection;
                 xamlType = userType;
                 break;
 
             case 116:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.Data.Core.DataDescriptor"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.Data.Core.DataDescriptor"));
                 xamlType = userType;
                 break;
 
             case 117:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.UI.Xaml.Controls.Primitives.AttachableObjectCollection`2<Telerik.UI.Xaml.Controls.Data.RadListView, Telerik.UI.Xaml.Controls.Primitives.ControlCommandBase`1<Telerik.UI.Xaml.Controls.Data.RadListView>>"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.UI.Xaml.Controls.Primitives.AttachableObjectCollection`2<Telerik.UI.Xaml.Controls.Data.RadListView, Telerik.UI.Xaml.Controls.Primitives.ControlCommandBase`1<Telerik.UI.Xaml.Controls.Data.RadListView>>"));
                 userType.CollectionAdd = VectorAdd_117_CommandCollection;
                 userType.SetIsReturnTypeStub();
                 xamlType = userType;
                 break;
 
             case 118:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Collections.ObjectModel.ObservableCollection`1<Telerik.UI.Xaml.Controls.Primitives.ControlCommandBase`1<Telerik.UI.Xaml.Controls.Data.RadListView>>"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Collections.ObjectModel.ObservableCollection`1<Telerik.UI.Xaml.Controls.Primitives.ControlCommandBase`1<Telerik.UI.Xaml.Controls.Data.RadListView>>"));
                 userType.CollectionAdd = VectorAdd_118_AttachableObjectCollection;
                 xamlType = userType;
                 break;
 
             case 119:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Collections.ObjectModel.Collection`1<Telerik.UI.Xaml.Controls.Primitives.ControlCommandBase`1<Telerik.UI.Xaml.Controls.Data.RadListView>>"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Collections.ObjectModel.Collection`1<Telerik.UI.Xaml.Controls.Primitives.ControlCommandBase`1<Telerik.UI.Xaml.Controls.Data.RadListView>>"));
                 userType.Activator = Activate_119_ObservableCollection;
                 userType.CollectionAdd = VectorAdd_119_ObservableCollection;
                 xamlType = userType;
                 break;
 
             case 120:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Object"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Object"));
                 userType.Activator = Activate_120_Collection;
                 userType.CollectionAdd = VectorAdd_120_Collection;
                 xamlType = userType;
                 break;
 
             case 121:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.UI.Xaml.Controls.Primitives.AttachableObject`1<Telerik.UI.Xaml.Controls.Data.RadListView>"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.UI.Xaml.Controls.Primitives.AttachableObject`1<Telerik.UI.Xaml.Controls.Data.RadListView>"));
                 xamlType = userType;
                 break;
 
             case 122:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Object"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Object"));
                 userType.SetIsReturnTypeStub();
                 xamlType = userType;
                 break;
 
             case 123:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Enum"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Enum"));
                 userType.AddEnumValue("None", Telerik.UI.Xaml.Controls.Data.ItemAnimationMode.None);
                 userType.AddEnumValue("PlayOnNewSource", Telerik.UI.Xaml.Controls.Data.ItemAnimationMode.PlayOnNewSource);
                 userType.AddEnumValue("PlayOnAdd", Telerik.UI.Xaml.Controls.Data.ItemAnimationMode.PlayOnAdd);
@@ -892,14 +892,14 @@ namespace DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo
                 break;
 
             case 124:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Enum"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Enum"));
                 userType.AddEnumValue("BeforeItem", Telerik.UI.Xaml.Controls.Data.ListView.CheckBoxPosition.BeforeItem);
                 userType.AddEnumValue("NextToItem", Telerik.UI.Xaml.Controls.Data.ListView.CheckBoxPosition.NextToItem);
                 xamlType = userType;
                 break;
 
             case 125:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Enum"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Enum"));
                 userType.AddEnumValue("Forward", Telerik.UI.Xaml.Controls.Data.ListViewItemSwipeDirection.Forward);
                 userType.AddEnumValue("Backwards", Telerik.UI.Xaml.Controls.Data.ListViewItemSwipeDirection.Backwards);
                 userType.AddEnumValue("All", Telerik.UI.Xaml.Controls.Data.ListViewItemSwipeDirection.All);
@@ -907,35 +907,35 @@ namespace DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo
                 break;
 
             case 126:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Enum"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Enum"));
                 userType.AddEnumValue("ContentAndIndicator", Telerik.UI.Xaml.Controls.Data.ListView.PullToRefreshScrollMode.ContentAndIndicator);
                 userType.AddEnumValue("IndicatorOnly", Telerik.UI.Xaml.Controls.Data.ListView.PullToRefreshScrollMode.IndicatorOnly);
                 xamlType = userType;
                 break;
             
             case 127:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Enum"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Enum"));
                 userType.AddEnumValue("Default", global::Telerik.UI.Xaml.Controls.Data.ListViewReorderMode.Default);
                 userType.AddEnumValue("Handle", global::Telerik.UI.Xaml.Controls.Data.ListViewReorderMode.Handle);
                 xamlType = userType;
                 break;
 
             case 128:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Collections.ObjectModel.Collection`1<Object>"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Collections.ObjectModel.Collection`1<Object>"));
                 userType.CollectionAdd = VectorAdd_128_ObservableCollection;
                 userType.SetIsReturnTypeStub();
                 xamlType = userType;
                 break;
 
             case 129:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Object"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Object"));
                 userType.Activator = Activate_129_Collection;
                 userType.CollectionAdd = VectorAdd_129_Collection;
                 xamlType = userType;
                 break;
 
             case 130:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Enum"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Enum"));
                 userType.AddEnumValue("None", Telerik.UI.Xaml.Controls.Data.ListView.DataControlsSelectionMode.None);
                 userType.AddEnumValue("Single", Telerik.UI.Xaml.Controls.Data.ListView.DataControlsSelectionMode.Single);
                 userType.AddEnumValue("Multiple", Telerik.UI.Xaml.Controls.Data.ListView.DataControlsSelectionMode.Multiple);
@@ -944,18 +944,18 @@ namespace DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo
                 break;
 
             case 131:
-                xamlType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlSystemBaseType(typeName, type);
+                xamlType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlSystemBaseType(typeName, type);
                 break;
 
             case 132:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.UI.Xaml.Controls.Input.RadAutoCompleteBox"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.UI.Xaml.Controls.Input.RadAutoCompleteBox"));
                 userType.AddMemberName("AutoComplete");
                 userType.SetIsBindable();
                 xamlType = userType;
                 break;
 
             case 133:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.UI.Xaml.Controls.RadHeaderedControl"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.UI.Xaml.Controls.RadHeaderedControl"));
                 userType.Activator = Activate_133_RadAutoCompleteBox;
                 userType.AddMemberName("Text");
                 userType.AddMemberName("FilterMode");
@@ -987,7 +987,7 @@ namespace DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo
                 break;
 
             case 134:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.UI.Xaml.Controls.RadControl"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.UI.Xaml.Controls.RadControl"));
                 userType.AddMemberName("Header");
                 userType.AddMemberName("HeaderTemplate");
                 userType.AddMemberName("HeaderStyle");
@@ -995,20 +995,20 @@ namespace DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo
                 break;
 
             case 135:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.XamarinForms.Common.RadView"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.XamarinForms.Common.RadView"));
                 userType.SetIsReturnTypeStub();
                 xamlType = userType;
                 break;
 
             case 136:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Enum"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Enum"));
                 userType.AddEnumValue("StartsWith", Telerik.UI.Xaml.Controls.Input.AutoCompleteBoxFilterMode.StartsWith);
                 userType.AddEnumValue("Contains", Telerik.UI.Xaml.Controls.Input.AutoCompleteBoxFilterMode.Contains);
                 xamlType = userType;
                 break;
 
             case 137:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Enum"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Enum"));
                 userType.AddEnumValue("CurrentCulture", global::System.StringComparison.CurrentCulture);
                 userType.AddEnumValue("CurrentCultureIgnoreCase", global::System.StringComparison.CurrentCultureIgnoreCase);
                 userType.AddEnumValue("InvariantCulture", global::System.StringComparison.InvariantCulture);
@@ -1019,35 +1019,35 @@ namespace DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo
                 break;
 
             case 138:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.ValueType"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.ValueType"));
                 userType.SetIsReturnTypeStub();
                 xamlType = userType;
                 break;
 
             case 139:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.MulticastDelegate"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.MulticastDelegate"));
                 userType.SetIsReturnTypeStub();
                 xamlType = userType;
                 break;
 
             case 140:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Delegate"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Delegate"));
                 xamlType = userType;
                 break;
 
             case 141:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Object"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Object"));
                 xamlType = userType;
                 break;
 
             case 142:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, null);
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, null);
                 userType.SetIsReturnTypeStub();
                 xamlType = userType;
                 break;
 
             case 143:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Enum"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Enum"));
                 userType.AddEnumValue("Auto", Telerik.UI.Xaml.Controls.Input.AutoCompleteBoxPlacementMode.Auto);
                 userType.AddEnumValue("Top", Telerik.UI.Xaml.Controls.Input.AutoCompleteBoxPlacementMode.Top);
                 userType.AddEnumValue("Bottom", Telerik.UI.Xaml.Controls.Input.AutoCompleteBoxPlacementMode.Bottom);
@@ -1056,7 +1056,7 @@ namespace DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo
                 break;
 
             case 144:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.UI.Xaml.Controls.Input.AutoCompleteBox.SuggestionItem"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Telerik.UI.Xaml.Controls.Input.AutoCompleteBox.SuggestionItem"));
                 userType.AddMemberName("HighlightFontSize");
                 userType.AddMemberName("HighlightForeground");
                 userType.AddMemberName("ImageSource");
@@ -1068,23 +1068,23 @@ namespace DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo
                 break;
 
             case 145:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Windows.UI.Xaml.Controls.ListBoxItem"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Windows.UI.Xaml.Controls.ListBoxItem"));
                 userType.Activator = Activate_145_SuggestionItem;
                 xamlType = userType;
                 break;
 
             case 146:
-                xamlType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlSystemBaseType(typeName, type);
+                xamlType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlSystemBaseType(typeName, type);
                 break;
 
             case 147:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Xamarin.Forms.Element"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Xamarin.Forms.Element"));
                 userType.SetIsReturnTypeStub();
                 xamlType = userType;
                 break;
 
             case 148:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Microsoft.UI.Xaml.Controls.NavigationView"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Microsoft.UI.Xaml.Controls.NavigationView"));
                 userType.Activator = Activate_148_ShellRenderer;
                 userType.AddMemberName("FlyoutBackgroundColor");
                 userType.SetIsBindable();
@@ -1092,7 +1092,7 @@ namespace DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo
                 break;
 
             case 149:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Windows.UI.Xaml.Controls.ContentControl"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Windows.UI.Xaml.Controls.ContentControl"));
                 userType.Activator = Activate_149_NavigationView;
                 userType.AddMemberName("IsPaneVisible");
                 userType.AddMemberName("IsPaneToggleButtonVisible");
@@ -1135,7 +1135,7 @@ namespace DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo
                 break;
 
             case 150:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Enum"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Enum"));
                 userType.AddEnumValue("Collapsed", global::Microsoft.UI.Xaml.Controls.NavigationViewBackButtonVisible.Collapsed);
                 userType.AddEnumValue("Visible", global::Microsoft.UI.Xaml.Controls.NavigationViewBackButtonVisible.Visible);
                 userType.AddEnumValue("Auto", global::Microsoft.UI.Xaml.Controls.NavigationViewBackButtonVisible.Auto);
@@ -1143,15 +1143,15 @@ namespace DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo
                 break;
 
             case 151:
-                xamlType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlSystemBaseType(typeName, type);
+                xamlType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlSystemBaseType(typeName, type);
                 break;
 
             case 152:
-                xamlType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlSystemBaseType(typeName, type);
+                xamlType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlSystemBaseType(typeName, type);
                 break;
 
             case 153:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Enum"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Enum"));
                 userType.AddEnumValue("WhenSelectionFollowsFocus", global::Microsoft.UI.Xaml.Controls.NavigationViewShoulderNavigationEnabled.WhenSelectionFollowsFocus);
                 userType.AddEnumValue("Always", global::Microsoft.UI.Xaml.Controls.NavigationViewShoulderNavigationEnabled.Always);
                 userType.AddEnumValue("Never", global::Microsoft.UI.Xaml.Controls.NavigationViewShoulderNavigationEnabled.Never);
@@ -1159,14 +1159,14 @@ namespace DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo
                 break;
 
             case 154:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Enum"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Enum"));
                 userType.AddEnumValue("Disabled", global::Microsoft.UI.Xaml.Controls.NavigationViewSelectionFollowsFocus.Disabled);
                 userType.AddEnumValue("Enabled", global::Microsoft.UI.Xaml.Controls.NavigationViewSelectionFollowsFocus.Enabled);
                 xamlType = userType;
                 break;
 
             case 155:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Enum"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Enum"));
                 userType.AddEnumValue("Auto", global::Microsoft.UI.Xaml.Controls.NavigationViewPaneDisplayMode.Auto);
                 userType.AddEnumValue("Left", global::Microsoft.UI.Xaml.Controls.NavigationViewPaneDisplayMode.Left);
                 userType.AddEnumValue("Top", global::Microsoft.UI.Xaml.Controls.NavigationViewPaneDisplayMode.Top);
@@ -1176,14 +1176,14 @@ namespace DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo
                 break;
 
             case 156:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Enum"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Enum"));
                 userType.AddEnumValue("MoreLabel", global::Microsoft.UI.Xaml.Controls.NavigationViewOverflowLabelMode.MoreLabel);
                 userType.AddEnumValue("NoLabel", global::Microsoft.UI.Xaml.Controls.NavigationViewOverflowLabelMode.NoLabel);
                 xamlType = userType;
                 break;
 
             case 157:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Enum"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("System.Enum"));
                 userType.AddEnumValue("Minimal", global::Microsoft.UI.Xaml.Controls.NavigationViewDisplayMode.Minimal);
                 userType.AddEnumValue("Compact", global::Microsoft.UI.Xaml.Controls.NavigationViewDisplayMode.Compact);
                 userType.AddEnumValue("Expanded", global::Microsoft.UI.Xaml.Controls.NavigationViewDisplayMode.Expanded);
@@ -1191,20 +1191,20 @@ namespace DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo
                 break;
 
             case 158:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, null);
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, null);
                 userType.CollectionAdd = VectorAdd_158_IList;
                 userType.SetIsReturnTypeStub();
                 xamlType = userType;
                 break;
 
             case 159:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Windows.UI.Xaml.DependencyObject"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Windows.UI.Xaml.DependencyObject"));
                 userType.SetIsReturnTypeStub();
                 xamlType = userType;
                 break;
 
             case 160:
-                userType = new global::DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Microsoft.UI.Xaml.Controls.NavigationView"));
+                userType = new global::RSAP.UWP.RSAP_UWP_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("Microsoft.UI.Xaml.Controls.NavigationView"));
                 userType.Activator = Activate_160_ShellSectionRenderer;
                 userType.SetIsBindable();
                 xamlType = userType;

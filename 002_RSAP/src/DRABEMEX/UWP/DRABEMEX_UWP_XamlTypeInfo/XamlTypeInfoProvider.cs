@@ -1,4 +1,4 @@
-namespace DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo
+namespace RSAP.UWP.RSAP_UWP_XamlTypeInfo
 {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 0.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -14,7 +14,7 @@ namespace DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo
             _typeNameTable[4] = "Xamarin.Forms.Platform.UWP.WindowsBasePage";
             _typeNameTable[5] = "Windows.UI.Xaml.Controls.Page";
             _typeNameTable[6] = "Windows.UI.Xaml.Controls.UserControl";
-            _typeNameTable[7] = "DRABEMEX.UWP.MainPage";
+            _typeNameTable[7] = "RSAP.UWP.MainPage";
             _typeNameTable[8] = "Microsoft.UI.Xaml.Controls.TreeViewNode";
             _typeNameTable[9] = "Windows.UI.Xaml.DependencyObject";
             _typeNameTable[10] = "Boolean";
@@ -176,7 +176,7 @@ namespace DRABEMEX.UWP.DRABEMEX_UWP_XamlTypeInfo
             _typeTable[4] = typeof(global::Xamarin.Forms.Platform.UWP.WindowsBasePage);
             _typeTable[5] = typeof(global::Windows.UI.Xaml.Controls.Page);
             _typeTable[6] = typeof(global::Windows.UI.Xaml.Controls.UserControl);
-            _typeTable[7] = typeof(global::DRABEMEX.UWP.MainPage);
+            _typeTable[7] = typeof(global::RSAP.UWP.MainPage);
             _typeTable[8] = typeof(global::Microsoft.UI.Xaml.Controls.TreeViewNode);
             _typeTable[9] = typeof(global::Windows.UI.Xaml.DependencyObject);
             _typeTable[10] = typeof(global::System.Boolean);

@@ -1,14 +1,14 @@
 using System.Collections.Generic;
-using DRABEMEX.Pickers;
-using DRABEMEX.RdSAP;
-using DRABEMEX.UI.RdSapPages.SubControls;
-using DRABEMEX.UI.Controls;
+using RSAP.Pickers;
+using RSAP.RdSAP;
+using RSAP.UI.RdSapPages.SubControls;
+using RSAP.UI.Controls;
 using System;
 using Xamarin.Forms;
 
 #nullable enable
 
-namespace DRABEMEX.Classes.ViewModels.Legionella
+namespace RSAP.Classes.ViewModels.Legionella
 {
     public class LRAAdviceSignatureViewModel : LRAViewModelBase
     {

@@ -1,12 +1,12 @@
-using DRABEMEX.Pickers;
-using DRABEMEX.RdSAP;
-using DRABEMEX.UI.RdSapPages.SubControls;
+using RSAP.Pickers;
+using RSAP.RdSAP;
+using RSAP.UI.RdSapPages.SubControls;
 using System;
 using System.Collections.Generic;
 using Xamarin.Forms;
-using DRABEMEX.UI.Controls.MenuItem;
+using static RSAP.UI.Controls.MenuItem;
 
-namespace DRABEMEX.Classes.ViewModels.Legionella
+namespace RSAP.Classes.ViewModels.Legionella
 {
     public class LRAColdWaterCisternViewModel : LRAViewModelBase
     {

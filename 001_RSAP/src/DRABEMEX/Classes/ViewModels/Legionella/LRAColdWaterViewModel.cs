@@ -1,10 +1,10 @@
-using DRABEMEX.RdSAP;
-using DRABEMEX.UI.RdSapPages.Legionella;
-using DRABEMEX.UI.RdSapPages.SubControls.Legionella;
-using DRABEMEX.UI.RdSapPages.SubPages;
+using RSAP.RdSAP;
+using RSAP.UI.RdSapPages.Legionella;
+using RSAP.UI.RdSapPages.SubControls.Legionella;
+using RSAP.UI.RdSapPages.SubPages;
 using System.ComponentModel;
 
-namespace DRABEMEX.Classes.ViewModels.Legionella
+namespace RSAP.Classes.ViewModels.Legionella
 {
     public class LRAColdWaterViewModel : LRAViewModelBase
     {

@@ -1,13 +1,13 @@
 using System.Runtime.CompilerServices;
-using DRABEMEX.Pickers;
-using DRABEMEX.RdSAP;
-using DRABEMEX.UI.RdSapPages.SubControls;
+using RSAP.Pickers;
+using RSAP.RdSAP;
+using RSAP.UI.RdSapPages.SubControls;
 using System.Linq;
-using DRABEMEX.UI.Controls;
-using DRABEMEX.UI.RdSapPages.SubPages;
+using RSAP.UI.Controls;
+using RSAP.UI.RdSapPages.SubPages;
 using Xamarin.Forms;
 
-namespace DRABEMEX.Classes.ViewModels.Legionella
+namespace RSAP.Classes.ViewModels.Legionella
 {
     public class LRAGeneralViewModel : LRAViewModelBase
     {

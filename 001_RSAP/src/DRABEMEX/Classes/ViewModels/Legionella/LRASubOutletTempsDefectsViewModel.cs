@@ -8,14 +8,14 @@
  */
 using System;
 using System.Linq;
-using DRABEMEX.RdSAP;
-using static DRABEMEX.RdSAP.Survey_Class;
-using DRABEMEX.UI;
-using DRABEMEX.UI.RdSapPages.Legionella;
-using DRABEMEX.UI.RdSapPages.SubControls.Legionella;
+using RSAP.RdSAP;
+using static RSAP.RdSAP.Survey_Class;
+using RSAP.UI;
+using RSAP.UI.RdSapPages.Legionella;
+using RSAP.UI.RdSapPages.SubControls.Legionella;
 using Xamarin.Forms;
 
-namespace DRABEMEX.Classes.ViewModels.Legionella
+namespace RSAP.Classes.ViewModels.Legionella
 {
     public class LRASubOutletTempsDefectsViewModel : LRASubRiskDefectViewModel
     {

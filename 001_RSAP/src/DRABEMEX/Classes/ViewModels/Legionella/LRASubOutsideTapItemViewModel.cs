@@ -6,15 +6,15 @@
  */
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
-using DRABEMEX.Annotations;
-using DRABEMEX.MyEnums;
-using DRABEMEX.Pickers;
-using static DRABEMEX.RdSAP.Survey_Class;
-using DRABEMEX.UI.RdSapPages.SubControls.Legionella;
-using DRABEMEX.UI.RdSapPages.SubPages;
+using RSAP.Annotations;
+using RSAP.MyEnums;
+using RSAP.Pickers;
+using static RSAP.RdSAP.Survey_Class;
+using RSAP.UI.RdSapPages.SubControls.Legionella;
+using RSAP.UI.RdSapPages.SubPages;
 using Xamarin.Forms;
 
-namespace DRABEMEX.Classes.ViewModels.Legionella
+namespace RSAP.Classes.ViewModels.Legionella
 {
     public class LRASubOutsideTapItemViewModel : INotifyPropertyChanged, ILRARiskDefectItemViewModel
     {

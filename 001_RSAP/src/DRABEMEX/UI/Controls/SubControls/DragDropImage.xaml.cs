@@ -4,7 +4,7 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-namespace DRABEMEX.UI.Controls.SubControls
+namespace RSAP.UI.Controls.SubControls
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class DragDropImage : ContentView

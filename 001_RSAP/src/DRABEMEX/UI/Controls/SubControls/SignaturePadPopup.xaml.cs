@@ -12,7 +12,7 @@ using SignaturePad.Forms;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-namespace DRABEMEX.UI.Controls.SubControls
+namespace RSAP.UI.Controls.SubControls
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class SignaturePadPopup

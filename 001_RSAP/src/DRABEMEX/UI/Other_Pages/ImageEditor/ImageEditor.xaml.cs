@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.IO;
-using DRABEMEX.Classes;
+using RSAP.Classes;
 using SkiaSharp;
 using Syncfusion.SfImageEditor.XForms;
 using Xamarin.Forms;
@@ -10,7 +10,7 @@ using Xamarin.Forms.Xaml;
 using Rg.Plugins.Popup.Extensions;
 using Syncfusion.SfPdfViewer.XForms;
 
-namespace DRABEMEX.UI.Other_Pages.ImageEditor
+namespace RSAP.UI.Other_Pages.ImageEditor
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ImageEditor : ContentPage

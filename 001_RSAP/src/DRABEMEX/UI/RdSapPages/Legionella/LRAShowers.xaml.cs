@@ -1,12 +1,12 @@
 using Microsoft.AppCenter.Analytics;
-using DRABEMEX.Classes.ViewModels.Legionella;
-using DRABEMEX.MyEnums;
-using DRABEMEX.RdSAP;
-using DRABEMEX.UI.RdSapPages.SubControls.Legionella;
+using RSAP.Classes.ViewModels.Legionella;
+using RSAP.MyEnums;
+using RSAP.RdSAP;
+using RSAP.UI.RdSapPages.SubControls.Legionella;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-namespace DRABEMEX.UI.RdSapPages.Legionella
+namespace RSAP.UI.RdSapPages.Legionella
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class LRAShowers : LegionellaForm

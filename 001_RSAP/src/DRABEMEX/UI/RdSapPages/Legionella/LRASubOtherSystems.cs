@@ -2,18 +2,18 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using Microsoft.AppCenter.Analytics;
-using DRABEMEX.Classes.ViewModels.Legionella;
-using DRABEMEX.MyEnums;
-using DRABEMEX.MyEnums.ValidationEnums;
-using DRABEMEX.Pickers;
-using DRABEMEX.RdSAP;
-using DRABEMEX.UI.RdSapPages.SubControls;
+using RSAP.Classes.ViewModels.Legionella;
+using RSAP.MyEnums;
+using static RSAP.MyEnums.ValidationEnums;
+using RSAP.Pickers;
+using RSAP.RdSAP;
+using RSAP.UI.RdSapPages.SubControls;
 using Telerik.XamarinForms.Input;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using ValidationList = DRABEMEX.UI.Controls.ValidationList;
+using ValidationList = RSAP.UI.Controls.ValidationList;
 
-namespace DRABEMEX.UI.RdSapPages.Legionella
+namespace RSAP.UI.RdSapPages.Legionella
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class LRASubOtherSystems : LegionellaForm

@@ -1,15 +1,15 @@
-using DRABEMEX.MyEnums;
-using DRABEMEX.RdSAP;
-using DRABEMEX.UI.RdSapPages.Legionella;
-using DRABEMEX.UI.RdSapPages.SubControls;
-using DRABEMEX.UI.RdSapPages.SubControls.Legionella;
+using RSAP.MyEnums;
+using RSAP.RdSAP;
+using RSAP.UI.RdSapPages.Legionella;
+using RSAP.UI.RdSapPages.SubControls;
+using RSAP.UI.RdSapPages.SubControls.Legionella;
 using Microsoft.AppCenter.Analytics;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using static DRABEMEX.MyEnums.LegionellaEnums;
+using static RSAP.MyEnums.LegionellaEnums;
 
-namespace DRABEMEX.UI.RdSapPages.SubPages
+namespace RSAP.UI.RdSapPages.SubPages
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class LRASubDeadLegs : LegionellaForm

@@ -10,7 +10,7 @@ using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using RSAP.Pickers;
-using RSAP.RdSAP.Survey_Class;
+using static RSAP.RdSAP.Survey_Class;
 using RSAP.UI.RdSapPages.Legionella;
 using RSAP.UI.RdSapPages.SubControls.Legionella;
 using RSAP.Annotations;

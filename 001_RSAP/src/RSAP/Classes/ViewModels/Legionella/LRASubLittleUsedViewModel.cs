@@ -8,14 +8,13 @@
 using Newtonsoft.Json;
 using RSAP.Annotations;
 using RSAP.MyEnums;
-using RSAP.MyEnums.ValidationEnums;
+using static RSAP.MyEnums.ValidationEnums;
 using RSAP.Pickers;
 using RSAP.RdSAP.Survey_Class;//LegionellaClass
 using RSAP.UI;
 using RSAP.UI.RdSapPages.Legionella;
 using RSAP.UI.RdSapPages.SubControls.Legionella;
 using RSAP.UI.RdSapPages.SubPages;
-using RSAP.Validation;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

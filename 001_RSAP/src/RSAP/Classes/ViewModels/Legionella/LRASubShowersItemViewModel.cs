@@ -9,7 +9,7 @@ using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using RSAP.Annotations;
-using RSAP.RdSAP.Survey_Class;
+using static RSAP.RdSAP.Survey_Class;
 using RSAP.UI.RdSapPages.SubControls.Legionella;
 using Xamarin.Forms;
 

@@ -8,9 +8,9 @@
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using RSAP.Annotations;
-using RSAP.MyEnums.LegionellaEnums;
+using static RSAP.MyEnums.LegionellaEnums;
 using RSAP.Pickers;
-using RSAP.RdSAP.Survey_Class;
+using static RSAP.RdSAP.Survey_Class;
 using RSAP.UI.RdSapPages.SubControls.Legionella;
 using Xamarin.Forms;
 

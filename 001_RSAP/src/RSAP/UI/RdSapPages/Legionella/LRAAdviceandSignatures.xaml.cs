@@ -1,7 +1,7 @@
 using Microsoft.AppCenter.Analytics;
 using RSAP.Classes.ViewModels.Legionella;
-using RSAP.MyEnums.StandardEnums;
-using RSAP.MyEnums.ValidationEnums;
+using static RSAP.MyEnums.StandardEnums;
+using static RSAP.MyEnums.ValidationEnums;
 using RSAP.Pickers;
 using RSAP.RdSAP;
 using RSAP.UI.Controls;

@@ -3,9 +3,7 @@
  * its compiled XAML layout.
  */
 using RSAP.Classes;
-using RSAP.Classes.Enums;
 using RSAP.UI.Controls;
-using RSAP.UI.Popup;
 using RSAP.UI.RdSapPages.SubControls;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

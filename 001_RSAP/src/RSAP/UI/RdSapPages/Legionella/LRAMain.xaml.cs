@@ -1,6 +1,5 @@
 using System;
 using Microsoft.AppCenter.Analytics;
-using RSAP.Classes.Legionella;
 using RSAP.Classes.ViewModels.Legionella;
 using RSAP.MyEnums;
 using RSAP.Pickers;

@@ -7,7 +7,6 @@ using Microsoft.AppCenter.Analytics;
 using RSAP.Classes.ViewModels;
 using RSAP.Classes.ViewModels.Legionella;
 using RSAP.RdSAP;
-using RSAP.UI.Popup;
 using Rg.Plugins.Popup.Services;
 using Telerik.XamarinForms.Input;
 using Telerik.XamarinForms.Primitives;

@@ -3,7 +3,7 @@ using RSAP.Classes.ViewModels.Legionella;
 using Telerik.XamarinForms.Input;
 using Xamarin.Forms;
 using RSAP.Pickers;
-using RSAP.MyEnums.ValidationEnums;
+using static RSAP.MyEnums.ValidationEnums;
 using RSAP.MyEnums;
 using RSAP.UI.RdSapPages.SubControls;
 using Xamarin.Forms.Xaml;

@@ -1,6 +1,4 @@
 using System;
-using RSAP.General.Classes;
-using RSAP.RdSAP.Classes;
 using RSAP.UI.RdSapPages.SubControls;
 using RSAP.Pickers;
 using Telerik.XamarinForms.Input;

@@ -1,12 +1,9 @@
 using System;
 using Microsoft.AppCenter.Analytics;
-using RSAP.Extension_Functions;
-using RSAP.LocalFunctions;
 using RSAP.MyEnums;
-using RSAP.MyEnums.SurveyEnums;
+using static RSAP.MyEnums.SurveyEnums;
 using RSAP.RdSAP;
-using RSAP.RdSAP.Extension_Class;
-using RSAP.UI.ContentViews;
+using static RSAP.RdSAP.Extension_Class;
 using RSAP.UI.Controls;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -1,8 +1,8 @@
 using Microsoft.AppCenter.Analytics;
 using RSAP.Classes;
 using RSAP.Pickers;
-using RSAP.RdSAP.Survey_Class;
-using RSAP.RdSAP.Survey_Class.Renewable_Class;
+using static RSAP.RdSAP.Survey_Class;
+using static RSAP.RdSAP.Survey_Class.Renewable_Class;
 using System;
 using System.Linq;
 using Xamarin.Essentials;

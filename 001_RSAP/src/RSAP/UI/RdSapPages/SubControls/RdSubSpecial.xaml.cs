@@ -2,8 +2,6 @@
  * Wraps one special feature record in a list cell and makes it the binding source for the cell's
  * six labels.
  */
-using RSAP.UI.PopUps.RdSAP;
-using RSAP.UI.RdSapPages.EPCR;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -1,6 +1,6 @@
 using Microsoft.AppCenter.Analytics;
 using RSAP.Pickers;
-using RSAP.RdSAP.Survey_Class;
+using static RSAP.RdSAP.Survey_Class;
 using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -4,7 +4,7 @@ using Microsoft.AppCenter.Analytics;
 using RSAP.Calculation;
 using RSAP.Classes;
 using RSAP.Pickers;
-using RSAP.RdSAP.Survey_Class.WaterHeating_Class.WWHRS_Class;
+using static RSAP.RdSAP.Survey_Class.WaterHeating_Class.WWHRS_Class;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

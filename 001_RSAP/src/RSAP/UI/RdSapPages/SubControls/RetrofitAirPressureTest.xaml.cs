@@ -6,7 +6,6 @@ namespace RSAP.UI.RdSapPages.SubControls
     using Xamarin.Forms;
     using Xamarin.Forms.Xaml;
 
-    using RSAP.Resources;
     using RSAP.RdSAP;
     using RSAP.MyEnums;
     using RSAP.UI.Controls;

@@ -1,5 +1,4 @@
 using RSAP.RdSAP;
-using RsapSchema;
 using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -1,6 +1,6 @@
 using System;
 using RSAP.MyEnums;
-using RSAP.MyEnums.RetrofitEnums;
+using static RSAP.MyEnums.RetrofitEnums;
 using RSAP.Pickers;
 using Xamarin.Forms.Xaml;
 

@@ -2,10 +2,9 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using RSAP.Classes;
 using RSAP.Pickers;
-using RSAP.RdSAP.Survey_Class;
-using RSAP.RdSAP.Survey_Class.Retrofit;
+using static RSAP.RdSAP.Survey_Class;
+using static RSAP.RdSAP.Survey_Class.Retrofit;
 using RSAP.UI.RdSapPages.SubControls;
-using RSAP.UI.SubControls;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

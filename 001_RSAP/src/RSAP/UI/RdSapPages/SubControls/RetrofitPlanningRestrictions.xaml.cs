@@ -4,7 +4,6 @@ using System;
 using System.Linq;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
-using RSAP.StaticNineZeroFileClasses;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Linq;
 using RSAP.Pickers;
 using RSAP.RdSAP;
-using RSAP.UI.SubControl;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -1,7 +1,5 @@
 using RSAP.UI.RdSapPages.SubControls.Legionella;
 using RSAP.RdSAP;
-using RSAP.CommChannel;
-using RSAP.ProgramState;
 using Microsoft.AppCenter.Analytics;
 
 namespace RSAP.UI.RdSapPages.SubPages

@@ -1,8 +1,8 @@
 using Microsoft.AppCenter.Analytics;
 using RSAP.Classes.ViewModels.Legionella;
-using RSAP.MyEnums.LegionellaEnums;
-using RSAP.MyEnums.StandardEnums;
-using RSAP.MyEnums.ValidationEnums;
+using static RSAP.MyEnums.LegionellaEnums;
+using static RSAP.MyEnums.StandardEnums;
+using static RSAP.MyEnums.ValidationEnums;
 using RSAP.Pickers;
 using RSAP.RdSAP;
 using RSAP.UI.RdSapPages.Legionella;

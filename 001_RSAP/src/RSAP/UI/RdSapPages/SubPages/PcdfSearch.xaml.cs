@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using Acr.UserDialogs;
 using RSAP.Data;
-using RSAP.Entities.RdSap;
-using RSAP.Entities.RdSap.RoofSection;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

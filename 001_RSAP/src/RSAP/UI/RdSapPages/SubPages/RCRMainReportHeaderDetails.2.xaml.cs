@@ -6,11 +6,9 @@ using Xamarin.Forms.Xaml;
 using Xamarin.Essentials;
 using System.Linq;
 using Microsoft.AppCenter.Analytics;
-using RSAP.MyEnums.FilterOptions;
 using Telerik.XamarinForms.Input;
 using RSAP.UI.MenuControls;
 using Xamarin.Forms.Maps;
-using RSAP.Abstract;
 using RSAP.UI.Controls;
 using RSAP.UI.RdSapPages.SubControls.Shared;
 

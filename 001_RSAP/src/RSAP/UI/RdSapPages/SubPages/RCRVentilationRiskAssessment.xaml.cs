@@ -5,7 +5,7 @@ using System.Linq;
 using Microsoft.AppCenter.Analytics;
 using RSAP.RdSAP;
 using RSAP.Classes;
-using RSAP.MyEnums.ValidationEnums;
+using static RSAP.MyEnums.ValidationEnums;
 using RSAP.UI.MenuControls;
 using RSAP.UI.RdSapPages.SubControls;
 using Xamarin.Forms;

@@ -1,4 +1,4 @@
-using RSAP.PCDFData.PCDF;
+using static RSAP.PCDFData.PCDF;
 using RSAP.UI.RdSapPages.SubControls;
 using System;
 using Microsoft.AppCenter.Analytics;

@@ -1,8 +1,3 @@
-using RSAP.Models.HeatingSystem;
-using RSAP.Models.Project;
-using RSAP.Models.RdSAP;
-using RSAP.ViewModels.RdSAP.SearchPganes;
-using RSAP.ViewModels.SubPages;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -1,7 +1,3 @@
-using RSAP.Control.GovPortalWebService.ProductCharacteristicsDatabaseConnect.PcdfData;
-using RSAP.Control.Settings;
-using RSAP.Model;
-using RSAP.Model.DataAccessObjects;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

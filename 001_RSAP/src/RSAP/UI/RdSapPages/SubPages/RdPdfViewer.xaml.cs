@@ -11,15 +11,13 @@ namespace RSAP.UI.RdSapPages.SubPages
     using RSAP.Classes;
     using RSAP.Converters;
     using RSAP.LodgementSvc;
-    using RSAP.MyEnums.DEMO;
-    using RSAP.MyEnums.SurveyObjectEnums;
+    using static RSAP.MyEnums.SurveyObjectEnums;
     using RSAP.PDFService;
     using RSAP.RdSAP;
     using RSAP.ReportsService;
     using RSAP.Services;
     using RSAP.TrustmarkLodgementSvc;
     using RSAP.UI.Controls;
-    using RSAP.UI.LodgementPages.SubPages;
     using Essentials = Xamarin.Essentials;
     using Forms = Xamarin.Forms;
     using Melnemex = RSAP.LodgementSvc;

@@ -4,7 +4,7 @@ using System.Runtime.CompilerServices;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using RSAP.Classes;
-using RSAP.MyEnums.ValidationEnums;
+using static RSAP.MyEnums.ValidationEnums;
 using RSAP.RdSAP;
 using RSAP.UI.Controls;
 using RSAP.UI.MenuControls;

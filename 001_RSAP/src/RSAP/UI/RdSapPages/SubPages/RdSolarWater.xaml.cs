@@ -3,7 +3,7 @@ using System.Linq;
 using Microsoft.AppCenter.Analytics;
 using RSAP.Pickers;
 using RSAP.RdSAP;
-using RSAP.RdSAP.Survey_Class.WaterHeating_Class;
+using static RSAP.RdSAP.Survey_Class.WaterHeating_Class;
 using RSAP.UI.MenuControls;
 using RSAP.MyEnums;
 using RSAP.UI.RdSapPages.SubControls;

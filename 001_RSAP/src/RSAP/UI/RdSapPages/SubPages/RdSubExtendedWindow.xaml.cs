@@ -4,7 +4,7 @@ using System.Linq;
 using RSAP.Classes;
 using RSAP.Data;
 using RSAP.MyEnums;
-using RSAP.MyEnums.ValidationEnums;
+using static RSAP.MyEnums.ValidationEnums;
 using RSAP.Pickers;
 using RSAP.RdSAP;
 using RSAP.UI.MenuControls;

@@ -1,7 +1,4 @@
-using RSAP.Controller;
 using RSAP.MyEnums;
-using RSAP.Utils;
-using RSAP.Utils.DataFunctions;
 using System;
 using Xamarin.Essentials;
 using Xamarin.Forms;

@@ -2,14 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using RSAP.RdSAP;
-using RSAP.Others;
 using RSAP.Classes;
 using RSAP.Pickers;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Microsoft.AppCenter.Analytics;
 using RSAP.UI.MenuControls;
-using RSAP.MyEnums.ValidationEnums;
+using static RSAP.MyEnums.ValidationEnums;
 using RSAP.UI.RdSapPages.SubControls;
 
 namespace RSAP.UI.RdSapPages.SubPages

@@ -6,10 +6,6 @@ using RSAP.MyEnums;
 using RSAP.PCDFData;
 using RSAP.Pickers;
 using RSAP.RdSAP;
-using RSAP.RdSAP.LivingSpace;
-using RSAP.RdSAP.MainHeating;
-using RSAP.Validation;
-using RSAP.Validation.ReturnResults;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -6,7 +6,6 @@ using RSAP.MyEnums;
 using RSAP.PCDFData;
 using static RSAP.PCDFData.PCDF;
 using RSAP.Pickers;
-using RSAP.UI.RdSapPages.MenuItems;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -1,17 +1,10 @@
 using Microsoft.AppCenter.Analytics;
 using RSAP.Classes;
-using RSAP.Errors;
-using RSAP.Heating_System.Boiler;
 using RSAP.MyEnums;
 using RSAP.Pickers;
 using RSAP.RdSAP;
-using RSAP.UI.Keyboards;
 using RSAP.UI.MenuControls;
-using RSAP.UI.RdSapPages.BoilerSearch;
-using RSAP.UI.RdSapPages.MyAssessmentPages;
 using RSAP.UI.RdSapPages.SubControls;
-using RSAP.UI.RdSapPages.SubPages.HeatingSystem;
-using RSAP.Validation;
 using System;
 using System.Collections.Generic;
 using System.Linq;

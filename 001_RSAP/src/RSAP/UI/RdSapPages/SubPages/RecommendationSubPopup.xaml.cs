@@ -5,9 +5,6 @@
  * every assignment, even when the value is unchanged. The properties are independent: setting one
  * never recalculates or notifies another.
  */
-using RSAP.Localisation.Resources;
-using RSAP.Logic.Models;
-using RSAP.UI.Supporting_Classes;
 using Rg.Plugins.Popup.Services;
 using System.ComponentModel;
 using Xamarin.Essentials;

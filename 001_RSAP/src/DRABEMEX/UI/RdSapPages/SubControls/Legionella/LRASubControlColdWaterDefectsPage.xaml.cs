@@ -1,12 +1,11 @@
-using DRABEMEX.Classes.RdSAPClassCode.Legionella;
-using DRABEMEX.MyEnums.LegionellaEnums;
-using DRABEMEX.RdSAP;
-using DRABEMEX.UI.RdSapPages.Legionella;
-using DRABEMEX.UI.RdSapPages.SubControls.Legionella;
+using static RSAP.MyEnums.LegionellaEnums;
+using RSAP.RdSAP;
+using RSAP.UI.RdSapPages.Legionella;
+using RSAP.UI.RdSapPages.SubControls.Legionella;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-namespace DRABEMEX.UI.RdSapPages.SubControls.Legionella
+namespace RSAP.UI.RdSapPages.SubControls.Legionella
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class LRASubControlColdWaterDefectsPage : LegionellaForm

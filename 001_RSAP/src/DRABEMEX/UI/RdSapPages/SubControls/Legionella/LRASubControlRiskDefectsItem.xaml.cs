@@ -2,24 +2,15 @@ using System;
 
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using DRABEMEX.MyEnums.LegionellaEnums;
-using DRABEMEX.Classes.RdSAPClassCode.Legionella;
+using static RSAP.MyEnums.LegionellaEnums;
 using System.Linq;
 using Telerik.XamarinForms.Input;
-using DRABEMEX.UI.GeneralPopups;
-using DRABEMEX.Classes.RdSapClassCode.FHR;
 using System.Collections.Generic;
-using DRABEMEX.Globals;
-using DRABEMEX.ClassCalcCode.CodeRdSAP;
-using DRABEMEX.MyEnums.CodeRdSAPEnums;
-using static DRABEMEX.ClassCalcCode.VisibilityStatus;
-using DRABEMEX.UI.SharedCode.ShowPictures;
-using DRABEMEX.RdSAP;
-using DRABEMEX.UI.Controls;
-using DRABEMEX.Server_Client_Code.Lodgement;
+using RSAP.RdSAP;
+using RSAP.UI.Controls;
 using System.Threading.Tasks;
 
-namespace DRABEMEX.UI.RdSapPages.SubControls.Legionella
+namespace RSAP.UI.RdSapPages.SubControls.Legionella
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class LRASubControlRiskDefectsItem : ContentView
@@ -393,10 +384,10 @@ namespace DRABEMEX.UI.RdSapPages.SubControls.Legionella
             if (DefectRisk.IsSaved)
             {
                 //Control does not know where this should be saved too. We know the survey ref id so we combine base direcotyr + survey + defect
-                string LocationToSaveTo = UtilityDrabemex.AppDataFolder + "Survey_" + CurrentSurvey.LocalReferenceID + "/Legionella_Defect_" + DefectRisk.Order;
+                string LocationToSaveTo = UtilityRsap.AppDataFolder + "Survey_" + CurrentSurvey.LocalReferenceID + "/Legionella_Defect_" + DefectRisk.Order;
                 //If not unvented its a special Recommendation
-                if (DefectRisk.RiskOrRecommednation == (int)LegionellaRiskDefectTypes.Risk) LocationToSaveTo = UtilityDrabemex.AppDataFolder + "Survey_" + CurrentSurvey.LocalReferenceID + "/Legionella_Risk_" + DefectRisk.Order;
-                else if (!DefectRisk.IsUnvented) LocationToSaveTo = UtilityDrabemex.AppDataFolder + "Global_Legionella_Recommendations";
+                if (DefectRisk.RiskOrRecommednation == (int)LegionellaRiskDefectTypes.Risk) LocationToSaveTo = UtilityRsap.AppDataFolder + "Survey_" + CurrentSurvey.LocalReferenceID + "/Legionella_Risk_" + DefectRisk.Order;
+                else if (!DefectRisk.IsUnvented) LocationToSaveTo = UtilityRsap.AppDataFolder + "Global_Legionella_Recommendations";
                 ((ImageGalleryViewModel)galleryImageView.BindingContext).DestinationCourt = LocationToSaveTo;
                 //Mark this new destination
             }

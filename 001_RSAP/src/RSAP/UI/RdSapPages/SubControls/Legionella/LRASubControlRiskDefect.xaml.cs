@@ -1,6 +1,6 @@
 using System;
 using RSAP.Classes.ViewModels.Legionella;
-using RSAP.MyEnums.LegionellaEnums;
+using static RSAP.MyEnums.LegionellaEnums;
 using RSAP.RdSAP;
 using RSAP.UI.Controls;
 using RSAP.UI.RdSapPages.Legionella;

@@ -1,11 +1,8 @@
 using System;
 using RSAP.UI.Controls;
-using RSAP.ViewModel.Legionella;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using RSAP.UI.RdSapPages.SubControls.Legionella;
-using RSAP.ViewModel;
-using RSAP.UI.UiHelpers;
 
 namespace RSAP.UI.RdSapPages.SubControls.Legionella
 {

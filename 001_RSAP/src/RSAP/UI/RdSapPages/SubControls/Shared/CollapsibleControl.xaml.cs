@@ -1,6 +1,5 @@
 using System;
 using RSAP.Classes;
-using RSAP.Models;
 using Syncfusion.SfPdfViewer.XForms;
 using Xamarin.Essentials;
 using Xamarin.Forms;

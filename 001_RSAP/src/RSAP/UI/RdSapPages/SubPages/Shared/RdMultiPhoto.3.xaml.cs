@@ -2,16 +2,11 @@ using System;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
-using RSAP.Handlers;
-using RSAP.UI.RdSapPages.EPCs.RdSAP.Shared;
-using RSAP.UI.Shared;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using RSAP.UI.Controls;
 using RSAP.UI.Other_Pages;
-using WCFDataServices;
-using WCFDataServices.HubWCF;
 using Xamarin.Forms.Internals;
 using View = Xamarin.Forms.View;
 

@@ -1,8 +1,8 @@
 using RSAP.MyEnums;
-using RSAP.MyEnums.PhotoEnums;
+using static RSAP.MyEnums.PhotoEnums;
 using RSAP.RdSAP;
 using RSAP.Classes;
-using RSAP.Classes.ImageHelper;
+using static RSAP.Classes.ImageHelper;
 using Rg.Plugins.Popup.Pages;
 using System;
 using Xamarin.Forms;

@@ -3,13 +3,12 @@ using System.ComponentModel;
 using Telerik.XamarinForms.Input;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using RSAP.MyEnums.RetrofitEnums;
+using static RSAP.MyEnums.RetrofitEnums;
 using RSAP.Pickers;
-using RSAP.RdSAP.Survey_Class;
+using static RSAP.RdSAP.Survey_Class;
 using Math = System.Math;
 using RSAP.Classes;
-using RSAP.RdSAP.Survey_Class.Retrofit.VentilationClass;
-using RSAP.Support;
+using static RSAP.RdSAP.Survey_Class.Retrofit.VentilationClass;
 
 namespace RSAP.UI.RdSapPages.SubControls.Retrofit.Ventilation
 {
