@@ -11,7 +11,7 @@
 using System.Collections.ObjectModel;
 using System.Linq;
 using Xamarin.Forms;
-using static HeatingEnums;
+using static RSAP.MyEnums.HeatingEnums;
 
 namespace RSAP.MyEnums
 {
