@@ -431,7 +431,7 @@ namespace RSAP.Data
                         FloorDiv = 0.9 / ((2 * TheValues.Area) / TheValues.Perimeter) + 1.0875 / ((2 * TheValues.Area) / TheValues.Perimeter);
                         B = Math.Round(1 / (0.34 + InsProtection / 0.035 + 0.2 + 1 / (FloorF + FloorDiv)), 2);
                     }
-                    else if (extension.FloorConstruction == (int)FloorsEnums.FloorConstruction.Suspended_timber)
+                    else if (extension.FloorConstruction == (int)FloorsEnums.FloorConstruction.Solid)
                     {
                         FloorR = WThick + 1.5 * (0.17 + InsProtection / 0.035 + 0.04);
 

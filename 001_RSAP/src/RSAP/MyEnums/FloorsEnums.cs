@@ -13,6 +13,31 @@ namespace RSAP.MyEnums
             Not_applicable = 99
         }
 
+        /// <summary>
+        /// Floor construction codes as Appendix S reads them (same codes as FloorConstructionCode).
+        /// </summary>
+        public enum FloorConstruction
+        {
+            Unknown = 1,
+            Solid = 2,
+            Joists_with_insulated_void = 3,
+            Precast_concrete = 4
+        }
+
+        /// <summary>
+        /// Extension_Class.LowestFloor codes (same codes as LowestFloorType) as Appendix S reads them.
+        /// </summary>
+        public enum FloorCode
+        {
+            Basement_unknown_heating = 1,
+            Semi__exposed_basement = 2,
+            Partially_heated_space_below = 3,
+            UnHeated_semi_basement = 4,
+            Ground_floor = 5,
+            UnHeated_basement = 6,
+            Roofed_garage = 7
+        }
+
         public enum FloorInsulationCode
         {
             Unknown = 1,

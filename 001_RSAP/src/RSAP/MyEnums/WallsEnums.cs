@@ -35,7 +35,11 @@ namespace RSAP.MyEnums
             Filled_cavity_external = 6,
             Filled_cavity_internal = 7,
             Unfilled_cavity_external = 8,
-            Unfilled_cavity_internal = 9
+            Unfilled_cavity_internal = 9,
+            None = 10,
+            Full_Fill = 11,
+            Filled_Partial = 12,
+            Partial_fill = 13
         }
 
         public enum WallInsulationThicknessCode
@@ -44,7 +48,8 @@ namespace RSAP.MyEnums
             _50mm = 2,
             _100mm = 3,
             _150mm = 4,
-            _200mm = 5
+            _200mm = 5,
+            None = 6
         }
     }
 }
