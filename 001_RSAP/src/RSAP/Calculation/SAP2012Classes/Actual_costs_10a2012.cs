@@ -1,0 +1,13 @@
+/*
+ * Worksheet section 10a. Actual fuel costs - individual heating systems of the SAP 2012 calculation (part 2 of Calc2012 fills it).
+ */
+namespace RSAP.Calculation.SAP2012Classes
+{
+    public class Actual_costs_10a2012
+    {
+        public override string ToString()
+        {
+            return ("10a. Actual fuel costs - individual heating systems");
+        }
+    }
+}
