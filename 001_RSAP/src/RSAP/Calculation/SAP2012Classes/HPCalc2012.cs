@@ -1,7 +1,6 @@
 /*
  * The heat pump figures of SAP 2012 Appendix N that hang on the heat loss: the design heat loss
- * (box 39 times 24.2), the plant size ratio of the main heat pump to it, and the fraction of
- * space heat that secondary (or back-up) heating then provides.
+ * (box 39 times 24.2) and the fraction of space heat that secondary heating then provides.
  */
 namespace RSAP.Calculation.SAP2012Classes
 {
@@ -13,7 +12,6 @@ namespace RSAP.Calculation.SAP2012Classes
         }
 
         public double DesignHeatLoss { get; set; }
-        public double PSR { get; set; }
         public double SecFraction { get; set; }
     }
 }
