@@ -87,6 +87,7 @@ namespace RSAP.Calculation.Calculation_2012
             }
             w.Box44 = w.Box44_m.Sum();
             w.Box45 = w.Box45_m.Sum();
+            w.Box62 = w.Box62_m.Sum();
             w.Box64 = w.Box64_m.Sum();
             w.Box64Imm = w.Box64_mImm.Sum();
         }

@@ -33,6 +33,7 @@ namespace RSAP.Calculation.SAP2012Classes
         public Months Box59_m { get; set; } = new Months();
         public double Box60 { get; set; }
         public Months Box61_m { get; set; } = new Months();
+        public double Box62 { get; set; }
         public Months Box62_m { get; set; } = new Months();
         public Months Box63_m { get; set; } = new Months();
         public double Box64 { get; set; }
