@@ -14,7 +14,12 @@ namespace RSAP.MyEnums
             Pitched_thatch = 6,
             Same_dwelling_above = 7,
             Pitched_roof_sloping_ceiling = 8,
-            Park_home_roof = 9
+            Park_home_roof = 9,
+            Slate_or_tiles_sloping_roof_flat_ceiling = 4,
+            Sloping_roof_insulated_between_rafters = 5,
+            Thatched = 6,
+            Another_Dwelling_Above = 3,
+            Pitched_Slate_Tiles_Room_In_Roof_Sloping_P5 = 8
         }
 
         public enum RoofInsulationCode
@@ -24,7 +29,11 @@ namespace RSAP.MyEnums
             Rafters = 3,
             Joists = 4,
             Flat_roof_insulation = 5,
-            Sloping_ceiling_insulation = 6
+            Sloping_ceiling_insulation = 6,
+            Insulated_At_Rafters = 3,
+            Insulating_Material = 4,
+            Flat_Roof_Insulation = 5,
+            Sloping_Ceiling_Insulation = 6
         }
 
         public enum RoofInsulationThicknessCode
@@ -44,7 +53,8 @@ namespace RSAP.MyEnums
             _350mm = 14,
             _400mm = 15,
             Not_Applicable = 12,
-            As_Built = 16
+            As_Built = 16,
+            U_Value_not_known = 17
         }
 
         public enum RoofRoomInsulationCode
@@ -53,7 +63,10 @@ namespace RSAP.MyEnums
             Unknown = 0,
             Flat_Ceiling_Only = 2,
             All_Elements = 3,
-            As_Built = 4
+            As_Built = 4,
+            Ceiling = 2,
+            Rafters = 3,
+            Joist = 4
         }
 
         public enum RoofRoomSlopingThickness

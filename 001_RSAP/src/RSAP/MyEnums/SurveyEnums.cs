@@ -26,7 +26,8 @@ namespace RSAP.MyEnums
             England = 1,
             Wales = 2,
             Scotland = 3,
-            Northern_Ireland = 4
+            Northern_Ireland = 4,
+            UNDEF = 0
         }
 
         public enum EPCLanguageType
@@ -49,7 +50,14 @@ namespace RSAP.MyEnums
             I = 9,
             J = 10,
             K = 11,
-            L = 12
+            L = 12,
+            Before_1900 = 1,
+            _1900_1929 = 2,
+            _1930_1949 = 3,
+            _1950_1966 = 4,
+            _1967_1975 = 5,
+            _1976_1982 = 6,
+            _1983_1990 = 7
         }
 
         public enum PropertyType
@@ -80,7 +88,54 @@ namespace RSAP.MyEnums
             GDIP = 3,
             RCR = 4,
             RAR = 5,
-            LRA = 6
+            LRA = 6,
+            UNDEF = 0
+        }
+
+        /// <summary>
+        /// Heating_Class.SecondaryType codes (the PCDF product types).
+        /// </summary>
+        public enum SecondaryHeatingType
+        {
+            Boiler = 0,
+            IntegralCHP = 1,
+            Solid = 2,
+            Community = 3,
+            HeatPump = 4,
+            WarmAir = 9,
+            WarmAirGas = 10,
+            Other = 99
+        }
+
+        /// <summary>
+        /// Emitter type of a PCDF heat pump.
+        /// </summary>
+        public enum EmitterType
+        {
+            Radiator = 1,
+            UnderFloorHeating = 2,
+            Airheating = 4
+        }
+
+        /// <summary>
+        /// Hot water vessel of a PCDF heat pump.
+        /// </summary>
+        public enum HeatPumpType
+        {
+            Integral = 1,
+            Separate = 2
+        }
+
+        /// <summary>
+        /// The wood fuels among the heating fuel codes (HeatingEnums.HeatingFuelType).
+        /// </summary>
+        public enum HeatingHWFuelType
+        {
+            Wood_LogsPrepped = 20,
+            WoodChips = 21,
+            F_WoodChips = 22,
+            WoodPellets = 23,
+            Wood_LogsWaste = 222
         }
 
         public enum TenureType
