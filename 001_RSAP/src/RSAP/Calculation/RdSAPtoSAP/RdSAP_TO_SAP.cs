@@ -5,7 +5,6 @@ using RSAP.RdSAP;
 using static RSAP.MyEnums.SurveyEnums;
 using RSAP.Data;
 using RSAP.MyEnums;
-using RSAP.Services;
 using static RSAP.Calculation.SAPCalc;
 namespace RSAP.Calculation.RdSAPtoSAP
 {
