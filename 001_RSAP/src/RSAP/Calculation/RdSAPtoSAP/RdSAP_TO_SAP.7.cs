@@ -134,17 +134,18 @@ namespace RSAP.Calculation.RdSAPtoSAP
         }
 
         /// <summary>
-        /// The water heating system code of a community heat network's heat source type (1 boilers,
-        /// 2 CHP, 3 heat pump, 4 and 5 other network heat); 0 when the type is unknown.
+        /// The water heating system code of a community heat network's heat source type, read as
+        /// GetCommunity reads it (1 CHP, 2 boilers, 3 heat pump, 4 and 5 other network heat); 0 when
+        /// the type is unknown.
         /// </summary>
         private int GetCommunityWater(string source)
         {
             switch (source)
             {
                 case "1":
-                    return (int)WaterEnums.WaterCode.Hot_water_only_community_scheme_BOilers;
-                case "2":
                     return (int)WaterEnums.WaterCode.Hot_water_only_community_scheme_CHP;
+                case "2":
+                    return (int)WaterEnums.WaterCode.Hot_water_only_community_scheme_BOilers;
                 case "3":
                     return (int)WaterEnums.WaterCode.Hot_water_only_community_scheme_Heatpumps;
                 case "4":
