@@ -299,8 +299,12 @@ namespace RSAP.RdSAP
 
         public class Legionella : ModelBase
         {
+            string _assessorSignature;
+            public string AssessorSignature { get => _assessorSignature; set => Set(ref _assessorSignature, value); }
             ObservableCollection<LegionellaColdWaterCisternClass> _coldWaterCisterns;
             public ObservableCollection<LegionellaColdWaterCisternClass> ColdWaterCisterns { get => _coldWaterCisterns; set => Set(ref _coldWaterCisterns, value); }
+            int _coldWaterSystem;
+            public int ColdWaterSystem { get => _coldWaterSystem; set => Set(ref _coldWaterSystem, value); }
             DateTime _dateForReview;
             public DateTime DateForReview { get => _dateForReview; set => Set(ref _dateForReview, value); }
             ObservableCollection<LegionellaDeadLegsClass> _deadLegs;
@@ -311,6 +315,10 @@ namespace RSAP.RdSAP
             public int HasCorrodedOutlets { get => _hasCorrodedOutlets; set => Set(ref _hasCorrodedOutlets, value); }
             int _hasDeadLegs;
             public int HasDeadLegs { get => _hasDeadLegs; set => Set(ref _hasDeadLegs, value); }
+            int _hasDefects;
+            public int HasDefects { get => _hasDefects; set => Set(ref _hasDefects, value); }
+            int _hasGivenAdvice;
+            public int HasGivenAdvice { get => _hasGivenAdvice; set => Set(ref _hasGivenAdvice, value); }
             int _hasLittleUsedOutlets;
             public int HasLittleUsedOutlets { get => _hasLittleUsedOutlets; set => Set(ref _hasLittleUsedOutlets, value); }
             int _hasOutsideTaps;
@@ -341,20 +349,60 @@ namespace RSAP.RdSAP
             public int NumberOfCisterns { get => _numberOfCisterns; set => Set(ref _numberOfCisterns, value); }
             ObservableCollection<LegionellaOutsideTapClass> _outsideTaps;
             public ObservableCollection<LegionellaOutsideTapClass> OutsideTaps { get => _outsideTaps; set => Set(ref _outsideTaps, value); }
+            int _peopleSusceptible;
+            public int PeopleSusceptible { get => _peopleSusceptible; set => Set(ref _peopleSusceptible, value); }
             ObservableCollection<LegionellaShowerClass> _showers;
             public ObservableCollection<LegionellaShowerClass> Showers { get => _showers; set => Set(ref _showers, value); }
+            string _tenantSignature;
+            public string TenantSignature { get => _tenantSignature; set => Set(ref _tenantSignature, value); }
             ObservableCollection<LegionellaWhirlpoolClass> _whirlpools;
             public ObservableCollection<LegionellaWhirlpoolClass> Whirlpools { get => _whirlpools; set => Set(ref _whirlpools, value); }
         }
 
         public class LegionellaColdWaterCisternClass : ModelBase
         {
+            int _appropriateSize;
+            public int AppropriateSize { get => _appropriateSize; set => Set(ref _appropriateSize, value); }
+            string _cisternMaterialComments;
+            public string CisternMaterialComments { get => _cisternMaterialComments; set => Set(ref _cisternMaterialComments, value); }
             ObservableCollection<LegionellaColdWaterDefectsClass> _coldWaterDefects;
             public ObservableCollection<LegionellaColdWaterDefectsClass> ColdWaterDefects { get => _coldWaterDefects; set => Set(ref _coldWaterDefects, value); }
+            int _hasDefects;
+            public int HasDefects { get => _hasDefects; set => Set(ref _hasDefects, value); }
+            int _hasDustIngress;
+            public int HasDustIngress { get => _hasDustIngress; set => Set(ref _hasDustIngress, value); }
             int _hasFeedExpansion;
             public int HasFeedExpansion { get => _hasFeedExpansion; set => Set(ref _hasFeedExpansion, value); }
             int _hasVentPipe;
             public int HasVentPipe { get => _hasVentPipe; set => Set(ref _hasVentPipe, value); }
+            int _isAccessible;
+            public int IsAccessible { get => _isAccessible; set => Set(ref _isAccessible, value); }
+            int _isInsulated;
+            public int IsInsulated { get => _isInsulated; set => Set(ref _isInsulated, value); }
+            int _isInUse;
+            public int IsInUse { get => _isInUse; set => Set(ref _isInUse, value); }
+            int _isLidTight;
+            public int IsLidTight { get => _isLidTight; set => Set(ref _isLidTight, value); }
+            int _isTempBelow20;
+            public int IsTempBelow20 { get => _isTempBelow20; set => Set(ref _isTempBelow20, value); }
+            int _isWatertankClean;
+            public int IsWatertankClean { get => _isWatertankClean; set => Set(ref _isWatertankClean, value); }
+            string _lidComments;
+            public string LidComments { get => _lidComments; set => Set(ref _lidComments, value); }
+            int _lidMaterial;
+            public int LidMaterial { get => _lidMaterial; set => Set(ref _lidMaterial, value); }
+            string _location;
+            public string Location { get => _location; set => Set(ref _location, value); }
+            int _material;
+            public int Material { get => _material; set => Set(ref _material, value); }
+            string _noAccessReason;
+            public string NoAccessReason { get => _noAccessReason; set => Set(ref _noAccessReason, value); }
+            int _opposingInletOutlet;
+            public int OpposingInletOutlet { get => _opposingInletOutlet; set => Set(ref _opposingInletOutlet, value); }
+            int _pipeWorkInsulated;
+            public int PipeWorkInsulated { get => _pipeWorkInsulated; set => Set(ref _pipeWorkInsulated, value); }
+            int _ventIngress;
+            public int VentIngress { get => _ventIngress; set => Set(ref _ventIngress, value); }
         }
 
         public class LegionellaColdWaterDefectsClass : ModelBase
@@ -393,6 +441,8 @@ namespace RSAP.RdSAP
             public int HasStorage { get => _hasStorage; set => Set(ref _hasStorage, value); }
             ObservableCollection<LegionellaHotWaterDefectsClass> _hotWaterDefects;
             public ObservableCollection<LegionellaHotWaterDefectsClass> HotWaterDefects { get => _hotWaterDefects; set => Set(ref _hotWaterDefects, value); }
+            int _isTempOver60;
+            public int IsTempOver60 { get => _isTempOver60; set => Set(ref _isTempOver60, value); }
             ObservableCollection<LegionellaOutletTemperatureDefectsClass> _outletTempDefects;
             public ObservableCollection<LegionellaOutletTemperatureDefectsClass> OutletTempDefects { get => _outletTempDefects; set => Set(ref _outletTempDefects, value); }
             ObservableCollection<LegionellaOutletTemperaturesClass> _outletTemperatures;
@@ -447,14 +497,36 @@ namespace RSAP.RdSAP
 
         public class LegionellaOutletTemperaturesClass : ModelBase
         {
+            string _comments;
+            public string Comments { get => _comments; set => Set(ref _comments, value); }
+            int _hotOrCold;
+            public int HotOrCold { get => _hotOrCold; set => Set(ref _hotOrCold, value); }
             int _lineId;
             public int LineId { get => _lineId; set => Set(ref _lineId, value); }
+            string _outletLocation;
+            public string OutletLocation { get => _outletLocation; set => Set(ref _outletLocation, value); }
+            int _outletType;
+            public int OutletType { get => _outletType; set => Set(ref _outletType, value); }
+            int _temperature;
+            public int Temperature { get => _temperature; set => Set(ref _temperature, value); }
         }
 
         public class LegionellaOutsideTapClass : ModelBase
         {
+            string _comments;
+            public string Comments { get => _comments; set => Set(ref _comments, value); }
+            int _integralNonreturn;
+            public int IntegralNonreturn { get => _integralNonreturn; set => Set(ref _integralNonreturn, value); }
             int _lineId;
             public int LineId { get => _lineId; set => Set(ref _lineId, value); }
+            string _outsideTapLocation;
+            public string OutsideTapLocation { get => _outsideTapLocation; set => Set(ref _outsideTapLocation, value); }
+            int _recommendation;
+            public int Recommendation { get => _recommendation; set => Set(ref _recommendation, value); }
+            int _responsiblePerson;
+            public int ResponsiblePerson { get => _responsiblePerson; set => Set(ref _responsiblePerson, value); }
+            int _separateNonreturn;
+            public int SeparateNonreturn { get => _separateNonreturn; set => Set(ref _separateNonreturn, value); }
         }
 
         public class LegionellaShowerClass : ModelBase
