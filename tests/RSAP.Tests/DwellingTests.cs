@@ -10,7 +10,6 @@ using Xunit;
 namespace RSAP.Tests
 {
     // Survey -> SAP dwelling (RdSAP_TO_SAP) with products from the shipped PCDF data.
-    [Collection("AppendixS")]
     public class DwellingTests
     {
         static Extension_Class Part(int age, double area, double perimeter, int storeys)
