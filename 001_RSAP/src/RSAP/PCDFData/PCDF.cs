@@ -212,6 +212,9 @@ namespace RSAP.PCDFData
             public string BrandName { get; set; }
             public string ModelName { get; set; }
             public string ModelQualifier { get; set; }
+            public string CurrManu { get; set; }
+            public string RefNo { get; set; }
+            public string BoilerID { get; set; }
             public string Fuel { get; set; }
             public string FuelText { get; set; }
             public string MainType { get; set; }
@@ -237,6 +240,7 @@ namespace RSAP.PCDFData
             public string BrandName { get; set; }
             public string ModelName { get; set; }
             public string ModelQualifier { get; set; }
+            public string Manu { get; set; }
             public string Fuel { get; set; }
             public string FuelText { get; set; }
             public string MainType { get; set; }
@@ -253,6 +257,9 @@ namespace RSAP.PCDFData
             public string Brand { get; set; }
             public string Model { get; set; }
             public string Qualifier { get; set; }
+            public string Manu { get; set; }
+            public string FuelText { get; set; }
+            public string FlueText { get; set; }
             public string Fuel { get; set; }
             public int Emitter_Type { get; set; }
             public int Heat_Source { get; set; }
@@ -272,6 +279,9 @@ namespace RSAP.PCDFData
             public string Brand { get; set; }
             public string Model { get; set; }
             public string Qualifier { get; set; }
+            public string Manu { get; set; }
+            public string FuelText { get; set; }
+            public string FlueText { get; set; }
             public string Fuel { get; set; }
             public string MainType { get; set; }
             public string Type { get; set; }
