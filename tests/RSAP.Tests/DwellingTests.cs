@@ -92,6 +92,21 @@ namespace RSAP.Tests
         }
 
         [Fact]
+        public void RoomHeaterInFewRoomsBecomesSecondaryAndHeatsWaterAsSuch()
+        {
+            var survey = Survey(1, Part(7, 50, 30, 2));
+            survey.Age.MHeatHabRooms = 1;
+            survey.MainHeating[0].SAPCode = 609; survey.MainHeating[0].Fuel = 1;
+
+            var dwelling = new RdSAP_TO_SAP().Convert_2_SAP(survey);
+
+            Assert.Equal(693, dwelling.MainHeating.SAPTableCode);
+            Assert.Equal(609, dwelling.SecHeating.SAPTableCode);
+            Assert.Equal(902, dwelling.Water.SystemRef);
+            Assert.Equal("mains gas", dwelling.Water.Fuel);
+        }
+
+        [Fact]
         public void FlatOnCommunityHeatNetworkTakesItsHeatSourcesFromPcdf()
         {
             var main = Part(9, 60, 32, 1);

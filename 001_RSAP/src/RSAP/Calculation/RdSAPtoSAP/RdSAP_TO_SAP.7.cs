@@ -161,11 +161,17 @@ namespace RSAP.Calculation.RdSAPtoSAP
             Survey_Class.WaterHeating_Class water = rdSAPSurvey.WaterHeating;
             Water sapWater = SAPDwelling.Water;
 
-            sapWater.SystemRef = water.Code;
-            sapWater.System = ((WaterEnums.WaterCode)water.Code).ToString().Replace('_', ' ');
+            // When SecondaryHeatingCheck has moved the main system to secondary heating, water
+            // heated by the main system now comes from the secondary system.
+            int code = water.Code;
+            if (Ext.DoneHeatingSwap && code == (int)WaterEnums.WaterCode.From_main_heating_system)
+                code = (int)WaterEnums.WaterCode.From_secondary_system;
+
+            sapWater.SystemRef = code;
+            sapWater.System = ((WaterEnums.WaterCode)code).ToString().Replace('_', ' ');
             Ext.IsCPSU = false;
 
-            switch (water.Code)
+            switch (code)
             {
                 case (int)WaterEnums.WaterCode.From_main_heating_system:
                     sapWater.Fuel = SAPDwelling.MainHeating.Fuel;
