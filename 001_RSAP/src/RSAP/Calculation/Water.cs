@@ -120,6 +120,10 @@ namespace RSAP.Calculation
     {
         public HWSComm()
         {
+            HeatSource1 = new HeatSources();
+            HeatSource2 = new HeatSources();
+            HeatSource3 = new HeatSources();
+            HeatSource4 = new HeatSources();
         }
 
         /// <summary>
