@@ -35,7 +35,7 @@ namespace RSAP.Calculation.Calculation_2012
             a.EA_Final = a.EA;
 
             int code = _dwelling.MainHeating.SAPTableCode;
-            bool wet = (code >= 101 && code <= 199) || (code >= 201 && code <= 227) || IsBoiler(_dwelling.MainHeating);
+            bool wet = (code >= 101 && code <= 199) || (code >= 201 && code <= 227) || BoilerSystem(_dwelling.MainHeating);
             double pumps = (wet ? 10 : 0) + (wet && (_dwelling.MainHeating.Fuel ?? "").ToLower().Contains("oil") ? 10 : 0);
             if (code >= 501 && code <= 527)
                 pumps += 0.06 * Calculation.Dimensions.Box5;

@@ -25,7 +25,7 @@ namespace RSAP.Calculation.Calculation_2012
             bool pointOfUse = system == 907 || system == 909;
             bool fromBoiler = system == 901 || system == 902 || system == 914;
             bool stored = cylinder.Volume > 0 && !pointOfUse;
-            bool combi = fromBoiler && !stored && IsBoiler(system == 914 ? _dwelling.MainHeating2 : _dwelling.MainHeating);
+            bool combi = fromBoiler && !stored && BoilerSystem(system == 914 ? _dwelling.MainHeating2 : _dwelling.MainHeating);
             bool storageCombi = combi && (water.CombiType ?? "").ToLower().Contains("storage");
 
             if (stored)
@@ -105,7 +105,7 @@ namespace RSAP.Calculation.Calculation_2012
         /// A gas, oil, solid fuel or electric boiler (SAP 2012 Table 4a/4b codes 101 to 199), or one
         /// from the product database.
         /// </summary>
-        private static bool IsBoiler(MainHeating heating)
+        private static bool BoilerSystem(MainHeating heating)
         {
             return (heating.SAPTableCode >= 101 && heating.SAPTableCode <= 199) || (!string.IsNullOrEmpty(heating.SEDBUK) && SEDBUK(heating.SEDBUK) != null);
         }

@@ -1,8 +1,7 @@
 /*
- * Twelve monthly values of one worksheet quantity, January in M01 through December in M12, as the
- * SAP 2012 worksheet holds its monthly rows. Functions.MonthsToList and ListToMonth convert it to
- * and from a twelve-item list; the indexer reads and writes them by month number 1 to 12, and Sum
- * adds the twelve, which is how the worksheet totals a monthly box.
+ * One value for each month of the year, M01 (January) to M12 (December), as the SAP 2012
+ * worksheet holds its monthly boxes. The indexer reads and writes them by month number 1 to 12,
+ * and Sum adds the twelve, which is how the worksheet totals a monthly box.
  */
 namespace RSAP.Calculation.SAP2012Classes
 {
