@@ -72,7 +72,7 @@ namespace RSAP.Tests
                 main.Storey.Add(new Extension_Class.Storey_Details { Area = area, Perimeter = 20, Height = 2.5 });
             Heating_Class Heating(bool present) => new Heating_Class
             {
-                Present = present, MainHeating = present, Fraction = 1, EmitterType = 1, ControlsCode = 2106, SAPCode = present ? 102 : 0, Fuel = present ? 26 : 0,
+                Present = present, MainHeating = present, Fraction = 1, EmitterType = 1, ControlsCode = 2106, SAPCode = present ? 102 : 0, Fuel = present ? 1 : 0,
                 StorageHeaters = new ObservableCollection<Heating_Class.StorageHeater>(),
             };
             return new Survey_Class
