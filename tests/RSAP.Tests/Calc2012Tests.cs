@@ -119,6 +119,17 @@ namespace RSAP.Tests
             var frugal = House();
             frugal.LessThan125Litre = true;
             Assert.Equal(calc.Water_heating.Box43 * 0.95, Run(frugal).Calculation.Water_heating.Box43, 6);
+
+            // Appendix H: 3 m2 of glazed flat panel facing south at 30 degrees, 75 litres of solar
+            // store in the cylinder, takes its input off the heat the water heater must give.
+            var solar = House();
+            var s = solar.Water.Solar;
+            s.Inlcude = true; s.SolarType = "Flat Panel"; s.SolarArea = 3; s.SolarTilt = "30°"; s.SolarOrientation = "South"; s.SolarOvershading = "Modest"; s.SolarVolume = 75;
+            var w = Run(solar).Calculation.Water_heating;
+            Assert.InRange(w.Solar.H17, 600, 1500);
+            Assert.Equal(-w.Solar.H17, w.Box63_m.Sum(), 6);
+            Assert.True(w.Solar.H17_m.M07 > w.Solar.H17_m.M01);
+            Assert.True(w.Box64 < calc.Water_heating.Box64 - w.Solar.H17 + 1e-6);
         }
 
         [Fact]
