@@ -140,6 +140,29 @@ namespace RSAP.Calculation.Calculation_2012
         }
 
         /// <summary>
+        /// Yearly energy (kWh) of an occupancy assessment's own use (a monthly or a yearly
+        /// figure such as Ec_m, cooking electricity); 0 outside an assessment.
+        /// </summary>
+        private double OccupancyEnergy(string member)
+        {
+            var p = OccupancyData?.GetType().GetProperty(member);
+            object v = p?.GetValue(OccupancyData);
+            if (v == null) return 0;
+            if (v is Months m) return Sum(A(m));
+            return Convert.ToDouble(v);
+        }
+
+        /// <summary>
+        /// Appendix L (L13): electricity for appliances of an occupancy assessment, kWh/year.
+        /// </summary>
+        private double Appliances()
+        {
+            if (OccupancyData == null) return 0;
+            double n = OccupancyEnergy("NoOfOccupants");
+            return 207.8 * Math.Pow(Calculation.Dimensions.Box4 * n, 0.4714);
+        }
+
+        /// <summary>
         /// True when an occupancy override says the household does not use that system.
         /// </summary>
         private static bool NotUsed(object overide)
@@ -188,7 +211,7 @@ namespace RSAP.Calculation.Calculation_2012
             }
         }
 
-        private Use _Main1, _Main2, _Sec, _Water, _WaterImm, _Cooling, _Lighting, _Appliances, _Cooking, _Generated;
+        private Use _Main1, _Main2, _Sec, _Water, _WaterImm, _Cooling, _Lighting, _Appliances, _Cooking, _Shower, _GasCooking, _Generated;
         private Use[] _Pumps;
 
         /// <summary>
@@ -464,6 +487,10 @@ namespace RSAP.Calculation.Calculation_2012
             e.Box234_OA = e.Box234;
             e.Box235_OA = e.Box235a;
             e.Box238 = 0;
+            e.Box219a = OccupancyEnergy("Eshower_m");
+            e.Box232a = Appliances();
+            e.Box232b = OccupancyEnergy("Ec_m") + OccupancyEnergy("Er_m");
+            e.Box232c = OccupancyEnergy("Gc_m") + OccupancyEnergy("Gr_m");
 
             //Fuel uses, split into high and low rate and scaled by the occupancy factors
             int sapCode1 = RoomHeat(MainHeating1) ? 693 : d.MainHeating.SAPTableCode;
@@ -483,6 +510,8 @@ namespace RSAP.Calculation.Calculation_2012
             _Lighting = Electric(e.Box232, "other", 0, "Box232");
             _Appliances = Electric(e.Box232a, "other", 0, "Box232a");
             _Cooking = Electric(e.Box232b, "other", 0, "Box232b");
+            _Shower = Electric(e.Box219a, "other", 0, "Box219a");
+            _GasCooking = new Use { kWh = e.Box232c, Code = Table12_2012.MainsGas, High = 1, Factor = Factor("Box232c") };
             _Generated = new Use { kWh = e.Box233 + e.Box234 + e.Box235 + e.Box235a, Code = Table12_2012.Standard, High = 1 };
 
             e.Box211_factor = _Main1.Factor; e.Box211_High_factor = _Main1.HighFactor;
@@ -495,7 +524,8 @@ namespace RSAP.Calculation.Calculation_2012
             e.Box219_corrected = _Water.Corrected; e.Box219_High_corrected = _Water.HighCorrected;
             e.Box219Imm_factor = _WaterImm.Factor; e.Box219Imm_High_factor = _WaterImm.HighFactor;
             e.Box219Imm_corrected = _WaterImm.Corrected; e.Box219Imm_High_corrected = _WaterImm.HighCorrected;
-            e.Box219a_factor = Factor("Box219a");
+            e.Box219a_factor = _Shower.Factor;
+            e.Box219a_corrected = _Shower.Corrected; e.Box219a_High_corrected = _Shower.HighCorrected;
             e.Box211_Dual_factor = e.Box213_Dual_factor = e.Box215_Dual_factor = e.Box219_Dual_factor = 1.0;
             e.Box230aHigh = _Pumps[0].HighKWh; e.Box230bHigh = _Pumps[1].HighKWh; e.Box230cHigh = _Pumps[2].HighKWh;
             e.Box230dHigh = _Pumps[3].HighKWh; e.Box230eHigh = _Pumps[4].HighKWh; e.Box230gHigh = _Pumps[6].HighKWh;
@@ -549,8 +579,9 @@ namespace RSAP.Calculation.Calculation_2012
             c.Box250P = _Lighting.Price(prices); c.Box250 = _Lighting.Cost(prices, actual);
             c.Box250a = _Appliances.Cost(prices, actual);
             c.Box250b = _Cooking.Cost(prices, actual);
-            c.Box250c = 0;
+            c.Box250c = _GasCooking.Cost(prices, actual);
             c.Box250e = 0;
+            c.Box247a = _Shower.Cost(prices, actual);
             c.Box252 = GenerationCost(Calculation.Energy_Requirements_9a.Box233, prices)
                      + GenerationCost(Calculation.Energy_Requirements_9a.Box234 + Calculation.Energy_Requirements_9a.Box235 + Calculation.Energy_Requirements_9a.Box235a, prices);
             c.Box252_OA = GenerationCost(Calculation.Energy_Requirements_9a.Box233_OA, prices);
@@ -562,7 +593,7 @@ namespace RSAP.Calculation.Calculation_2012
             c.HeatingCost = c.Box240 + c.Box241 + c.Box242;
             c.Box255 = c.Box240 + c.Box241 + c.Box242 + c.Box245 + c.Box246 + c.Box247 + c.Box247Imm + c.Box248 + c.Box249 + c.Box250 + c.Box251 + c.Box252;
             if (actual)
-                c.Box255 += c.Box250a + c.Box250b;
+                c.Box255 += c.Box247a + c.Box250a + c.Box250b + c.Box250c;
         }
 
         /// <summary>
@@ -762,6 +793,8 @@ namespace RSAP.Calculation.Calculation_2012
             e.Box333_OA = e.Box333;
             e.Box334_OA = e.Box334;
             e.Box338 = 0;
+            e.Box332a = Appliances();
+            e.Box332b = OccupancyEnergy("Ec_m") + OccupancyEnergy("Er_m");
 
             _Heat = new Use { kWh = e.Box307a + e.Box307b + e.Box307c + e.Box307d + e.Box307e + e.Box310a + e.Box310b + e.Box310c + e.Box310d + e.Box310e, Code = 48, High = 1, Factor = Factor("Box307"), HighFactor = 1 };
             _Sec = Fuelled(e.Box309, e.Box309 > 0 ? CodeOf(d.SecHeating.Fuel, SecondaryHeating) : Table12_2012.Standard, "space", 693, "Box309");
@@ -775,6 +808,7 @@ namespace RSAP.Calculation.Calculation_2012
             _Lighting = Electric(e.Box332, "other", 0, "Box332");
             _Appliances = Electric(e.Box332a, "other", 0, "Box332a");
             _Cooking = Electric(e.Box332b, "other", 0, "Box332b");
+            _Shower = Electric(OccupancyEnergy("Eshower_m"), "other", 0, "Box219a");
             _Distribution = new Use { kWh = e.Box313, Code = Table12_2012.CommunityPumping, High = 1 };
 
             e.Box307a_factor = _Heat.Factor;
@@ -832,6 +866,7 @@ namespace RSAP.Calculation.Calculation_2012
             c.Box350P = _Lighting.Price(prices); c.Box350 = _Lighting.Cost(prices, actual);
             c.Box350a = _Appliances.Cost(prices, actual);
             c.Box350b = _Cooking.Cost(prices, actual);
+            c.Box347a = _Shower.Cost(prices, actual);
             c.Box352_OA = GenerationCost(e.Box333_OA, prices);
             c.Box353_OA = GenerationCost(e.Box334_OA, prices);
             c.StandardChargeBreakDowns = StandingCharges(prices, new[] { _Heat, _Sec, _Water });
@@ -841,7 +876,7 @@ namespace RSAP.Calculation.Calculation_2012
                      + c.Box345 + c.Box346 + c.Box347 + c.Box348 + c.Box349 + c.Box350 + c.Box351
                      + GenerationCost(e.Box333 + e.Box334, prices);
             if (actual)
-                c.Box355 += c.Box350a + c.Box350b;
+                c.Box355 += c.Box347a + c.Box350a + c.Box350b;
         }
         #endregion
 

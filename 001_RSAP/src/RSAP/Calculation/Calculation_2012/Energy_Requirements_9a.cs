@@ -73,6 +73,7 @@ namespace RSAP.Calculation.SAP2012Classes
         public double Box219_factor { get; set; }
         public Months Box219_m { get; set; } = new Months();
         public Months Box219_mImm { get; set; } = new Months();
+        public double Box219a { get; set; }
         public double Box219a_High_corrected { get; set; }
         public double Box219a_corrected { get; set; }
         public double Box219a_factor { get; set; }
