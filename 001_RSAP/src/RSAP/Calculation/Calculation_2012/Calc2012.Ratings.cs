@@ -17,10 +17,6 @@ namespace RSAP.Calculation.Calculation_2012
 {
     public partial class Calc2012
     {
-        #region Private Elements
-        private string _Tariff;
-        #endregion
-
         /// <summary>
         /// Table 12 code of the dwelling's electricity: rate 2 is the high rate of a 7 or 10 hour
         /// tariff, any other rate the low rate (or the single rate of standard and 24-hour tariffs).
@@ -69,9 +65,7 @@ namespace RSAP.Calculation.Calculation_2012
 
         private string CurrentTariff()
         {
-            if (!string.IsNullOrEmpty(ElectricityTariff))
-                return ElectricityTariff;
-            return _Tariff ?? Dwelling?.MainHeating?.ElectricityTariff ?? "standard tariff";
+            return string.IsNullOrEmpty(ElectricityTariff) ? "standard tariff" : ElectricityTariff;
         }
 
         private static bool IsCommunitySystem(MainHeating heating)
@@ -129,50 +123,57 @@ namespace RSAP.Calculation.Calculation_2012
         /// <summary>
         /// Scaling factor an occupancy assessment gives the named box (1 when none is set).
         /// </summary>
+        partial void Occupancy_Factor(string box, ref double factor);
+
+        /// <summary>
+        /// Yearly energy (kWh) of one of an occupancy assessment's own uses (Eshower_m, Ec_m...).
+        /// </summary>
+        partial void Occupancy_Energy(string member, ref double kWh);
+
+        /// <summary>
+        /// How the assessment says the household uses a system (1 main, 2 second main, 3
+        /// secondary): "None" not used, "RoomHeat" heated by portable electric heaters instead.
+        /// </summary>
+        partial void Occupancy_Override(int system, ref string overide);
+
         private double Factor(string box)
         {
-            if (OccupancyData == null || !OccupancyData.Scaling_Factors_Set)
-                return 1.0;
-            var p = OccupancyData.GetType().GetProperty(box + "_factor");
-            if (p == null) return 1.0;
-            double v = Convert.ToDouble(p.GetValue(OccupancyData));
-            return v > 0 ? v : 1.0;
+            double factor = 1.0;
+            Occupancy_Factor(box, ref factor);
+            return factor > 0 ? factor : 1.0;
         }
 
-        /// <summary>
-        /// Yearly energy (kWh) of an occupancy assessment's own use (a monthly or a yearly
-        /// figure such as Ec_m, cooking electricity); 0 outside an assessment.
-        /// </summary>
         private double OccupancyEnergy(string member)
         {
-            var p = OccupancyData?.GetType().GetProperty(member);
-            object v = p?.GetValue(OccupancyData);
-            if (v == null) return 0;
-            if (v is Months m) return Sum(A(m));
-            return Convert.ToDouble(v);
+            double kWh = 0;
+            Occupancy_Energy(member, ref kWh);
+            return kWh;
+        }
+
+        private string Overide(int system)
+        {
+            string overide = "AsRdSAP";
+            Occupancy_Override(system, ref overide);
+            return overide;
         }
 
         /// <summary>
-        /// Appendix L (L13): electricity for appliances of an occupancy assessment, kWh/year.
+        /// Appendix L (L13) electricity for appliances, counted in the bills of an occupancy
+        /// assessment only (0 otherwise).
         /// </summary>
         private double Appliances()
         {
-            if (OccupancyData == null) return 0;
-            double n = OccupancyEnergy("NoOfOccupants");
-            return 207.8 * Math.Pow(Calculation.Dimensions.Box4 * n, 0.4714);
+            return OccupancyEnergy("Appliances");
         }
 
-        /// <summary>
-        /// True when an occupancy override says the household does not use that system.
-        /// </summary>
-        private static bool NotUsed(object overide)
+        private static bool NotUsed(string overide)
         {
-            return overide != null && overide.ToString() == "None";
+            return overide == "None";
         }
 
-        private static bool RoomHeat(object overide)
+        private static bool RoomHeat(string overide)
         {
-            return overide != null && overide.ToString() == "RoomHeat";
+            return overide == "RoomHeat";
         }
         #endregion
 
@@ -214,46 +215,73 @@ namespace RSAP.Calculation.Calculation_2012
         private Use _Main1, _Main2, _Sec, _Water, _WaterImm, _Cooling, _Lighting, _Appliances, _Cooking, _Shower, _GasCooking, _Generated;
         private Use[] _Pumps;
 
-        /// <summary>
-        /// Works out sections 9 to 13 from the results of sections 1 to 8.
-        /// </summary>
-        private void Calculate_Part2()
+        private bool Community
         {
-            _Tariff = Dwelling.MainHeating.ElectricityTariff;
-            Calculation.Energy_Requirements_9a = new Energy_Requirements_9a2012();
-            Calculation.Energy_Requirements_9b = new Energy_Requirements_9b2012();
-            Calculation.Fuel_costs_10a = new Fuel_costs_10a2012();
-            Calculation.Fuel_costs_10b = new Fuel_costs_10b2012();
-            Calculation.Actual_costs_10a = new Fuel_costs_10a2012();
-            Calculation.Actual_costs_10b = new Fuel_costs_10b2012();
-            Calculation.SAP_rating_11a = new SAP_rating_11a2012();
-            Calculation.SAP_rating_11b = new SAP_rating_11b2012();
-            Calculation.CO2_Emissions_12a = new CO2_Emissions_12a2012();
-            Calculation.CO2_Emissions_12b = new CO2_Emissions_12b2012();
-            Calculation.Primary_Energy_13a = new CO2_Emissions_12a2012();
-            Calculation.Primary_Energy_13b = new CO2_Emissions_12b2012();
-
-            if (IsCommunitySystem(Dwelling.MainHeating))
-            {
-                Energy_9b();
-                Costs_10b(Calculation.Fuel_costs_10b, SAPFuel, false);
-                Costs_10b(Calculation.Actual_costs_10b, ActualFuel, true);
-                Calculation.Actual_costs_10a.StandardChargeBreakDowns = null;
-                Rating_11b();
-                Emissions_12b(Calculation.CO2_Emissions_12b, f => f.CO2, true);
-                Emissions_12b(Calculation.Primary_Energy_13b, f => f.PE, false);
-            }
-            else
-            {
-                Energy_9a();
-                Costs_10a(Calculation.Fuel_costs_10a, SAPFuel, false);
-                Costs_10a(Calculation.Actual_costs_10a, ActualFuel, true);
-                Calculation.Actual_costs_10b.StandardChargeBreakDowns = null;
-                Rating_11a();
-                Emissions_12a(Calculation.CO2_Emissions_12a, f => f.CO2, true);
-                Emissions_12a(Calculation.Primary_Energy_13a, f => f.PE, false);
-            }
+            get { return IsCommunitySystem(Dwelling.MainHeating); }
         }
+
+        #region Section hooks
+        partial void Energy_Requirements_9a_Calc()
+        {
+            if (!Community) Energy_9a();
+        }
+
+        partial void Energy_Requirements_9b_Calc()
+        {
+            if (Community) Energy_9b();
+        }
+
+        partial void Fuel_costs_10a_Calc()
+        {
+            if (!Community) Costs_10a(Calculation.Fuel_costs_10a, SAPFuel, false);
+        }
+
+        partial void Fuel_costs_10b_Calc()
+        {
+            if (Community) Costs_10b(Calculation.Fuel_costs_10b, SAPFuel, false);
+        }
+
+        partial void Actual_costs_10a_Calc()
+        {
+            if (!Community) Costs_10a(Calculation.Actual_costs_10a, ActualFuel, true);
+        }
+
+        partial void Actual_costs_10b_Calc()
+        {
+            if (Community) Costs_10b(Calculation.Actual_costs_10b, ActualFuel, true);
+            else Calculation.Actual_costs_10b.StandardChargeBreakDowns = null;
+        }
+
+        partial void SAP_rating_11a_Calc()
+        {
+            if (!Community) Rating_11a();
+        }
+
+        partial void SAP_rating_11b_Calc()
+        {
+            if (Community) Rating_11b();
+        }
+
+        partial void CO2_Emissions_12a_Calc()
+        {
+            if (!Community) Emissions_12a(Calculation.CO2_Emissions_12a, f => f.CO2, true);
+        }
+
+        partial void CO2_Emissions_12b_Calc()
+        {
+            if (Community) Emissions_12b(Calculation.CO2_Emissions_12b, f => f.CO2, true);
+        }
+
+        partial void Primary_Energy_13a_Calc()
+        {
+            if (!Community) Emissions_12a(Calculation.Primary_Energy_13a, f => f.PE, false);
+        }
+
+        partial void Primary_Energy_13b_Calc()
+        {
+            if (Community) Emissions_12b(Calculation.Primary_Energy_13b, f => f.PE, false);
+        }
+        #endregion
 
         #region Section 9 helpers
         /// <summary>
@@ -285,7 +313,7 @@ namespace RSAP.Calculation.Calculation_2012
         /// Main system efficiency (%) with the Table 4c space heating adjustment for a gas or oil
         /// boiler without interlock; an override to room heaters gives portable electric heaters.
         /// </summary>
-        private static double SpaceEfficiency(MainHeating h, object overide, bool water)
+        private static double SpaceEfficiency(MainHeating h, string overide, bool water)
         {
             if (RoomHeat(overide)) return 100;
             double eff = h.MainEff;
@@ -297,7 +325,7 @@ namespace RSAP.Calculation.Calculation_2012
             return eff > 0 ? eff : 100;
         }
 
-        private int CodeOf(string fuel, object overide)
+        private int CodeOf(string fuel, string overide)
         {
             if (RoomHeat(overide)) return Table12_2012.TariffCode(CurrentTariff());
             int code = Table12_2012.FuelCode(fuel, CurrentTariff());
@@ -328,8 +356,8 @@ namespace RSAP.Calculation.Calculation_2012
             Water w = Dwelling.Water;
             switch (WaterSystem())
             {
-                case 901: return SpaceEfficiency(Dwelling.MainHeating, MainHeating1, true);
-                case 914: return SpaceEfficiency(Dwelling.MainHeating2, MainHeating2, true);
+                case 901: return SpaceEfficiency(Dwelling.MainHeating, Overide(1), true);
+                case 914: return SpaceEfficiency(Dwelling.MainHeating2, Overide(2), true);
                 case 902: return Dwelling.SecHeating.SecEff > 0 ? Dwelling.SecHeating.SecEff : 100;
                 case 903:
                 case 909: return 100;
@@ -339,19 +367,19 @@ namespace RSAP.Calculation.Calculation_2012
                 case 912: return 70;
                 case 913: return 55;
             }
-            return SpaceEfficiency(Dwelling.MainHeating, MainHeating1, true);
+            return SpaceEfficiency(Dwelling.MainHeating, Overide(1), true);
         }
 
         private int WaterSystem()
         {
-            return WaterHeatingRef != 0 ? WaterHeatingRef : Dwelling.Water.SystemRef;
+            return WaterHeatingRef;
         }
 
         private string WaterFuel()
         {
             switch (WaterSystem())
             {
-                case 901: return RoomHeat(MainHeating1) ? "Electricity" : Dwelling.MainHeating.Fuel;
+                case 901: return RoomHeat(Overide(1)) ? "Electricity" : Dwelling.MainHeating.Fuel;
                 case 914: return Dwelling.MainHeating2.Fuel;
                 case 902: return Dwelling.SecHeating.Fuel;
                 case 903:
@@ -433,18 +461,18 @@ namespace RSAP.Calculation.Calculation_2012
             Dwelling d = Dwelling;
             double[] q98 = A(Calculation.Space_heating_requirement.Box98_m);
 
-            e.Box201 = HasSystem(d.SecHeating) && !NotUsed(SecondaryHeating) ? SecondaryFraction(d.MainHeating) : 0;
+            e.Box201 = HasSystem(d.SecHeating) && !NotUsed(Overide(3)) ? SecondaryFraction(d.MainHeating) : 0;
             e.Box202 = 1 - e.Box201;
             e.Box203 = d.IncludeMainHeating2 ? d.HeatFractionSec : 0;
-            if (NotUsed(MainHeating2)) e.Box203 = 0;
-            if (NotUsed(MainHeating1) && d.IncludeMainHeating2) e.Box203 = 1;
+            if (NotUsed(Overide(2))) e.Box203 = 0;
+            if (NotUsed(Overide(1)) && d.IncludeMainHeating2) e.Box203 = 1;
             e.Box204 = e.Box202 * (1 - e.Box203);
             e.Box205 = e.Box202 * e.Box203;
-            e.Box206Uncorrected = RoomHeat(MainHeating1) ? 100 : d.MainHeating.MainEff;
-            e.Box206 = SpaceEfficiency(d.MainHeating, MainHeating1, false);
+            e.Box206Uncorrected = RoomHeat(Overide(1)) ? 100 : d.MainHeating.MainEff;
+            e.Box206 = SpaceEfficiency(d.MainHeating, Overide(1), false);
             e.Box207Uncorrected = d.IncludeMainHeating2 ? d.MainHeating2.MainEff : 0;
-            e.Box207 = d.IncludeMainHeating2 ? SpaceEfficiency(d.MainHeating2, MainHeating2, false) : 0;
-            e.Box208 = e.Box201 > 0 ? (RoomHeat(SecondaryHeating) ? 100 : d.SecHeating.SecEff) : 0;
+            e.Box207 = d.IncludeMainHeating2 ? SpaceEfficiency(d.MainHeating2, Overide(2), false) : 0;
+            e.Box208 = e.Box201 > 0 ? (RoomHeat(Overide(3)) ? 100 : d.SecHeating.SecEff) : 0;
             e.Box209 = 0;
 
             e.Box210_m = M(Map(q98, i => e.Box206));
@@ -493,10 +521,10 @@ namespace RSAP.Calculation.Calculation_2012
             e.Box232c = OccupancyEnergy("Gc_m") + OccupancyEnergy("Gr_m");
 
             //Fuel uses, split into high and low rate and scaled by the occupancy factors
-            int sapCode1 = RoomHeat(MainHeating1) ? 693 : d.MainHeating.SAPTableCode;
-            _Main1 = Fuelled(e.Box211, CodeOf(d.MainHeating.Fuel, MainHeating1), "space", sapCode1, "Box211");
-            _Main2 = Fuelled(e.Box213, d.IncludeMainHeating2 ? CodeOf(d.MainHeating2.Fuel, MainHeating2) : Table12_2012.MainsGas, "space", RoomHeat(MainHeating2) ? 693 : d.MainHeating2.SAPTableCode, "Box213");
-            _Sec = Fuelled(e.Box215, e.Box215 > 0 ? CodeOf(d.SecHeating.Fuel, SecondaryHeating) : Table12_2012.Standard, "space", 693, "Box215");
+            int sapCode1 = RoomHeat(Overide(1)) ? 693 : d.MainHeating.SAPTableCode;
+            _Main1 = Fuelled(e.Box211, CodeOf(d.MainHeating.Fuel, Overide(1)), "space", sapCode1, "Box211");
+            _Main2 = Fuelled(e.Box213, d.IncludeMainHeating2 ? CodeOf(d.MainHeating2.Fuel, Overide(2)) : Table12_2012.MainsGas, "space", RoomHeat(Overide(2)) ? 693 : d.MainHeating2.SAPTableCode, "Box213");
+            _Sec = Fuelled(e.Box215, e.Box215 > 0 ? CodeOf(d.SecHeating.Fuel, Overide(3)) : Table12_2012.Standard, "space", 693, "Box215");
             int waterCode = CodeOf(WaterFuel(), null);
             _Water = Fuelled(e.Box219, waterCode, "space", WaterSystem() == 901 ? sapCode1 : 693, "Box219");
             if (_Water.OffPeak && (WaterSystem() == 903 || Table12_2012.IsElectric(waterCode) && !(sapCode1 >= 211 && sapCode1 <= 227)))
@@ -752,7 +780,7 @@ namespace RSAP.Calculation.Calculation_2012
             double q64 = Calculation.Water_heating.Box64;
             _Sources = Sources(h);
 
-            e.Box301 = HasSystem(d.SecHeating) && !NotUsed(SecondaryHeating) ? 0.10 : 0;
+            e.Box301 = HasSystem(d.SecHeating) && !NotUsed(Overide(3)) ? 0.10 : 0;
             e.Box302 = 1 - e.Box301;
             double[] f = new double[5];
             for (int i = 0; i < _Sources.Count; i++) f[i] = _Sources[i].Fraction;
@@ -764,7 +792,7 @@ namespace RSAP.Calculation.Calculation_2012
             e.Box306 = DistributionLoss(h.CommunityH.HeatDSystem);
             double space = q98 * e.Box305 * e.Box306;
             e.Box307a = space * e.Box304a; e.Box307b = space * e.Box304b; e.Box307c = space * e.Box304c; e.Box307d = space * e.Box304d; e.Box307e = space * e.Box304e;
-            e.Box308 = e.Box301 > 0 ? (RoomHeat(SecondaryHeating) ? 100 : d.SecHeating.SecEff) : 0;
+            e.Box308 = e.Box301 > 0 ? (RoomHeat(Overide(3)) ? 100 : d.SecHeating.SecEff) : 0;
             e.Box309 = e.Box308 > 0 ? q98 * e.Box301 * 100 / e.Box308 : 0;
 
             int ws = WaterSystem();
@@ -797,7 +825,7 @@ namespace RSAP.Calculation.Calculation_2012
             e.Box332b = OccupancyEnergy("Ec_m") + OccupancyEnergy("Er_m");
 
             _Heat = new Use { kWh = e.Box307a + e.Box307b + e.Box307c + e.Box307d + e.Box307e + e.Box310a + e.Box310b + e.Box310c + e.Box310d + e.Box310e, Code = 48, High = 1, Factor = Factor("Box307"), HighFactor = 1 };
-            _Sec = Fuelled(e.Box309, e.Box309 > 0 ? CodeOf(d.SecHeating.Fuel, SecondaryHeating) : Table12_2012.Standard, "space", 693, "Box309");
+            _Sec = Fuelled(e.Box309, e.Box309 > 0 ? CodeOf(d.SecHeating.Fuel, Overide(3)) : Table12_2012.Standard, "space", 693, "Box309");
             _Water = Fuelled(e.Box312, communityWater ? Table12_2012.Standard : CodeOf(WaterFuel(), null), "space", 693, "Box312a");
             if (_Water.OffPeak)
                 _Water.High = Table12_2012.ImmersionHighRateFraction(CurrentTariff(), (d.Water.Cylinder?.Immersion ?? "").StartsWith("Dual"), d.Water.Cylinder?.Volume ?? 0, Calculation.Water_heating.Box42);
