@@ -310,18 +310,78 @@ namespace RSAP.Calculation.Calculation_2012
         }
 
         /// <summary>
+        /// Winter (space) and summer (water) efficiency (%) of a boiler from SAP 2012 Table 4b by its
+        /// table code; 0 for a code the table does not hold.
+        /// </summary>
+        private static double[] Table4b(int code)
+        {
+            switch (code)
+            {
+                case 101: return new double[] { 73, 63 };
+                case 102: return new double[] { 84, 74 };
+                case 103: return new double[] { 74, 65 };
+                case 104: return new double[] { 84, 75 };
+                case 105: return new double[] { 70, 60 };
+                case 106: return new double[] { 71, 61 };
+                case 107: return new double[] { 66, 56 };
+                case 108: return new double[] { 73, 63 };
+                case 109: return new double[] { 69, 59 };
+                case 110: return new double[] { 71, 61 };
+                case 111: return new double[] { 84, 74 };
+                case 112: return new double[] { 84, 75 };
+                case 113: return new double[] { 66, 56 };
+                case 114: return new double[] { 56, 46 };
+                case 115: return new double[] { 66, 56 };
+                case 116: return new double[] { 66, 56 };
+                case 117: return new double[] { 66, 56 };
+                case 121: return new double[] { 66, 56 };
+                case 122: return new double[] { 71, 61 };
+                case 123: return new double[] { 80, 70 };
+                case 124: return new double[] { 84, 74 };
+                case 125: return new double[] { 71, 61 };
+                case 126: return new double[] { 77, 67 };
+                case 127: return new double[] { 82, 72 };
+                case 151: return new double[] { 60, 60 };
+                case 152: return new double[] { 65, 65 };
+                case 153: return new double[] { 63, 63 };
+                case 155: return new double[] { 50, 50 };
+                case 156: return new double[] { 65, 65 };
+                case 158: return new double[] { 65, 65 };
+            }
+            return new double[] { 0, 0 };
+        }
+
+        /// <summary>
+        /// Efficiency (%) of a main system for space (winter) or water (summer): the dwelling's
+        /// own figure, else its PCDF record, else Table 4b.
+        /// </summary>
+        private static double BaseEfficiency(MainHeating h, bool water)
+        {
+            if (h.MainEff > 0)
+                return water && h.SAPTableCode >= 201 && h.SAPTableCode <= 227 ? Math.Min(h.MainEff, 170) : h.MainEff;
+            if (h.InforSource == "Boiler Database" && !string.IsNullOrEmpty(h.SEDBUK))
+            {
+                PCDF.SEDBUK b = SEDBUK(h.SEDBUK);
+                if (b != null) return water ? b.SummerEff : b.WinterEff;
+                PCDF.SEDBUK_Solid sb = SEDBUK_Solid(h.SEDBUK);
+                if (sb != null) return water ? sb.WaterEff : sb.SeasonalEff;
+                PCDF.HeatPump hp = SEDBUK_HeatPump(h.SEDBUK);
+                if (hp != null) return water ? hp.WaterEff : hp.SpaceEff;
+            }
+            return Table4b(h.SAPTableCode)[water ? 1 : 0];
+        }
+
+        /// <summary>
         /// Main system efficiency (%) with the Table 4c space heating adjustment for a gas or oil
         /// boiler without interlock; an override to room heaters gives portable electric heaters.
         /// </summary>
         private static double SpaceEfficiency(MainHeating h, string overide, bool water)
         {
             if (RoomHeat(overide)) return 100;
-            double eff = h.MainEff;
+            double eff = BaseEfficiency(h, water);
             int code = Table12_2012.FuelCode(h.Fuel, h.ElectricityTariff);
             if (IsBoiler(h) && (code <= 9 || code == 4 || code >= 71 && code <= 76) && h.Boiler != null && h.Boiler.BILock == "No")
                 eff -= 5;
-            if (water && h.SAPTableCode >= 201 && h.SAPTableCode <= 227)
-                eff = Math.Min(eff, 170);
             return eff > 0 ? eff : 100;
         }
 
@@ -329,7 +389,7 @@ namespace RSAP.Calculation.Calculation_2012
         {
             if (RoomHeat(overide)) return Table12_2012.TariffCode(CurrentTariff());
             int code = Table12_2012.FuelCode(fuel, CurrentTariff());
-            return code == 0 ? Table12_2012.MainsGas : code;
+            return code == 0 ? Table12_2012.TariffCode(CurrentTariff()) : code;
         }
 
         private Use Electric(double kWh, string kind, int sapCode, string box)
@@ -468,9 +528,9 @@ namespace RSAP.Calculation.Calculation_2012
             if (NotUsed(Overide(1)) && d.IncludeMainHeating2) e.Box203 = 1;
             e.Box204 = e.Box202 * (1 - e.Box203);
             e.Box205 = e.Box202 * e.Box203;
-            e.Box206Uncorrected = RoomHeat(Overide(1)) ? 100 : d.MainHeating.MainEff;
+            e.Box206Uncorrected = RoomHeat(Overide(1)) ? 100 : BaseEfficiency(d.MainHeating, false);
             e.Box206 = SpaceEfficiency(d.MainHeating, Overide(1), false);
-            e.Box207Uncorrected = d.IncludeMainHeating2 ? d.MainHeating2.MainEff : 0;
+            e.Box207Uncorrected = d.IncludeMainHeating2 ? BaseEfficiency(d.MainHeating2, false) : 0;
             e.Box207 = d.IncludeMainHeating2 ? SpaceEfficiency(d.MainHeating2, Overide(2), false) : 0;
             e.Box208 = e.Box201 > 0 ? (RoomHeat(Overide(3)) ? 100 : d.SecHeating.SecEff) : 0;
             e.Box209 = 0;
@@ -487,12 +547,18 @@ namespace RSAP.Calculation.Calculation_2012
 
             double[] q64 = A(Calculation.Water_heating.Box64_m);
             double[] q64Imm = A(Calculation.Water_heating.Box64_mImm);
-            e.Box216Uncorrected = WaterSystem() == 901 ? d.MainHeating.MainEff : WaterEfficiency(e);
+            e.Box216Uncorrected = WaterSystem() == 901 ? BaseEfficiency(d.MainHeating, true) : WaterEfficiency(e);
             e.Box216 = WaterEfficiency(e);
-            e.Box217_m = M(Map(q64, i => e.Box216));
+            //Appendix D (D1): a boiler heating space and water has a monthly water efficiency
+            //between its winter and summer efficiencies, weighted by the month's space heating
+            double winter = e.Box206;
+            double[] eff = Map(q64, i => e.Box216);
+            if (WaterSystem() == 901 && IsBoiler(d.MainHeating) && d.MainHeating.MainEff <= 0)
+                eff = Map(q64, i => q98[i] * e.Box204 + q64[i] > 0 ? (q98[i] * e.Box204 + q64[i]) / (q98[i] * e.Box204 / winter + q64[i] / e.Box216) : e.Box216);
+            e.Box217_m = M(eff);
             e.Box217_mImm = M(Map(q64, i => 100));
             e.Box218_m = M(q64);
-            e.Box219_m = M(Map(q64, i => q64[i] * 100 / e.Box216));
+            e.Box219_m = M(Map(q64, i => q64[i] * 100 / eff[i]));
             e.Box219 = Sum(A(e.Box219_m));
             e.Box219_mImm = M(q64Imm);
             e.Box219Imm = Sum(q64Imm);
