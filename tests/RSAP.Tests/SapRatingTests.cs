@@ -69,9 +69,9 @@ namespace RSAP.Tests
             var r = w.SAP_rating_11a;
 
             // This house rates 49 E, EI 42 E. Checked by hand against the worksheet: (211) =
-            // (98) x 100 / 66 with no secondary
-            // system; (240) = (211) x 3.48p; (251) = the £120 gas standing charge; (256) = 0.42 x
-            // (255) / ((4) + 45) and (257) by the log formula above ECF 3.5, the linear one below.
+            // (98) x 100 / 66 with no secondary system; (240) = (211) x 3.48p; (251) = the £120
+            // gas standing charge; (256) = 0.42 x (255) / ((4) + 45) and (257) by the log formula
+            // above ECF 3.5, the linear one below.
             Assert.Equal(w.Space_heating_requirement.Box98 * 100 / 66, e.Box211, 6);
             Assert.Equal(e.Box211 * 0.0348, c.Box240, 6);
             Assert.Equal(120, c.Box251);
