@@ -3,7 +3,7 @@
  */
 namespace RSAP.Calculation.SAP2012Classes
 {
-    public class Actual_costs_10a2012
+    public class Actual_costs_10a2012 : Fuel_costs_10a2012
     {
         public override string ToString()
         {

@@ -3,7 +3,7 @@
  */
 namespace RSAP.Calculation.SAP2012Classes
 {
-    public class Primary_Energy_13a2012
+    public class Primary_Energy_13a2012 : CO2_Emissions_12a2012
     {
         public override string ToString()
         {
