@@ -8,7 +8,7 @@ using static RSAP.Calculation.Functions;
 using static RSAP.Pickers.RoofsPickers;
 using static RSAP.RdSAP.Extension_Class;
 using static RSAP.RdSAP.Survey_Class.Renewable_Class;
-using static RSAP.Classes.SurveyFunctions;
+using static RSAP.SurveyFunctions;
 using static RSAP.UI.Controls.MenuItem.ValidationFlag;
 using static RSAP.MyEnums.ValidationEnums;
 

@@ -25,8 +25,29 @@ namespace RSAP.Classes
             QA,
             OTE,
             Live,
-            Uat
+            Uat,
+            Development = Dev,
+            UAT = Uat
         }
+
+        /// <summary>
+        /// The environment the service wrappers pick their addresses by.
+        /// </summary>
+        public static Enviroments GlobalEnviroment => MY_ENVIROMENT;
+
+        /// <summary>
+        /// The one address setting: environment variable RSAP_SERVICE_URL (e.g. http://127.0.0.1:5080).
+        /// When it is set, it replaces the scheme and host of a service address and the address keeps
+        /// its own path; unset, the address stays as the code gives it.
+        /// </summary>
+        public static string ServiceAddress(string address)
+        {
+            string baseUrl = System.Environment.GetEnvironmentVariable("RSAP_SERVICE_URL");
+            if (string.IsNullOrWhiteSpace(baseUrl))
+                return address;
+            return baseUrl.TrimEnd('/') + new System.Uri(address).PathAndQuery;
+        }
+
         public const string RSAP_CALC_VERSION = "2.2.0.1";
         public const string OA_CALC_VERSION = "2.1.0.0";
         public const bool ISBETA = false;
@@ -41,11 +62,11 @@ namespace RSAP.Classes
                     case Enviroments.OTE:
                     case Enviroments.QA:
                     case Enviroments.Uat:
-                        return "http://reportsdownload-uat.example/";
+                        return ServiceAddress("http://reportsdownload-uat.example/");
                     case Enviroments.Live:
-                        return "http://reportsdownload-live.example/";
+                        return ServiceAddress("http://reportsdownload-live.example/");
                 }
-                return "http://reportsdownload-dev.example/";
+                return ServiceAddress("http://reportsdownload-dev.example/");
             }
         }
 

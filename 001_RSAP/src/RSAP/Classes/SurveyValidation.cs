@@ -10,7 +10,6 @@ using RSAP.RdSAP;
 using static RSAP.UI.Controls.MenuItem;
 using System.Collections.Generic;
 using System.Linq;
-using static RSAP.MyEnums.DataFieldLookups;
 using static RSAP.MyEnums.ValidationEnums;
 
 namespace RSAP.Classes
