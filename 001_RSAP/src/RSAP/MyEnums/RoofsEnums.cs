@@ -33,7 +33,8 @@ namespace RSAP.MyEnums
             Insulated_At_Rafters = 3,
             Insulating_Material = 4,
             Flat_Roof_Insulation = 5,
-            Sloping_Ceiling_Insulation = 6
+            Sloping_Ceiling_Insulation = 6,
+            Not_applicable = 7
         }
 
         public enum RoofInsulationThicknessCode

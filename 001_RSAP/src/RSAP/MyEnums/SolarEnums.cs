@@ -9,10 +9,7 @@ namespace RSAP.MyEnums
             Non_Electric = 1,
             Electric_Only = 2,
             Both = 3,
-            No_Shower = 4,
-            NonElectric = 1,
-            Electric = 2,
-            None = 4
+            No_Shower = 4
         }
 
         public enum SolarCollectorType
@@ -20,20 +17,6 @@ namespace RSAP.MyEnums
             Unglazed = 1,
             Flat_Panel = 2,
             Evacuated_Tube = 3
-        }
-
-        public enum CollectorType
-        {
-            Unglazed = 1,
-            FlatPanel = 2,
-            Evacuated = 3
-        }
-
-        public enum SolarWaterPump
-        {
-            Unknown = 1,
-            Electric = 2,
-            PVType = 3
         }
 
         public enum SolarWaterPumpType

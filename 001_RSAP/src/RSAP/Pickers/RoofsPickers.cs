@@ -19,7 +19,7 @@ namespace RSAP.Pickers
                         Description = "Park Home Roof",
                         Active = false,
                         Category = "Roof Construction ParkHome",
-                        EnumValue = (int)MyEnums.RoofEnums.RoofConstructionTypes.ParkHome,
+                        EnumValue = (int)MyEnums.RoofsEnums.RoofConstructionCode.Park_home_roof,
                         SchemaValue = "9"
                         },
                      new PickerObjectItem()
@@ -35,7 +35,7 @@ namespace RSAP.Pickers
                          Description = "None",
                          Active = false,
                          Category = "Roof Construction",
-                         EnumValue = (int)MyEnums.RoofEnums.RoofConstructionTypes.None,
+                         EnumValue = (int)MyEnums.RoofsEnums.RoofConstructionCode.None,
                          SchemaValue = "0"
                          },
                      new PickerObjectItem()
@@ -43,7 +43,7 @@ namespace RSAP.Pickers
                          IndexValue = 2,
                          Description = "Pitched (slates or tiles), access to loft",
                         Category = "Roof Construction",
-                         EnumValue = (int)MyEnums.RoofEnums.RoofConstructionTypes.PitchedTiledWithAccess,
+                         EnumValue = (int)MyEnums.RoofsEnums.RoofConstructionCode.Pitched_slates_or_tiles_access_to_loft,
                          SchemaValue = "4"
                          },
                       new PickerObjectItem()
@@ -51,7 +51,7 @@ namespace RSAP.Pickers
                         IndexValue = 3,
                         Description = "Pitched (slates or tiles), no access to loft",
                         Category = "Roof Construction",
-                        EnumValue = (int)MyEnums.RoofEnums.RoofConstructionTypes.PitchedTiledWithNoAccess,
+                        EnumValue = (int)MyEnums.RoofsEnums.RoofConstructionCode.Pitched_slates_or_tiles_no_access_to_loft,
                         SchemaValue = "5"
                         },
                       new PickerObjectItem()
@@ -59,7 +59,7 @@ namespace RSAP.Pickers
                          IndexValue = 4,
                          Description = "Pitched (thatch)",
                          Category = "Roof Construction",
-                         EnumValue = (int)MyEnums.RoofEnums.RoofConstructionTypes.PitchedThatched,
+                         EnumValue = (int)MyEnums.RoofsEnums.RoofConstructionCode.Pitched_thatch,
                          SchemaValue = "6"
                          },
                       new PickerObjectItem()
@@ -67,7 +67,7 @@ namespace RSAP.Pickers
                         IndexValue = 5,
                         Description = "Flat",
                         Category = "Roof Construction",
-                        EnumValue = (int)MyEnums.RoofEnums.RoofConstructionTypes.Flat,
+                        EnumValue = (int)MyEnums.RoofsEnums.RoofConstructionCode.Flat,
                         SchemaValue = "1"
                         },
                       new PickerObjectItem()
@@ -75,7 +75,7 @@ namespace RSAP.Pickers
                         IndexValue = 6,
                         Description = "Pitched Roof, Sloping Ceiling",
                         Category = "Roof Construction",
-                        EnumValue = (int)MyEnums.RoofEnums.RoofConstructionTypes.PitchedSlopingCeiling,
+                        EnumValue = (int)MyEnums.RoofsEnums.RoofConstructionCode.Pitched_roof_sloping_ceiling,
                         SchemaValue = "8"
                         },
                       new PickerObjectItem()
@@ -83,7 +83,7 @@ namespace RSAP.Pickers
                         IndexValue = 7,
                         Description = "Same dwelling above",
                        Category = "Roof Construction NoRoofRoom",
-                        EnumValue = (int)MyEnums.RoofEnums.RoofConstructionTypes.SameDwellingAbove,
+                        EnumValue = (int)MyEnums.RoofsEnums.RoofConstructionCode.Same_dwelling_above,
                         SchemaValue = "7"
                         },
                        new PickerObjectItem()
@@ -91,7 +91,7 @@ namespace RSAP.Pickers
                           IndexValue = 8,
                           Description = "Another dwelling above",
                           Category = "Roof Construction NoRoofRoom",
-                          EnumValue = (int)MyEnums.RoofEnums.RoofConstructionTypes.AnotherDwellingAbove,
+                          EnumValue = (int)MyEnums.RoofsEnums.RoofConstructionCode.Another_dwelling_above,
                           SchemaValue = "3"
                            }
                      };
@@ -119,7 +119,7 @@ namespace RSAP.Pickers
                             IndexValue = 1,
                             Description = "None",
                           Category = "Pitched Roof Insulation",
-                            EnumValue = (int)MyEnums.RoofEnums.RoofLocationTypes.NoInsulation,
+                            EnumValue = (int)MyEnums.RoofsEnums.RoofInsulationCode.None,
                           SchemaValue = "5"
                           },
                           new PickerObjectItem()
@@ -127,7 +127,7 @@ namespace RSAP.Pickers
                             IndexValue = 2,
                             Description = "Rafters",
                             Category = "Pitched Roof Insulation",
-                            EnumValue = (int)MyEnums.RoofEnums.RoofLocationTypes.Rafters,
+                            EnumValue = (int)MyEnums.RoofsEnums.RoofInsulationCode.Rafters,
                             SchemaValue = "1"
                           },
                           new PickerObjectItem()
@@ -135,7 +135,7 @@ namespace RSAP.Pickers
                             IndexValue = 3,
                             Description = "Joists",
                             Category = "Pitched Roof Insulation",
-                            EnumValue = (int)MyEnums.RoofEnums.RoofLocationTypes.Joists,
+                            EnumValue = (int)MyEnums.RoofsEnums.RoofInsulationCode.Joists,
                             SchemaValue = "2"
                           },
                             new PickerObjectItem()
@@ -143,7 +143,7 @@ namespace RSAP.Pickers
                                 IndexValue = 4,
                                 Description = "Flat Roof Insulation",
                             Category = "Flat Roof Insulation",
-                            EnumValue = (int)MyEnums.RoofEnums.RoofLocationTypes.FlatRoofThickness,
+                            EnumValue = (int)MyEnums.RoofsEnums.RoofInsulationCode.Flat_roof_insulation,
                             SchemaValue = "6"
                             },
                             new PickerObjectItem()
@@ -151,7 +151,7 @@ namespace RSAP.Pickers
                                 IndexValue = 5,
                                 Description = "Sloping Ceiling Insulation",
                                 Category = "Sloping Roof Insulation",
-                                EnumValue = (int)MyEnums.RoofEnums.RoofLocationTypes.SlopingCeilings,
+                                EnumValue = (int)MyEnums.RoofsEnums.RoofInsulationCode.Sloping_ceiling_insulation,
                                 SchemaValue = "7"
                             },
                             new PickerObjectItem()
@@ -159,7 +159,7 @@ namespace RSAP.Pickers
                                 IndexValue = 6,
                                 Description = "Unknown",
                                 Category = "All Roof Insulation",
-                                EnumValue = (int)MyEnums.RoofEnums.RoofLocationTypes.Unknown,
+                                EnumValue = (int)MyEnums.RoofsEnums.RoofInsulationCode.Unknown,
                                 SchemaValue = "4"
                             },                        
                                    new PickerObjectItem()
@@ -167,7 +167,7 @@ namespace RSAP.Pickers
                             IndexValue = 0,
                             Description = "Not Applicable",
                             Category = "No Roof Insulation",
-                            EnumValue = (int)MyEnums.RoofEnums.RoofLocationTypes.NoRoof,
+                            EnumValue = (int)MyEnums.RoofsEnums.RoofInsulationCode.Not_applicable,
                         },
      };
                     return pickerItems;
@@ -194,7 +194,7 @@ namespace RSAP.Pickers
                             IndexValue = 1,
                             Description = "Unknown",
                             Category = "Roof Insulation Thickness Joists",
-                            EnumValue = (int)MyEnums.RoofEnums.InsulationThicknessTypes.Unknown,
+                            EnumValue = (int)MyEnums.RoofsEnums.RoofInsulationThicknessCode.Unknown,
                             SchemaValue = "NI"
                           }, 
                            new PickerObjectItem()
@@ -203,7 +203,7 @@ namespace RSAP.Pickers
                                 Description = "None",
                                 Active = false ,
                                 Category = "Roof Insulation Thickness Joists",
-                                EnumValue = (int)MyEnums.RoofEnums.InsulationThicknessTypes.None,
+                                EnumValue = (int)MyEnums.RoofsEnums.RoofInsulationThicknessCode.None,
                                SchemaValue = "0"
                             }, 
                           new PickerObjectItem()
@@ -211,7 +211,7 @@ namespace RSAP.Pickers
                             IndexValue = 2,
                             Description = "12mm",
                             Category = "Roof Insulation Thickness Joists & Roof Room",
-                            EnumValue = (int)MyEnums.RoofEnums.InsulationThicknessTypes.Mm12,
+                            EnumValue = (int)MyEnums.RoofsEnums.RoofInsulationThicknessCode._12mm,
                             SchemaValue = "12mm"
                           },
                             new PickerObjectItem()
@@ -220,7 +220,7 @@ namespace RSAP.Pickers
                                 Description = "25mm",
                            
                             Category = "Roof Insulation Thickness Joists & Roof Room",
-                                EnumValue = (int)MyEnums.RoofEnums.InsulationThicknessTypes.Mm25,
+                                EnumValue = (int)MyEnums.RoofsEnums.RoofInsulationThicknessCode._25mm,
                             SchemaValue = "25mm"
                             },
                             new PickerObjectItem()
@@ -228,7 +228,7 @@ namespace RSAP.Pickers
                                 IndexValue = 4,
                                 Description = "50mm",
                                 Category = "Roof Insulation Thickness Joists & Roof Room",
-                               EnumValue = (int)MyEnums.RoofEnums.InsulationThicknessTypes.Mm50,
+                               EnumValue = (int)MyEnums.RoofsEnums.RoofInsulationThicknessCode._50mm,
                              SchemaValue = "50mm"
                             },
                             new PickerObjectItem()
@@ -236,7 +236,7 @@ namespace RSAP.Pickers
                                 IndexValue = 5,
                                 Description = "75mm",
                                 Category = "Roof Insulation Thickness Joists & Roof Room",
-                                EnumValue = (int)MyEnums.RoofEnums.InsulationThicknessTypes.Mm75,
+                                EnumValue = (int)MyEnums.RoofsEnums.RoofInsulationThicknessCode._75mm,
                                SchemaValue = "75mm"
                             },
                             new PickerObjectItem()
@@ -244,7 +244,7 @@ namespace RSAP.Pickers
                                 IndexValue = 6,
                                 Description = "100mm",
                                 Category = "Roof Insulation Thickness Joists & Roof Room",
-                                EnumValue = (int)MyEnums.RoofEnums.InsulationThicknessTypes.Mm100,
+                                EnumValue = (int)MyEnums.RoofsEnums.RoofInsulationThicknessCode._100mm,
                                SchemaValue = "100mm"
                             },
                             new PickerObjectItem()
@@ -252,7 +252,7 @@ namespace RSAP.Pickers
                                 IndexValue = 7,
                                 Description = "150mm",
                                 Category = "Roof Insulation Thickness Joists & Roof Room",
-                                EnumValue = (int)MyEnums.RoofEnums.InsulationThicknessTypes.Mm150,
+                                EnumValue = (int)MyEnums.RoofsEnums.RoofInsulationThicknessCode._150mm,
                                SchemaValue = "150mm"
                             },
                             new PickerObjectItem()
@@ -260,7 +260,7 @@ namespace RSAP.Pickers
                                 IndexValue = 8,
                                 Description = "200mm",
                                 Category = "Roof Insulation Thickness Joists & Roof Room",
-                                EnumValue = (int)MyEnums.RoofEnums.InsulationThicknessTypes.Mm200,
+                                EnumValue = (int)MyEnums.RoofsEnums.RoofInsulationThicknessCode._200mm,
                                SchemaValue = "200mm"
                             },
                             new PickerObjectItem()
@@ -268,7 +268,7 @@ namespace RSAP.Pickers
                                 IndexValue = 9,
                                 Description = "250mm",
                                 Category = "Roof Insulation Thickness Joists & Roof Room",
-                                EnumValue = (int)MyEnums.RoofEnums.InsulationThicknessTypes.Mm250,
+                                EnumValue = (int)MyEnums.RoofsEnums.RoofInsulationThicknessCode._250mm,
                             SchemaValue = "250mm"
                             },
                              new PickerObjectItem()
@@ -276,7 +276,7 @@ namespace RSAP.Pickers
                                 IndexValue = 10,
                                 Description = "270mm",
                                 Category = "Roof Insulation Thickness Joists & Roof Room",
-                                EnumValue = (int)MyEnums.RoofEnums.InsulationThicknessTypes.Mm270,
+                                EnumValue = (int)MyEnums.RoofsEnums.RoofInsulationThicknessCode._270mm,
                               SchemaValue = "270mm"
                             },
                             new PickerObjectItem()
@@ -284,7 +284,7 @@ namespace RSAP.Pickers
                                 IndexValue = 11,
                                 Description = "300mm",
                                 Category = "Roof Insulation Thickness Joists & Roof Room",
-                                EnumValue = (int)MyEnums.RoofEnums.InsulationThicknessTypes.Mm300,
+                                EnumValue = (int)MyEnums.RoofsEnums.RoofInsulationThicknessCode._300mm,
                              SchemaValue = "300mm"
                             },
                              new PickerObjectItem()
@@ -293,7 +293,7 @@ namespace RSAP.Pickers
                                 Description = "350mm",
                                 Category = "Roof Insulation Thickness Joists & Roof Room",
                              
-                                EnumValue = (int)MyEnums.RoofEnums.InsulationThicknessTypes.Mm350,
+                                EnumValue = (int)MyEnums.RoofsEnums.RoofInsulationThicknessCode._350mm,
                                 SchemaValue = "350mm"
                             },
                              new PickerObjectItem()
@@ -301,7 +301,7 @@ namespace RSAP.Pickers
                                 IndexValue = 13,
                                 Description = "400mm+",
                                 Category = "Roof Insulation Thickness Joists & Roof Room",
-                                EnumValue = (int)MyEnums.RoofEnums.InsulationThicknessTypes.Mm400,
+                                EnumValue = (int)MyEnums.RoofsEnums.RoofInsulationThicknessCode._400mm,
                                 SchemaValue = "400mm+"
                             },
                          new PickerObjectItem()
@@ -316,14 +316,14 @@ namespace RSAP.Pickers
                             IndexValue = 1,
                             Description = "Unknown",
                             Category = "Roof Insulation Thickness Other",
-                            EnumValue = (int)MyEnums.RoofEnums.InsulationThicknessTypes.Unknown,
+                            EnumValue = (int)MyEnums.RoofsEnums.RoofInsulationThicknessCode.Unknown,
                           },
                            new PickerObjectItem()
                             {
                                 IndexValue = 2,
                                 Description = "As Built",
                                 Category = "Roof Insulation Thicknes Other",
-                                EnumValue = (int)MyEnums.RoofEnums.InsulationThicknessTypes.AsBuilt,
+                                EnumValue = (int)MyEnums.RoofsEnums.RoofInsulationThicknessCode.As_Built,
                                 SchemaValue = "AB"
                             },
                             new PickerObjectItem()
@@ -332,7 +332,7 @@ namespace RSAP.Pickers
                                 Description = "50mm",
                                
                                 Category = "Roof Insulation Thickness Other",
-                                EnumValue = (int)MyEnums.RoofEnums.InsulationThicknessTypes.Mm50,
+                                EnumValue = (int)MyEnums.RoofsEnums.RoofInsulationThicknessCode._50mm,
                                 
                             },
                             new PickerObjectItem()
@@ -340,7 +340,7 @@ namespace RSAP.Pickers
                                 IndexValue = 4,
                                 Description = "100mm",
                                 Category = "Roof Insulation Thickness Other",
-                                EnumValue = (int)MyEnums.RoofEnums.InsulationThicknessTypes.Mm100,
+                                EnumValue = (int)MyEnums.RoofsEnums.RoofInsulationThicknessCode._100mm,
 
                             },
                             new PickerObjectItem()
@@ -348,7 +348,7 @@ namespace RSAP.Pickers
                                 IndexValue = 5,
                                 Description = "150mm+",
                                 Category = "Roof Insulation Thickness Other",
-                                EnumValue = (int)MyEnums.RoofEnums.InsulationThicknessTypes.Mm150,
+                                EnumValue = (int)MyEnums.RoofsEnums.RoofInsulationThicknessCode._150mm,
 
                             },
                              new PickerObjectItem()
@@ -356,7 +356,7 @@ namespace RSAP.Pickers
                                 IndexValue = 0,
                                 Description = "Not Applicable",
                                 Category = "Roof Insulation Thickness None & & Roof Room",
-                                EnumValue = (int)MyEnums.RoofEnums.InsulationThicknessTypes.NotApplicable,
+                                EnumValue = (int)MyEnums.RoofsEnums.RoofInsulationThicknessCode.Not_Applicable,
                             },
                        };
                     return pickerItems;
@@ -376,7 +376,7 @@ namespace RSAP.Pickers
                             IndexValue = 1,
                             Description = "Unknown",
                             Category = "Roof Room Insulation",
-                            EnumValue = (int)MyEnums.RoofEnums.RoofRoomLocationTypes.Unknown,
+                            EnumValue = (int)MyEnums.RoofsEnums.RoofRoomInsulationCode.Unknown,
                           SchemaValue = "0"
                           },
                      new PickerObjectItem()
@@ -384,7 +384,7 @@ namespace RSAP.Pickers
                             IndexValue = 2,
                             Description = "As Built",
                             Category = "Roof Room Insulation",
-                            EnumValue = (int)MyEnums.RoofEnums.RoofRoomLocationTypes.AsBuilt,
+                            EnumValue = (int)MyEnums.RoofsEnums.RoofRoomInsulationCode.As_Built,
                             SchemaValue = "AB"
                           },
                      new PickerObjectItem()
@@ -393,7 +393,7 @@ namespace RSAP.Pickers
                             Description = "No Insulation",
                            Active = false ,
                           Category = "Roof Room Insulation",
-                            EnumValue = (int)MyEnums.RoofEnums.RoofRoomLocationTypes.NoInsulation,
+                            EnumValue = (int)MyEnums.RoofsEnums.RoofRoomInsulationCode.None,
                             SchemaValue = "1"
                           },
                           new PickerObjectItem()
@@ -401,7 +401,7 @@ namespace RSAP.Pickers
                             IndexValue = 4,
                             Description = "Flat Ceiling Only",
                             Category = "Roof Room Insulation",
-                            EnumValue = (int)MyEnums.RoofEnums.RoofRoomLocationTypes.FlatCeilingOnly,
+                            EnumValue = (int)MyEnums.RoofsEnums.RoofRoomInsulationCode.Flat_Ceiling_Only,
                             SchemaValue = "2"
                           },
                             new PickerObjectItem()
@@ -409,7 +409,7 @@ namespace RSAP.Pickers
                                 IndexValue = 5,
                                 Description = "All Elements",
                                 Category = "Roof Room Insulation",
-                                EnumValue = (int)MyEnums.RoofEnums.RoofRoomLocationTypes.AllElements,
+                                EnumValue = (int)MyEnums.RoofsEnums.RoofRoomInsulationCode.All_Elements,
                             },
      };
                 return pickerItems;
@@ -435,7 +435,7 @@ namespace RSAP.Pickers
                             IndexValue = 1,
                             Description = "Unknown",
                             Category = "Roof Room Sloping Thickness",
-                            EnumValue = (int)MyEnums.RoofEnums.RoofRoomSlopingThicknessTypes.Unknown,
+                            EnumValue = (int)MyEnums.RoofsEnums.RoofRoomSlopingThickness.Unknown,
 
                           }, 
                            new PickerObjectItem()
@@ -443,14 +443,14 @@ namespace RSAP.Pickers
                                 IndexValue = 2,
                                 Description = "As Built" ,
                                 Category = "Roof Room Sloping Thickness",
-                                EnumValue = (int)MyEnums.RoofEnums.RoofRoomSlopingThicknessTypes.AsBuilt,
+                                EnumValue = (int)MyEnums.RoofsEnums.RoofRoomSlopingThickness.AsBuilt,
                             },
                              new PickerObjectItem()
                          {
                             IndexValue = 3,
                             Description = "50mm",
                             Category = "Roof Room Sloping Thickness",
-                            EnumValue = (int)MyEnums.RoofEnums.RoofRoomSlopingThicknessTypes.Mm50,
+                            EnumValue = (int)MyEnums.RoofsEnums.RoofRoomSlopingThickness._50mm,
                           SchemaValue = "3"
                          },
                          new PickerObjectItem()
@@ -458,7 +458,7 @@ namespace RSAP.Pickers
                             IndexValue = 4,
                             Description = "100mm", 
                             Category = "Roof Room Sloping Thickness",
-                             EnumValue = (int)MyEnums.RoofEnums.RoofRoomSlopingThicknessTypes.Mm100,
+                             EnumValue = (int)MyEnums.RoofsEnums.RoofRoomSlopingThickness._100mm,
                           SchemaValue = "4"
                          },
 
@@ -467,7 +467,7 @@ namespace RSAP.Pickers
                             IndexValue = 5,
                             Description = "150mm",
                           Category = "Roof Room Sloping Thickness",
-                             EnumValue = (int)MyEnums.RoofEnums.RoofRoomSlopingThicknessTypes.Mm150,
+                             EnumValue = (int)MyEnums.RoofsEnums.RoofRoomSlopingThickness._150mm,
                           SchemaValue = "5"
                          },
                          new PickerObjectItem()
@@ -475,7 +475,7 @@ namespace RSAP.Pickers
                                 IndexValue = 0,
                                 Description = "Not Applicable",
                                 Category = "Roof Room Sloping Thickness None",
-                             EnumValue = (int)MyEnums.RoofEnums.InsulationThicknessTypes.NotApplicable,
+                             EnumValue = (int)MyEnums.RoofsEnums.RoofRoomSlopingThickness.Not_Applicable,
                             }, 
                        };
                 return pickerItems;

@@ -26,7 +26,7 @@ namespace RSAP.Pickers
                             IndexValue = 1,
                             Description = "Unknown",
                             Category = "Solar Water Pump Type",
-                            EnumValue = (int)MyEnums.SolarEnums.SolarWaterPump.Unknown,
+                            EnumValue = (int)MyEnums.SolarEnums.SolarWaterPumpType.Unknown,
                             SchemaValue = "0"
                           },
                           new PickerObjectItem()
@@ -34,7 +34,7 @@ namespace RSAP.Pickers
                                 IndexValue = 2,
                                 Description = "Electrically Powered",
                                 Category = "Solar Water Pump Type",
-                                EnumValue = (int)MyEnums.SolarEnums.SolarWaterPump.Electric,
+                                EnumValue = (int)MyEnums.SolarEnums.SolarWaterPumpType.Electrically_Powered,
                                 SchemaValue = "1"
                             },
                             new PickerObjectItem()
@@ -42,7 +42,7 @@ namespace RSAP.Pickers
                                 IndexValue = 3,
                                 Description = "PV Powered",
                                 Category = "Solar Water Pump Type",
-                                EnumValue = (int)MyEnums.SolarEnums.SolarWaterPump.PVType,
+                                EnumValue = (int)MyEnums.SolarEnums.SolarWaterPumpType.PV_powered,
                                 SchemaValue = "2"
                             }
 
@@ -70,7 +70,7 @@ namespace RSAP.Pickers
                             IndexValue = 1,
                             Description = "Unglazed",
                             Category = "CollectorType",
-                            EnumValue = (int)MyEnums.SolarEnums.CollectorType.Unglazed,
+                            EnumValue = (int)MyEnums.SolarEnums.SolarCollectorType.Unglazed,
                             SchemaValue = "1"
                           },
                           new PickerObjectItem()
@@ -78,7 +78,7 @@ namespace RSAP.Pickers
                                 IndexValue = 2,
                                 Description = "Flat Panel",
                                 Category = "CollectorType",
-                                EnumValue = (int)MyEnums.SolarEnums.CollectorType.FlatPanel,
+                                EnumValue = (int)MyEnums.SolarEnums.SolarCollectorType.Flat_Panel,
                                 SchemaValue = "2"
                             },
                             new PickerObjectItem()
@@ -86,7 +86,7 @@ namespace RSAP.Pickers
                                 IndexValue = 3,
                                 Description = "Evacuated Tube",
                                 Category = "CollectorType",
-                                EnumValue = (int)MyEnums.SolarEnums.CollectorType.Evacuated,
+                                EnumValue = (int)MyEnums.SolarEnums.SolarCollectorType.Evacuated_Tube,
                                 SchemaValue = "3"
                             }
                      };
@@ -111,7 +111,7 @@ namespace RSAP.Pickers
                             IndexValue = 1,
                             Description = "Non Electric",
                             Category = "ShowerType",
-                            EnumValue = (int)MyEnums.SolarEnums.ShowerType.NonElectric,
+                            EnumValue = (int)MyEnums.SolarEnums.ShowerType.Non_Electric,
                             SchemaValue = "1"
                           },
                           new PickerObjectItem()
@@ -119,7 +119,7 @@ namespace RSAP.Pickers
                                 IndexValue = 2,
                                 Description = "Electric",
                                 Category = "ShowerType",
-                                EnumValue = (int)MyEnums.SolarEnums.ShowerType.Electric,
+                                EnumValue = (int)MyEnums.SolarEnums.ShowerType.Electric_Only,
                                 SchemaValue = "2"
                             },
                             new PickerObjectItem()
@@ -135,7 +135,7 @@ namespace RSAP.Pickers
                                 IndexValue = 4,
                                 Description = "No Shower",
                                 Category = "ShowerType",
-                                EnumValue = (int)MyEnums.SolarEnums.ShowerType.None,
+                                EnumValue = (int)MyEnums.SolarEnums.ShowerType.No_Shower,
                                 SchemaValue = "4"
                             }
                      };
