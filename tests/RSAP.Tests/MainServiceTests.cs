@@ -94,6 +94,13 @@ namespace RSAP.Tests
             var back = await Call<Get_Survey_DetailsCompletedEventArgs>(h => c.Get_Survey_DetailsCompleted += h, () => c.Get_Survey_DetailsAsync(survey.General.RdSapID.ToString(), Service.ServiceSecurity));
             Assert.Equal(JsonConvert.SerializeObject(survey), JsonConvert.SerializeObject(back.Result));
 
+            await Call<Upload_Survey_NotesCompletedEventArgs>(h => c.Upload_Survey_NotesCompleted += h, () => c.Upload_Survey_NotesAsync(survey, "Loft hatch\nBoiler in kitchen", Service.ServiceSecurity));
+            var notes = await Call<Get_Survey_Details_NotesCompletedEventArgs>(h => c.Get_Survey_Details_NotesCompleted += h, () => c.Get_Survey_Details_NotesAsync(survey.General.RdSapID.ToString(), Service.ServiceSecurity));
+            Assert.Equal("Loft hatch\nBoiler in kitchen", notes.Result.notes);
+            var pdf = await Call<Create_Survey_ReportBySurveyCompletedEventArgs>(h => c.Create_Survey_ReportBySurveyCompleted += h, () => c.Create_Survey_ReportBySurveyAsync(survey, 1, false, Service.ServiceSecurity));
+            using (var http = new System.Net.Http.HttpClient())
+                Assert.StartsWith("%PDF", await http.GetStringAsync(pdf.Result));
+
             var found = await Call<GetUser_Surveys_SearchCompletedEventArgs>(h => c.GetUser_Surveys_SearchCompleted += h, () => c.GetUser_Surveys_SearchAsync(1, "ab1", 1, Service.ServiceSecurity));
             Assert.Contains(found.Result, i => i.RDSAPID == survey.General.RdSapID.ToString() && i.SurveyType == "EPR");
         }

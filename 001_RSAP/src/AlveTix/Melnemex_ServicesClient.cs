@@ -1,5 +1,6 @@
 namespace AlveTix {
     using System;
+    using RSAP.RdSAP;
     
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]

@@ -261,4 +261,35 @@ namespace RSAP.RdSAP {
         [System.Runtime.Serialization.DataMemberAttribute()]
         public string ErrorMessage { get; set; }
     }
+
+    // Contracts of operations only the Task-based client (AlveTix.Melnemex_ServicesClient) declares; the app reads no member of them.
+    [System.Runtime.Serialization.DataContractAttribute(Name="RdSAPDocuments", Namespace="http://schemas.datacontract.org/2004/07/RSAP.RdSAP")]
+    public partial class RdSAPDocuments : object { }
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="ReturnRecommendsations", Namespace="http://schemas.datacontract.org/2004/07/RSAP.RdSAP")]
+    public partial class ReturnRecommendsations : object { }
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="AssessorDetail", Namespace="http://schemas.datacontract.org/2004/07/RSAP.RdSAP")]
+    public partial class AssessorDetail : object { }
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="AssessorInsurance", Namespace="http://schemas.datacontract.org/2004/07/RSAP.RdSAP")]
+    public partial class AssessorInsurance : object { }
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="UserSurveys", Namespace="http://schemas.datacontract.org/2004/07/RSAP.RdSAP")]
+    public partial class UserSurveys : object { }
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="PCDF_Return", Namespace="http://schemas.datacontract.org/2004/07/RSAP.RdSAP")]
+    public partial class PCDF_Return : object { }
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="RatingsValues", Namespace="http://schemas.datacontract.org/2004/07/RSAP.RdSAP")]
+    public partial class RatingsValues : object { }
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="AssociatedUsers", Namespace="http://schemas.datacontract.org/2004/07/RSAP.RdSAP")]
+    public partial class AssociatedUsers : object { }
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="RDSAPIDList", Namespace="http://schemas.datacontract.org/2004/07/RSAP.RdSAP")]
+    public partial class RDSAPIDList : object { }
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="User", Namespace="http://schemas.datacontract.org/2004/07/RSAP.RdSAP")]
+    public partial class User : object { }
 }
