@@ -1668,7 +1668,7 @@ namespace RSAP.Classes
 
             if (myWater.Code == 903)
             {
-                if (myWater.ImmersionHeatingType == Survey_Class.WaterHeating_Class.ImmersionHeatNumberType.Dual && _currentSurvey.OtherDetails.MeterType.Equals(2))
+                if (myWater.ImmersionHeatingType == (int)Survey_Class.WaterHeating_Class.ImmersionHeatNumberType.Dual && _currentSurvey.OtherDetails.MeterType.Equals(2))
                 {
                     GetValidationItem(validationItems, ValidationItems.Water).Add(new ValidationItemClass() { ValidationText = "The water heating system with dual immersion requires an off-peak tariff." });
                 }

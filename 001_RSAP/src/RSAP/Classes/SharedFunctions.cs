@@ -335,7 +335,7 @@ namespace RSAP.Classes
         /// Matched by exact runtime type, so a subclass of one of these controls is not disabled
         /// directly but goes back through LockObject.
         /// </summary>
-        private static List<Type> entryTypeList = new List<Type>() { typeof(Entry), typeof(Picker), typeof(Switch), typeof(Button), typeof(DatePicker), typeof(CheckBox), typeof(RadComboBox), typeof(RadComboBoxControl), typeof(NumericalEntry) };
+        private static List<Type> entryTypeList = new List<Type>() { typeof(Entry), typeof(Picker), typeof(Xamarin.Forms.Switch), typeof(Button), typeof(DatePicker), typeof(CheckBox), typeof(RadComboBox), typeof(RadComboBoxControl), typeof(NumericalEntry) };
 
         private static void DisableItems(List<View> controlObjs)
         {

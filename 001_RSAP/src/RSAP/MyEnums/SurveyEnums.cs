@@ -169,5 +169,15 @@ namespace RSAP.MyEnums
             ECO_assessment = 13,
             StockCondition = 14
         }
+
+        /// <summary>
+        /// Heating_Class.DataSource codes (HeatingPickers.HeatingDataSources): the system comes from
+        /// the PCDF product database or from the SAP tables.
+        /// </summary>
+        public enum DataSource
+        {
+            PCDF = 1,
+            SAP = 2
+        }
     }
 }
