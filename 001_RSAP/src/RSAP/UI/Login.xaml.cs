@@ -8,6 +8,7 @@ using RSAP.RdSAP;
 using RSAP.Services;
 using Xamarin.Essentials;
 using Xamarin.Forms;
+using Xamarin.Forms.PlatformConfiguration;
 using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
 using Xamarin.Forms.Xaml;
 using ListView = Xamarin.Forms.ListView;

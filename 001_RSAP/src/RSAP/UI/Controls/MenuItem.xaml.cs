@@ -58,7 +58,9 @@ namespace RSAP.UI.Controls
             LRAShowers,
             LRAOtherSystems,
             LRAAdviceAndSignatures,
-            LRAReview
+            LRAReview,
+            TopRCR,
+            TopLRA
         }
 
         public enum Level

@@ -6,9 +6,6 @@ using RSAP.MyEnums;
 using RSAP.RdSAP;
 using RSAP.Classes;
 using RSAP.PlanUpService;
-using static RSAP.Utilities.Globals;
-using static RSAP.MasterScreen;
-using static RSAP.Utilities.Global_Methods;
 
 namespace RSAP.UI.Controls
 {
@@ -103,7 +100,7 @@ namespace RSAP.UI.Controls
 
             switch (response)
             {
-                case PlanUpEnums.PlanUpResponses.Success:
+                case PlanUpEnums.PlanUpResponses.OK:
                     if (e.OpenResultData.Data != null && e.OpenResultData.GUID != null)
                     {
                         if (CorrespondingSurvey.General.RdSapID == Convert.ToInt32(e.OpenResultData.GUID))
