@@ -1,7 +1,8 @@
 /*
  * Stand-in for the main survey service (Melnemex_Services.svc): sign-in against the users file
  * (MD5 passwords), news from the news file, and surveys, notes, cancelled recommendations, images
- * and files kept in the data folder. Survey notes are rendered as a plain PDF under Documents/Rsap.
+ * and files kept in the data folder, PCDF updates from its pcdf.dat. Survey notes are rendered as a
+ * plain PDF under Documents/Rsap, served as /Rsap/.
  */
 using System.Collections.ObjectModel;
 using System.ServiceModel;
@@ -36,6 +37,7 @@ namespace RSAP.StubServices
         [OperationContract] FileItem DownloadFile(FileItem FileData, SecurityData securityData);
         [OperationContract] ObservableCollection<FileItem> GetFileList(int rdsapid, SecurityData securityData);
         [OperationContract] ErrorReturn GetError(SecurityData securityData);
+        [OperationContract] PCDF_Return Get_PCDF(string CurrentVersion, DateTime FileDate, SecurityData SecurityData);
     }
 
     public class MelnemexServices : IMelnemexServices
@@ -150,7 +152,7 @@ namespace RSAP.StubServices
             var name = id + "-SurveyNotes.pdf";
             doc.Save(store.PathOf(Path.Combine("Documents", "Rsap"), name));
             var request = http.HttpContext.Request;
-            return $"{request.Scheme}://{request.Host}/Documents/Rsap/{name}";
+            return $"{request.Scheme}://{request.Host}/Rsap/{name}";
         }
 
         public string Get_OSA_Details(SecurityData SecurityData) => Auth(SecurityData).Username + ":" + Auth(SecurityData).OsaKey;
@@ -235,6 +237,18 @@ namespace RSAP.StubServices
             Auth(securityData);
             return new ObservableCollection<FileItem>(store.All<FileItem>(Path.Combine("Files", rdsapid.ToString()))
                 .Select(f => { f.FileBytes = null; return f; }));
+        }
+
+        // The data folder's pcdf.dat, when its $Version differs from the caller's.
+        public PCDF_Return Get_PCDF(string CurrentVersion, DateTime FileDate, SecurityData SecurityData)
+        {
+            Auth(SecurityData);
+            var path = store.PathOf("", "pcdf.dat");
+            if (!File.Exists(path)) return new PCDF_Return { Message = "No PCDF update was found." };
+            var lines = File.ReadAllLines(path).Select(l => l.Trim()).ToList();
+            var version = lines.ElementAtOrDefault(lines.IndexOf("$Version") + 2);
+            if (lines.IndexOf("$Version") < 0 || version == CurrentVersion) return new PCDF_Return { Message = "PCDF is up to date." };
+            return new PCDF_Return { PCDFData = File.ReadAllText(path) };
         }
 
         public ErrorReturn GetError(SecurityData securityData) => new ErrorReturn { ErrorMessage = store.FindUser(securityData) == null ? "Invalid username or password" : "" };

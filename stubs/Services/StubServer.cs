@@ -32,8 +32,8 @@ namespace RSAP.StubServices
             builder.Services.AddSingleton<IMelnemexServices, MelnemexServices>();
 
             var app = builder.Build();
-            ((IEndpointRouteBuilder)app).UseSoapEndpoint<IMelnemexServices>(o => { o.Path = "/Melnemex_Services.svc"; o.SoapSerializer = SoapSerializer.DataContractSerializer; });
-            app.UseStaticFiles(new StaticFileOptions { FileProvider = new PhysicalFileProvider(store.Dir("Documents")), RequestPath = "/Documents" });
+            ((IEndpointRouteBuilder)app).UseSoapEndpoint<IMelnemexServices>(o => { o.Path = "/"; o.SoapSerializer = SoapSerializer.DataContractSerializer; });
+            app.UseStaticFiles(new StaticFileOptions { FileProvider = new PhysicalFileProvider(store.Dir("Documents")) });
 
             // Share request: recorded in the data folder (the real service e-mails it).
             app.MapPost("/Share/api/share", (ShareRequest r) =>

@@ -262,6 +262,17 @@ namespace RSAP.RdSAP {
         public string ErrorMessage { get; set; }
     }
 
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="PCDF_Return", Namespace="http://schemas.datacontract.org/2004/07/RSAP.RdSAP")]
+    public partial class PCDF_Return : object {
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string PCDFData { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Message { get; set; }
+    }
+
     // Contracts of operations only the Task-based client (AlveTix.Melnemex_ServicesClient) declares; the app reads no member of them.
     [System.Runtime.Serialization.DataContractAttribute(Name="RdSAPDocuments", Namespace="http://schemas.datacontract.org/2004/07/RSAP.RdSAP")]
     public partial class RdSAPDocuments : object { }
@@ -277,9 +288,6 @@ namespace RSAP.RdSAP {
     
     [System.Runtime.Serialization.DataContractAttribute(Name="UserSurveys", Namespace="http://schemas.datacontract.org/2004/07/RSAP.RdSAP")]
     public partial class UserSurveys : object { }
-    
-    [System.Runtime.Serialization.DataContractAttribute(Name="PCDF_Return", Namespace="http://schemas.datacontract.org/2004/07/RSAP.RdSAP")]
-    public partial class PCDF_Return : object { }
     
     [System.Runtime.Serialization.DataContractAttribute(Name="RatingsValues", Namespace="http://schemas.datacontract.org/2004/07/RSAP.RdSAP")]
     public partial class RatingsValues : object { }

@@ -28,13 +28,14 @@ namespace RSAP.Services
 
         public static MelnemexService Instance => _instance ?? (_instance = new MelnemexService());
 
-        private static string EndpointUrl => ServiceUrl("http://RSAPService-Live.example/", "Melnemex_Services.svc");
+        private static string EndpointUrl => ServiceAddress("http://RSAPService-Live.example/");
 
-        // RSAP_SERVICE_URL, when set, replaces the host; the service keeps its own path.
-        private static string ServiceUrl(string liveHost, string path)
+        // The address setting (RSAP_SERVICE_URL) as Globals.ServiceAddress applies it: the base
+        // replaces scheme and host, the address keeps its path. Globals joins with the storage layer.
+        private static string ServiceAddress(string address)
         {
             var baseUrl = Environment.GetEnvironmentVariable("RSAP_SERVICE_URL");
-            return string.IsNullOrWhiteSpace(baseUrl) ? liveHost + path : baseUrl.TrimEnd('/') + "/" + path;
+            return string.IsNullOrWhiteSpace(baseUrl) ? address : baseUrl.TrimEnd('/') + new Uri(address).PathAndQuery;
         }
 
         public void SetupSecurity()
@@ -80,7 +81,7 @@ namespace RSAP.Services
             {
                 using (var client = new HttpClient())
                 {
-                    var response = await client.PostAsync(ServiceUrl("http://rsapservice-live.example/", "Share/api/share"), content);
+                    var response = await client.PostAsync(ServiceAddress("http://rsapservice-live.example/Share/api/share"), content);
                     return JsonConvert.DeserializeObject<ShareResult>(await response.Content.ReadAsStringAsync());
                 }
             }
