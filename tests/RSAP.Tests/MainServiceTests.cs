@@ -21,16 +21,21 @@ namespace RSAP.Tests
         public class Server : IDisposable
         {
             readonly IDisposable app;
+            readonly string data = Path.Combine(Path.GetTempPath(), "rsap-stub-" + Guid.NewGuid());
             public Server()
             {
                 var listener = new TcpListener(IPAddress.Loopback, 0);
                 listener.Start();
                 var url = "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port;
                 listener.Stop();
-                app = (IDisposable)StubServer.Start(url, Path.Combine(Path.GetTempPath(), "rsap-stub-" + Guid.NewGuid()));
+                app = (IDisposable)StubServer.Start(url, data);
                 Environment.SetEnvironmentVariable("RSAP_SERVICE_URL", url);
             }
-            public void Dispose() => app.Dispose();
+            public void Dispose()
+            {
+                app.Dispose();
+                Directory.Delete(data, true);
+            }
         }
 
         static MelnemexService Service => MelnemexService.Instance;
