@@ -30,9 +30,12 @@ namespace RSAP.StubServices
             builder.Services.AddHttpContextAccessor();
             builder.Services.AddSingleton(store);
             builder.Services.AddSingleton<IMelnemexServices, MelnemexServices>();
+            builder.Services.AddSingleton<IFloorPlansService, FloorPlansService>();
 
             var app = builder.Build();
             ((IEndpointRouteBuilder)app).UseSoapEndpoint<IMelnemexServices>(o => { o.Path = "/Melnemex_Services.svc"; o.SoapSerializer = SoapSerializer.DataContractSerializer; });
+            ((IEndpointRouteBuilder)app).UseSoapEndpoint<IFloorPlansService>(o => { o.Path = "/"; o.SoapSerializer = SoapSerializer.DataContractSerializer; });
+            AddressEndpoints.Map(app, store);
             app.UseStaticFiles(new StaticFileOptions { FileProvider = new PhysicalFileProvider(store.Dir("Documents")), RequestPath = "/Documents" });
 
             // Share request: recorded in the data folder (the real service e-mails it).

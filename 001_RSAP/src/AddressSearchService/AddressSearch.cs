@@ -1,4 +1,4 @@
-namespace AddressSearchService {
+namespace RSAP.AddressSearchService {
     using Newtonsoft.Json;
     using System.Runtime.Serialization;
     using System.ServiceModel;
@@ -72,9 +72,9 @@ namespace AddressSearchService {
     public enum CountrylanguagelanguageType : int {
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
-        English = 0,
+        Eng = 0,
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
-        Welsh = 1,
+        Wel = 1,
     }
 }

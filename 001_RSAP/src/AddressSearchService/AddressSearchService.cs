@@ -1,4 +1,4 @@
-namespace AddressSearchService {
+namespace RSAP.AddressSearchService {
     using System.Runtime.Serialization;
     using System;
     using System.ServiceModel;

@@ -33,7 +33,7 @@ namespace RSAP.Services
         {
             get
             {
-                return "http://postcodesearch.example/AddressSearch.svc";
+                return ServiceAddress("http://postcodesearch.example/AddressSearch.svc");
             }
         }
 

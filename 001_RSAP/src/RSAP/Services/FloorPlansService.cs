@@ -40,7 +40,7 @@ namespace RSAP.Services
         {
             get
             {
-                return "http://floorplans.example/";
+                return Globals.ServiceAddress("http://floorplans.example/");
             }
         }
 
