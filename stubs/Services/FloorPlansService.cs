@@ -1,12 +1,14 @@
 /*
- * Stand-in for the floor plans service (IFloorPlans, SOAP): a signed-in user's job for a survey
- * (its LinkID) is kept in the data folder as FloorPlans/<JobID>.xml with its images' files in
- * FloorPlans/<JobID>/; the drawing preferences come from floorplan-preferences.json.
+ * Stand-in for the floor plans service (IFloorPlans, SOAP, at "/" beside the main service): a
+ * signed-in user's job for a survey (its LinkID) is kept in the data folder as
+ * FloorPlans/<JobID>.xml with its images' files in FloorPlans/<JobID>/; the drawing preferences
+ * come from floorplan-preferences.json.
  */
 using System.ServiceModel;
 using System.Text.Json;
 using RSAP.FloorPlansSvc;
 using RSAP.RdSAP;
+using SoapCore;
 
 namespace RSAP.StubServices
 {
@@ -28,6 +30,12 @@ namespace RSAP.StubServices
         readonly Store store;
 
         public FloorPlansService(Store store) { this.store = store; }
+
+        // The service's address path is "/" as the main service's is: its calls are told apart by
+        // their SOAP action.
+        public static void Map(WebApplication app) =>
+            app.UseWhen(c => c.Request.Headers["SOAPAction"].ToString().Contains("/IFloorPlans/"),
+                branch => branch.UseSoapEndpoint<IFloorPlansService>(o => { o.Path = "/"; o.SoapSerializer = SoapSerializer.DataContractSerializer; }));
 
         // The result to send back when the caller is not a known user, else null.
         T Refused<T>(SecurityDetails s) where T : ResultBase, new() =>
