@@ -1,39 +1,22 @@
-extern alias stub;
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.ServiceModel;
 using System.Threading.Tasks;
 using RSAP.FloorPlansSvc;
 using Xunit;
-using StubServer = stub::RSAP.StubServices.StubServer;
 
 namespace RSAP.Tests
 {
-    // Address search and floor plans through the app's own clients, against the local
-    // replacement server started in this process.
-    public class AddressAndFloorPlanTests : IClassFixture<AddressAndFloorPlanTests.Server>
-    {
-        public class Server : IDisposable
-        {
-            readonly IDisposable app;
-            public readonly string Url;
-            public Server()
-            {
-                var listener = new TcpListener(IPAddress.Loopback, 0);
-                listener.Start();
-                Url = "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port;
-                listener.Stop();
-                app = (IDisposable)StubServer.Start(Url, Path.Combine(Path.GetTempPath(), "rsap-stub-" + Guid.NewGuid()));
-            }
-            public void Dispose() => app.Dispose();
-        }
+    // One local server for the test classes that call services (the app's clients keep their
+    // address once made).
+    [CollectionDefinition("Local server")]
+    public class LocalServer : ICollectionFixture<MainServiceTests.Server> { }
 
-        readonly Server server;
-        public AddressAndFloorPlanTests(Server server) { this.server = server; }
+    [Collection("Local server")]
+    public class AddressAndFloorPlanTests
+    {
+        static string Url => Environment.GetEnvironmentVariable("RSAP_SERVICE_URL");
 
         static async Task<T> Call<T>(Action<EventHandler<T>> subscribe, Action start)
         {
@@ -52,7 +35,7 @@ namespace RSAP.Tests
         [Fact]
         public async Task FloorPlanJobRoundTrip()
         {
-            var c = new FloorPlansClient(new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue }, new EndpointAddress(server.Url + "/"));
+            var c = new FloorPlansClient(new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue }, new EndpointAddress(Url + "/"));
             var job = new FloorPlanBaseData { UserDetails = new ThirdPartyDetails { UserID = 1, SoftwareType = 1 }, LinkID = "5001", Reference = "1 Station Road AB1 2CD", FileTypes = "PDF;DWG", PreferenceNameId = 2 };
             var sketch = new FloorPlanImageData { ImageName = "Sketch - Image 0.jpg", ImageData = new byte[] { 0xFF, 0xD8, 1, 2 } };
 

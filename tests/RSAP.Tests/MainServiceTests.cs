@@ -16,7 +16,8 @@ namespace RSAP.Tests
 {
     // The main survey service through the app's own client and wrapper, against the local
     // replacement server started in this process (RSAP_SERVICE_URL points the app at it).
-    public class MainServiceTests : IClassFixture<MainServiceTests.Server>
+    [Collection("Local server")]
+    public class MainServiceTests
     {
         public class Server : IDisposable
         {
