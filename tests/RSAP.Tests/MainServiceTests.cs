@@ -23,15 +23,18 @@ namespace RSAP.Tests
         {
             readonly IDisposable app;
             readonly string data = Path.Combine(Path.GetTempPath(), "rsap-stub-" + Guid.NewGuid());
-            public Server()
+            // Set as the test assembly loads, before any test makes a service wrapper (each keeps its address).
+            [System.Runtime.CompilerServices.ModuleInitializer]
+            internal static void PickAddress()
             {
                 var listener = new TcpListener(IPAddress.Loopback, 0);
                 listener.Start();
-                var url = "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port;
+                Environment.SetEnvironmentVariable("RSAP_SERVICE_URL", "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port);
                 listener.Stop();
-                app = (IDisposable)StubServer.Start(url, data);
-                Environment.SetEnvironmentVariable("RSAP_SERVICE_URL", url);
             }
+
+            public Server() => app = (IDisposable)StubServer.Start(Environment.GetEnvironmentVariable("RSAP_SERVICE_URL"), data);
+
             public void Dispose()
             {
                 app.Dispose();

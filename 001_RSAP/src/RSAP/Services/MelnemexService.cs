@@ -8,6 +8,7 @@ using System.ServiceModel;
 using System.Text;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
+using RSAP.Classes;
 using RSAP.RdSAP;
 
 namespace RSAP.Services
@@ -28,14 +29,20 @@ namespace RSAP.Services
 
         public static MelnemexService Instance => _instance ?? (_instance = new MelnemexService());
 
-        private static string EndpointUrl => ServiceAddress("http://RSAPService-Live.example/");
-
-        // The address setting (RSAP_SERVICE_URL) as Globals.ServiceAddress applies it: the base
-        // replaces scheme and host, the address keeps its path. Globals joins with the storage layer.
-        private static string ServiceAddress(string address)
+        private static string EndpointUrl
         {
-            var baseUrl = Environment.GetEnvironmentVariable("RSAP_SERVICE_URL");
-            return string.IsNullOrWhiteSpace(baseUrl) ? address : baseUrl.TrimEnd('/') + new Uri(address).PathAndQuery;
+            get
+            {
+                if (Globals.GlobalEnviroment == Globals.Enviroments.Development)
+                {
+                    return Globals.ServiceAddress("https://devws2.example/_vti_bin/WCF/Melnemex_DevServices/Melnemex_Services.svc");
+                }
+                if (Globals.GlobalEnviroment == Globals.Enviroments.UAT)
+                {
+                    return Globals.ServiceAddress("http://rsap-uat.example/_vti_bin/WCF/Melnemex_LiveServices/Melnemex_Services.svc");
+                }
+                return Globals.ServiceAddress("http://RSAPService-Live.example/");
+            }
         }
 
         public void SetupSecurity()
@@ -81,7 +88,7 @@ namespace RSAP.Services
             {
                 using (var client = new HttpClient())
                 {
-                    var response = await client.PostAsync(ServiceAddress("http://rsapservice-live.example/Share/api/share"), content);
+                    var response = await client.PostAsync(Globals.ServiceAddress("http://rsapservice-live.example/Share/api/share"), content);
                     return JsonConvert.DeserializeObject<ShareResult>(await response.Content.ReadAsStringAsync());
                 }
             }
