@@ -30,10 +30,13 @@ namespace RSAP.StubServices
             builder.Services.AddHttpContextAccessor();
             builder.Services.AddSingleton(store);
             builder.Services.AddSingleton<IMelnemexServices, MelnemexServices>();
+            builder.Services.AddSingleton<IFloorPlansService, FloorPlansService>();
 
             var app = builder.Build();
             ((IEndpointRouteBuilder)app).UseSoapEndpoint<IMelnemexServices>(o => { o.Path = "/"; o.SoapSerializer = SoapSerializer.DataContractSerializer; });
             app.UseStaticFiles(new StaticFileOptions { FileProvider = new PhysicalFileProvider(store.Dir("Documents")) });
+            FloorPlansService.Map(app);
+            AddressEndpoints.Map(app, store);
 
             // Share request: recorded in the data folder (the real service e-mails it).
             app.MapPost("/Share/api/share", (ShareRequest r) =>
