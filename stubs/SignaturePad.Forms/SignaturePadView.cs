@@ -31,7 +31,6 @@ namespace SignaturePad.Forms
                 _strokes.Clear();
                 if (value != null)
                     _strokes.AddRange(value.Select(s => s.ToArray()).Where(s => s.Length > 0));
-                StrokeCompleted?.Invoke(this, EventArgs.Empty);
             }
         }
 
@@ -39,13 +38,9 @@ namespace SignaturePad.Forms
 
         public bool IsBlank => _strokes.Count == 0;
 
-        public event EventHandler StrokeCompleted;
-        public event EventHandler Cleared;
-
         public void Clear()
         {
             _strokes.Clear();
-            Cleared?.Invoke(this, EventArgs.Empty);
         }
 
         public Task<Stream> GetImageStreamAsync(SignatureImageFormat format)
