@@ -3,7 +3,7 @@
  */
 namespace RSAP.Calculation.SAP2012Classes
 {
-    public class Primary_Energy_13b2012
+    public class Primary_Energy_13b2012 : CO2_Emissions_12b2012
     {
         public override string ToString()
         {
