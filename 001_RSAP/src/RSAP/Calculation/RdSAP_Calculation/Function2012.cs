@@ -11,6 +11,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Runtime.Serialization;
+using static RSAP.Calculation.SAPCalc;
 
 namespace RSAP.Calculation.RdSAP_Calculation
 {
