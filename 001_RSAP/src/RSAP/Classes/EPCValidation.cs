@@ -8,7 +8,7 @@ using static RSAP.Calculation.Functions;
 using static RSAP.Pickers.RoofsPickers;
 using static RSAP.RdSAP.Extension_Class;
 using static RSAP.RdSAP.Survey_Class.Renewable_Class;
-using static RSAP.Classes.SurveyFunctions;
+using static RSAP.SurveyFunctions;
 using static RSAP.UI.Controls.MenuItem.ValidationFlag;
 using static RSAP.MyEnums.ValidationEnums;
 
@@ -1668,7 +1668,7 @@ namespace RSAP.Classes
 
             if (myWater.Code == 903)
             {
-                if (myWater.ImmersionHeatingType == Survey_Class.WaterHeating_Class.ImmersionHeatNumberType.Dual && _currentSurvey.OtherDetails.MeterType.Equals(2))
+                if (myWater.ImmersionHeatingType == (int)Survey_Class.WaterHeating_Class.ImmersionHeatNumberType.Dual && _currentSurvey.OtherDetails.MeterType.Equals(2))
                 {
                     GetValidationItem(validationItems, ValidationItems.Water).Add(new ValidationItemClass() { ValidationText = "The water heating system with dual immersion requires an off-peak tariff." });
                 }
