@@ -67,7 +67,13 @@ namespace RSAP.MyEnums
             End_Terrace = 3,
             Mid_Terrace = 4,
             Enclosed_End_Terrace = 5,
-            Enclosed_Mid_Terrace = 6
+            Enclosed_Mid_Terrace = 6,
+            // General.PropertyType1 codes, the same numbers as BuildingType
+            House = 1,
+            Bungalow = 2,
+            Flat = 3,
+            Maisonette = 4,
+            ParkHome = 5
         }
 
         public enum RelatedPartyDisclosureCode
@@ -104,7 +110,8 @@ namespace RSAP.MyEnums
             HeatPump = 4,
             WarmAir = 9,
             WarmAirGas = 10,
-            Other = 99
+            Other = 99,
+            MicroChp = 1
         }
 
         /// <summary>
@@ -177,7 +184,386 @@ namespace RSAP.MyEnums
         public enum DataSource
         {
             PCDF = 1,
-            SAP = 2
+            SAP = 2,
+            // the names the rating's improvements use: a product entered from the PCDF, a boiler
+            // from the SAP tables
+            Manual = 1,
+            Boiler = 2
+        }
+
+        // The codes below are those the survey stores, under the names the rating's improvements
+        // (Function2012, RHICalc2012) use; most take their numbers from the picker enums.
+
+        /// <summary>
+        /// Heating_Class.Fuel codes (SAP 2012 Table 12, HeatingEnums.HeatingFuelType).
+        /// </summary>
+        public enum FuelType
+        {
+            MainGas = HeatingEnums.HeatingFuelType.Mains_Gas,
+            BulkLPG = HeatingEnums.HeatingFuelType.Bulk_LPG,
+            BottledLPG = HeatingEnums.HeatingFuelType.Bottle_LPG,
+            LPGspecialcondition18 = HeatingEnums.HeatingFuelType.LPG_special_condition,
+            HeatingOil = HeatingEnums.HeatingFuelType.Heating_Oil,
+            DualFuel = HeatingEnums.HeatingFuelType.Dual_Fuel_Mineral_Wood,
+            WoodLogs = HeatingEnums.HeatingFuelType.Wood_Logs,
+            WoodchipsBulk = HeatingEnums.HeatingFuelType.Wood_Chips,
+            WoodchipsBagged = HeatingEnums.HeatingFuelType.Wood_Chips,
+            WoodPellets = HeatingEnums.HeatingFuelType.wood_pellets_in_bags_for_secondary_heating,
+            WoodPelletsInBags = HeatingEnums.HeatingFuelType.wood_pellets_in_bags_for_secondary_heating,
+            WoodPelletsBulk = HeatingEnums.HeatingFuelType.Bulk_Wood_Pellets,
+            Electricity = HeatingEnums.HeatingFuelType.electricity
+        }
+
+        /// <summary>
+        /// Heating_Class.ControlsCode values: SAP 2012 Table 4e heating control codes (group 1
+        /// boilers with radiators or underfloor heating, 2 heat pumps, 5 warm air).
+        /// </summary>
+        public enum Temperature
+        {
+            CentralStoreBoilerThermostatNoAppSwitch = 2101,
+            CentralStoreBoilerThermostatAppSwitch = 2102,
+            CentralStoreThermPerRoomController = 2103,
+            CentralStoreRoomThermPrg = 2104,
+            CentralStoreRoomThermChronoBoilerRoomTemp1 = 2105,
+            ThermostaticPerRoomRadiators = 2106,
+            CentralStoreBoilerThermostatAutocontrolProgRoomTemp = 2107,
+            UFHNoTimeControls = 2109,
+            CentralStoreBoilerThermStoreThermRoomController = 2111,
+            CentralStoreRoomSchedTempNoPrgdOrCounterWeightComp = 2112,
+            MainAsAdd2TempCtrls = 2206,
+            MainAsAddTempCtrls = 2207,
+            ElectronicTempControlProgPerRoom = 2207,
+            NoCtrls = 2501,
+            Prg = 2502
+        }
+
+        /// <summary>
+        /// The systems the improvements fit: PCDF index numbers of products (rows of the shipped
+        /// PCDF data) and SAP 2012 Table 4a/4e codes.
+        /// </summary>
+        public static class URNCodeExtension
+        {
+            public static class Boiler
+            {
+                public const int GasRegHighCondNoP = 10001;
+                public const int GasRegHighCondWithP = 10001;
+                public const int GasStoringCombiHigh = 10005;
+                public const int LPGRegHighCondNoP = 10006;
+                public const int LPGRegHighCondWithP = 10006;
+                public const int OilRegHighCondNoP = 10004;
+                public const int OilRegHighCondWithP = 10004;
+                public const int WoodLogRegularNoFan = 20001;
+                public const int WoodPelletRegularHighCond = 20003;
+            }
+
+            public static class MicroChp
+            {
+                public const int MGsGCH = 110001;
+            }
+
+            public static class WarmAir
+            {
+                public const int BalancedFlue = 120001;
+                public const int GasMainFlueless = 120001;
+            }
+
+            public static class StorageHeater
+            {
+                public const int ConvectorTenNormalNoNorm = 130001;
+            }
+
+            public static class Add_ons
+            {
+                public const int FlueGasGas = 600001;
+                public const int FlueGasLPG = 600001;
+                public const int CylindricalOneShower = 700001;
+                public const int CylindricalNPlusOneShowers = 700001;
+            }
+
+            /// <summary>
+            /// WaterHeating.Code (SAP 2012 Table 4a).
+            /// </summary>
+            public static class HotWater
+            {
+                public const int Interlocked = (int)WaterEnums.WaterCode.From_main_heating_system;
+                public const int DifferentFromMain = (int)WaterEnums.WaterCode.From_second_main_system;
+                public const int Separate = (int)WaterEnums.WaterCode.Electric_immersion;
+            }
+
+            /// <summary>
+            /// SecondaryHeating.Code (SAP 2012 Table 4a).
+            /// </summary>
+            public static class SecondaryHeating
+            {
+                public const int GasFireFlush = 605;
+                public const int ElectricFire = 691;
+            }
+
+            /// <summary>
+            /// Heating_Class.ControlsCode (SAP 2012 Table 4e).
+            /// </summary>
+            public static class HeatingControl
+            {
+                public const int RadiatorsBoilerInterlock = 2106;
+                public const int RadiatorsNoBoilerInterlock = 2110;
+                public const int UFHNoBoilerInterlock = 2110;
+                public const int BoilerRoomStatZone = 2110;
+                public const int StorageHeatersInDwelling = 2404;
+                public const int BoilerWarmAir20 = 2504;
+            }
+        }
+
+        public enum RoofingMaterialType
+        {
+            InsulationBetweenJoists = RoofsEnums.RoofInsulationCode.Joists,
+            Rafters = RoofsEnums.RoofInsulationCode.Rafters,
+            Insulated = RoofsEnums.RoofInsulationCode.Flat_roof_insulation
+        }
+
+        public enum RoofType
+        {
+            NoRoof = RoofsEnums.RoofConstructionCode.None
+        }
+
+        /// <summary>
+        /// Age band of a roof (PropertyAge): band J starts in 2003.
+        /// </summary>
+        public enum RoofAgeBand
+        {
+            From2003 = PropertyAge.J
+        }
+
+        public enum ConstructionAges
+        {
+            SolidGraniteWhinstone = WallsEnums.WallConstructionCode.Granite_or_whinstone,
+            SolidSandstone = WallsEnums.WallConstructionCode.Sandstone,
+            SolidBrick = WallsEnums.WallConstructionCode.Solid_brick,
+            CavityWall = WallsEnums.WallConstructionCode.Cavity,
+            ParkHomeWall = WallsEnums.WallConstructionCode.Park_Home
+        }
+
+        public enum CavityWallType
+        {
+            Unfilled = WallsEnums.WallInsulationCode.As_built
+        }
+
+        public enum InternalInsulation
+        {
+            As = WallsEnums.WallInsulationCode.As_built,
+            Internal = WallsEnums.WallInsulationCode.Internal
+        }
+
+        public enum PartyWallType
+        {
+            FilledCavity = WallsEnums.PartyWallConstructionCode.Masonry_Filled,
+            Cavity = WallsEnums.PartyWallConstructionCode.Masonry_Unfilled
+        }
+
+        /// <summary>
+        /// Extension_Class.AltShelteredWall: 1 when the alternative wall is a sheltered wall.
+        /// </summary>
+        public enum AlternativeWallsDatum
+        {
+            SheltedWall = 1
+        }
+
+        /// <summary>
+        /// Where a window is: the main building or an extension (WindowsEnums.WindowsLocation).
+        /// </summary>
+        public enum WallKey
+        {
+            Main = WindowsEnums.WindowsLocation.Main_Building,
+            Extension1 = WindowsEnums.WindowsLocation.Extension1,
+            Extension2 = WindowsEnums.WindowsLocation.Extension2,
+            Extension3 = WindowsEnums.WindowsLocation.Extension3,
+            Extension4 = WindowsEnums.WindowsLocation.Extension4
+        }
+
+        public enum FloorConstructionTypes
+        {
+            SolidFloor = FloorsEnums.FloorConstructionCode.Solid,
+            SuspendedTimber = FloorsEnums.FloorConstructionCode.Suspended_timber,
+            SuspendedNotTimber = FloorsEnums.FloorConstructionCode.Suspended_not_timber
+        }
+
+        public enum FloorInsulationTypes
+        {
+            None = FloorsEnums.FloorInsulationCode.As_built,
+            KnownMM = FloorsEnums.FloorInsulationCode.Retro_fitted
+        }
+
+        public enum LowestFloorType
+        {
+            UnHeatedSemiBasement = FloorsEnums.FloorCode.UnHeated_semi_basement,
+            GroundFloor = FloorsEnums.FloorCode.Ground_floor,
+            UnheatedCellar = FloorsEnums.FloorCode.UnHeated_basement
+        }
+
+        public enum CorridorToDwelling
+        {
+            NoCorridorUnheated = FlatsEnums.HeatLossCorridorType.No_corridor
+        }
+
+        /// <summary>
+        /// Openings.GlazedArea: typical, or much more or less than typical, when the windows are
+        /// measured one by one.
+        /// </summary>
+        public enum OpeningsAndGlazedArea
+        {
+            Regular = WindowsEnums.WindowsArea.Normal,
+            AsKnown = WindowsEnums.WindowsArea.Much_More_Than_Typical
+        }
+
+        public enum WindowType
+        {
+            Window = WindowsEnums.WindowType.Window
+        }
+
+        /// <summary>
+        /// WindowMultipleGlazedType codes (WindowsEnums.GlazedType): double glazing before and after
+        /// 2002, secondary and triple glazing.
+        /// </summary>
+        public enum WindowsGlazingType
+        {
+            DoubleGlazedLooseFilledAir = WindowsEnums.GlazedType.Double_glazing_installed_before_2002,
+            TripleGlazedSealedGlass = WindowsEnums.GlazedType.Double_glazing_installed_during_or_after_2002,
+            SecondaryGlazing = WindowsEnums.GlazedType.Secondary_glazing,
+            TripleGlazedProtectedLowEKryptonAr = WindowsEnums.GlazedType.Triple_glazing
+        }
+
+        public enum WindowGlazingRetro
+        {
+            DoubleGlazedLooseFilledAir = WindowsEnums.GlazedType.Double_glazing_installed_before_2002,
+            SecondaryGlazing = WindowsEnums.GlazedType.Secondary_glazing
+        }
+
+        public enum GlazingGap
+        {
+            Unknown = WindowsEnums.GlazingGap.NotApplicable,
+            Between16and20 = WindowsEnums.GlazingGap._16mm
+        }
+
+        /// <summary>
+        /// Window orientation (PVEnums.Orientation); NoNorth is an orientation not given.
+        /// </summary>
+        public enum OrientationCode
+        {
+            NoNorth = 0,
+            North = PVEnums.Orientation.North,
+            NorthEast = PVEnums.Orientation.North_East,
+            East = PVEnums.Orientation.East,
+            SouthEast = PVEnums.Orientation.South_East,
+            South = PVEnums.Orientation.South,
+            SouthWest = PVEnums.Orientation.South_West,
+            West = PVEnums.Orientation.West,
+            NorthWest = PVEnums.Orientation.North_West
+        }
+
+        public enum Angle
+        {
+            Between30and45 = PVEnums.PitchType._30_Degrees
+        }
+
+        public enum PVOvershading
+        {
+            NoMore = PVEnums.OvershadingType.None_or_very_little
+        }
+
+        public enum WindTurbine
+        {
+            Suburban = TerrainType.Low_rise_urban_suburban
+        }
+
+        /// <summary>
+        /// WaterHeating.Code of the water system: from the main system or from the second main
+        /// system (WaterEnums.WaterCode).
+        /// </summary>
+        public enum TypeOfWaterSystem
+        {
+            WithMain = WaterEnums.WaterCode.From_main_heating_system,
+            DifferentFromMain = WaterEnums.WaterCode.From_second_main_system
+        }
+
+        public enum CylinderSize
+        {
+            No = WaterEnums.WaterCylinderSize.No_Cylinder,
+            Inaccessible = WaterEnums.WaterCylinderSize.No_Access,
+            Normal = WaterEnums.WaterCylinderSize.Normal,
+            Medium = WaterEnums.WaterCylinderSize.Medium,
+            Large = WaterEnums.WaterCylinderSize.Large,
+            Indirect = WaterEnums.WaterCylinderSize.Specified
+        }
+
+        /// <summary>
+        /// Cylinder insulation (WaterEnums.WaterInsulationType); Measured is factory foam of a
+        /// measured thickness.
+        /// </summary>
+        public enum CylinderOrTankType
+        {
+            NotApplicable = 0,
+            NoInsulation = WaterEnums.WaterInsulationType.None,
+            Measured = WaterEnums.WaterInsulationType.Foam,
+            Jacket = WaterEnums.WaterInsulationType.Jacket
+        }
+
+        /// <summary>
+        /// Cylinder insulation thickness (WaterEnums.WaterThickness): 0, 12, 25, 38, 50, 80, 120 mm.
+        /// </summary>
+        public enum CylinderOrTankThickness
+        {
+            None = WaterEnums.WaterThickness.Empty,
+            One = WaterEnums.WaterThickness._12mm,
+            Two = WaterEnums.WaterThickness._25mm,
+            Three = WaterEnums.WaterThickness._38mm,
+            Four = WaterEnums.WaterThickness._50mm,
+            Five = WaterEnums.WaterThickness._80mm,
+            Six = WaterEnums.WaterThickness._120mm
+        }
+
+        public enum WaterImmersionHeater
+        {
+            NoImmersion = WaterEnums.WaterImmersionHeatingType.Empty,
+            Single = WaterEnums.WaterImmersionHeatingType._Single
+        }
+
+        /// <summary>
+        /// WWHRS.Present: 1 when a waste water heat recovery system is present.
+        /// </summary>
+        public enum NoOrYes
+        {
+            No = 0,
+            Yes = 1
+        }
+
+        public enum TypeOfWwhrs
+        {
+            OneShower = WaterEnums.WWHRSType.Instantaneous
+        }
+
+        /// <summary>
+        /// OtherDetails.MeterType codes (SurveyPickers.Meters).
+        /// </summary>
+        public enum MeterType
+        {
+            Economy7andOrEconomy10 = 1,
+            Standard = 2
+        }
+
+        /// <summary>
+        /// Heating_Class.PumpAge codes (HeatingPickers.PumpAges).
+        /// </summary>
+        public enum PumpData
+        {
+            From2013 = 1,
+            Before2013 = 2
+        }
+
+        /// <summary>
+        /// Heating_Class.BoilerFlueType codes (HeatingPickers.HeatingBoilerFlueTypes).
+        /// </summary>
+        public enum FlueType
+        {
+            NaturalDraught = 1
         }
     }
 }

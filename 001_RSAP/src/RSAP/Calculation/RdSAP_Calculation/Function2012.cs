@@ -12,6 +12,7 @@ using System.IO;
 using System.Linq;
 using System.Runtime.Serialization;
 using static RSAP.Calculation.SAPCalc;
+using static RSAP.MyEnums.SurveyEnums;
 
 namespace RSAP.Calculation.RdSAP_Calculation
 {
