@@ -143,7 +143,7 @@ namespace RSAP.Data
 			return WallUValue(rdSAP.Extensions[extension], (SurveyEnums.CountryCode)rdSAP.General.Country, alternative, thickness);
 		}
 	
-		public double WallUValue(Extension_Class extension, SurveyEnums.CountryCode country, bool alternative, string thickness = null, bool forCalc = false)
+		public double WallUValue(Extension_Class extension, SurveyEnums.CountryCode country, bool alternative = false, string thickness = null, bool forCalc = false)
 		{
 			double wallUValue = 0.0;
 			if (country == 0) return wallUValue;

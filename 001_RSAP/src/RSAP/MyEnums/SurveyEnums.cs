@@ -207,8 +207,9 @@ namespace RSAP.MyEnums
             DualFuel = HeatingEnums.HeatingFuelType.Dual_Fuel_Mineral_Wood,
             WoodLogs = HeatingEnums.HeatingFuelType.Wood_Logs,
             WoodchipsBulk = HeatingEnums.HeatingFuelType.Wood_Chips,
-            WoodchipsBagged = HeatingEnums.HeatingFuelType.Wood_Chips,
-            WoodPellets = HeatingEnums.HeatingFuelType.wood_pellets_in_bags_for_secondary_heating,
+            // SAP 2012 has no fuel of bagged wood chips: no survey holds this code
+            WoodchipsBagged = 210,
+            WoodPellets = HeatingEnums.HeatingFuelType.wood_pellets_in_bags_for_secondary_heating2,
             WoodPelletsInBags = HeatingEnums.HeatingFuelType.wood_pellets_in_bags_for_secondary_heating,
             WoodPelletsBulk = HeatingEnums.HeatingFuelType.Bulk_Wood_Pellets,
             Electricity = HeatingEnums.HeatingFuelType.electricity
