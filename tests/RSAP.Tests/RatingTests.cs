@@ -53,7 +53,7 @@ namespace RSAP.Tests
                     SolarWater = new Survey_Class.WaterHeating_Class.SolarWater_Class(),
                     WWHRS = new Survey_Class.WaterHeating_Class.WWHRS_Class(),
                 },
-                Renewable = new Survey_Class.Renewable_Class { FixedLightingOutletsCount = 10, LowEnergyFixedLightingOutlets = 10 },
+                Renewable = new Survey_Class.Renewable_Class { FixedLightingOutletsCount = 10, LowEnergyFixedLightingOutlets = 10, PVArray = new ObservableCollection<Survey_Class.Renewable_Class.PVArray_Class>() },
             };
         }
 

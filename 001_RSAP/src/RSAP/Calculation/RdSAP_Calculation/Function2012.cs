@@ -67,7 +67,7 @@ namespace RSAP.Calculation.RdSAP_Calculation
         /// <param name="vobjCancellations">A list of any improvements to be cancelled.</param>
         /// <param name="xml">The calculation is being performed as part of an XML calculation.</param>
         /// <returns>The results of the calculation.</returns>
-        public RSAP.Calculation.Other_Classes.MelnemexRdSAP.EPCValues CalculateNow(Survey_Class rdSapDwelling, List<string> vobjCancellations, bool xml)
+        public RSAP.Calculation.Other_Classes.MelnemexRdSAP.EPCValues CalculateNow(Survey_Class rdSapDwelling, List<string> vobjCancellations = null, bool xml = false)
         {
             CalculationResults = new RSAP.Calculation.Other_Classes.MelnemexRdSAP.EPCValues();
             RHICalc2012 objRHICalc;
