@@ -1,5 +1,8 @@
 using System.Collections.ObjectModel;
+using System.Collections.Generic;
+using System.Linq;
 using RSAP.Calculation.Calculation_2012;
+using RSAP.Calculation.RdSAP_Calculation;
 using RSAP.Calculation.RdSAPtoSAP;
 using RSAP.Classes.RdSAPClasses;
 using RSAP.RdSAP;
@@ -55,6 +58,39 @@ namespace RSAP.Tests
                 },
                 Renewable = new Survey_Class.Renewable_Class { FixedLightingOutletsCount = 10, LowEnergyFixedLightingOutlets = 10, PVArray = new ObservableCollection<Survey_Class.Renewable_Class.PVArray_Class>() },
             };
+        }
+
+        [Fact]
+        public void UninsulatedHouseGetsRatingsAndInsulationRecommendations()
+        {
+            var result = new Function2012().CalculateNow(UninsulatedSemi(), new List<string>(), false);
+            Assert.InRange(result.SAPRating, 1, 100);
+            Assert.True(result.PSAPRating > result.SAPRating);
+            Assert.True(result.PEnRating > result.EnRating);
+            Assert.Contains(result.Recommendations, r => r.ID == "A" || r.ID == "B");
+            Assert.All(result.Recommendations, r => Assert.True(r.Recommendation.SAPChange > 0));
+        }
+
+        [Fact]
+        public void CancelledRecommendationIsNotApplied()
+        {
+            var all = new Function2012().CalculateNow(UninsulatedSemi(), new List<string>(), false);
+            var cancelled = new Function2012().CalculateNow(UninsulatedSemi(), new List<string> { "A" }, false);
+            Assert.Contains(all.Recommendations, r => r.ID == "A");
+            Assert.DoesNotContain(cancelled.Recommendations, r => r.ID == "A");
+            Assert.Equal(all.SAPRating, cancelled.SAPRating);
+            Assert.True(cancelled.PSAPRating < all.PSAPRating);
+        }
+
+        [Fact]
+        public void RhiFiguresComeWithTheXmlCalculation()
+        {
+            var calc = new Function2012();
+            calc.CalculateNow(UninsulatedSemi(), new List<string>(), true);
+            Assert.True(calc.RHI.SpaceHeatingExisting > 0);
+            Assert.True(calc.RHI.LoftInsulation > 0);
+            Assert.True(calc.RHI.CavityInsulation > 0);
+            Assert.True(calc.RHI.WaterHeating > 0);
         }
 
         [Fact]
