@@ -10,7 +10,6 @@ using RSAP.Classes;
 using System.Net.Http;
 using Rg.Plugins.Popup.Extensions;
 using Plugin.Connectivity;
-using Telerik.XamarinForms.Primitives;
 using Xamarin.Essentials;
 using Microsoft.AppCenter.Analytics;
 

@@ -2,7 +2,6 @@ using System;
 using RSAP;
 using Acr.UserDialogs;
 using SkiaSharp;
-using SkiaSharp.Views.Forms;
 using Xamarin.Essentials;
 using RSAP.Services;
 using RSAP.UI.Controls;

@@ -9,7 +9,6 @@ using RSAP.Classes.ViewModels.Legionella;
 using RSAP.RdSAP;
 using Rg.Plugins.Popup.Services;
 using Telerik.XamarinForms.Input;
-using Telerik.XamarinForms.Primitives;
 using Xamarin.Forms.Xaml;
 using Xamarin.Forms;
 

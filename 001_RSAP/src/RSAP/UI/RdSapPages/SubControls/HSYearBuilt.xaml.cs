@@ -1,6 +1,5 @@
 #region Imports
 
-using Telerik.XamarinForms.Primitives;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
