@@ -1,9 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.ServiceModel;
 using System.Threading.Tasks;
+using RSAP.AddressSearchService;
 using RSAP.FloorPlansSvc;
+using RSAP.Services;
 using Xunit;
 
 namespace RSAP.Tests
@@ -16,8 +17,6 @@ namespace RSAP.Tests
     [Collection("Local server")]
     public class AddressAndFloorPlanTests
     {
-        static string Url => Environment.GetEnvironmentVariable("RSAP_SERVICE_URL");
-
         static async Task<T> Call<T>(Action<EventHandler<T>> subscribe, Action start)
         {
             var done = new TaskCompletionSource<T>();
@@ -26,44 +25,78 @@ namespace RSAP.Tests
             return await done.Task.WaitAsync(TimeSpan.FromSeconds(30));
         }
 
-        static readonly SecurityDetails Security = new SecurityDetails
+        static AddressService Address => AddressService.Instance;
+
+        static AddressRequest Request() => new AddressRequest { Selection = Address.GetAddressSelection(1, AssessmentAssessmentType.EPC, 1), Security = Address.ServiceSecurity };
+
+        [Fact]
+        public async Task PostcodeSearchFindsTheStreetAndUnknownFindsNone()
         {
-            Username = "assessor",
-            Password = Convert.ToHexString(System.Security.Cryptography.MD5.HashData(System.Text.Encoding.UTF8.GetBytes("Password1"))).ToLowerInvariant()
-        };
+            var found = await Address.GetLongAddress(new SearchByLongAddressRequest { Postcode = "ab1 2cd", Request = Request() });
+            Assert.True(found.Success);
+            Assert.Equal(10, found.Address.Count(a => a.PostCode == "AB1 2CD"));
+            Assert.Contains(found.Address, a => a.HAS_EPC);
+
+            var none = await Address.GetLongAddressL(new SearchByLongAddressRequest { Postcode = "QQ1 1QQ", Request = Request() });
+            Assert.False(none.Success);
+            Assert.Null(none.Address);
+
+            var byUprn = await Address.GetAddressByUPRN(new SearchByUPRNRequest { UPRN = "100000000205", Request = Request() });
+            Assert.True(byUprn.Success);
+            Assert.Null(byUprn.Msg);
+            Assert.Equal("5 Mill Lane", byUprn.Address.Single().AddressLine1);
+        }
+
+        [Fact]
+        public async Task AddedAddressIsFoundByPostcodeAndTemporaryId()
+        {
+            var added = await Address.AddNewAddress(new Add_New_AddressRequest { HouseNo = "12A", Street = "Mill Lane", City = "Sampleby", Postcode = "zx9 8yw", AssessorNo = "ABC123", Request = Request() });
+            Assert.True(added.Success);
+            Assert.Null(added.msg);
+
+            var found = await Address.GetLongAddressL(new SearchByLongAddressRequest { Postcode = "ZX9 8YW", Request = Request() });
+            var mine = found.Address.Single(a => a.AddressLine1 == "12A Mill Lane");
+            Assert.Null(mine.UPRN);
+
+            var byTemp = await Address.GetTempIdL(new SearchByTempIDRequest { temporaryID = mine.temporary, Request = Request() });
+            Assert.Equal("ZX9 8YW", byTemp.Address.Single().PostCode);
+        }
 
         [Fact]
         public async Task FloorPlanJobRoundTrip()
         {
-            var c = new FloorPlansClient(new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue }, new EndpointAddress(Url + "/"));
+            MelnemexService.Instance.ServiceSecurity.Username = "assessor";
+            MelnemexService.Instance.ServiceSecurity.Password = Convert.ToHexString(System.Security.Cryptography.MD5.HashData(System.Text.Encoding.UTF8.GetBytes("Password1"))).ToLowerInvariant();
+            var c = FloorPlansService.Instance.ServiceClient;
+            var security = FloorPlansService.MySecurity;
             var job = new FloorPlanBaseData { UserDetails = new ThirdPartyDetails { UserID = 1, SoftwareType = 1 }, LinkID = "5001", Reference = "1 Station Road AB1 2CD", FileTypes = "PDF;DWG", PreferenceNameId = 2 };
             var sketch = new FloorPlanImageData { ImageName = "Sketch - Image 0.jpg", ImageData = new byte[] { 0xFF, 0xD8, 1, 2 } };
 
-            var created = await Call<CreateJobCompletedEventArgs>(h => c.CreateJobCompleted += h, () => c.CreateJobAsync(job, new List<FloorPlanImageData> { sketch }, Security));
+            var created = await Call<CreateJobCompletedEventArgs>(h => c.CreateJobCompleted += h, () => c.CreateJobAsync(job, new List<FloorPlanImageData> { sketch }, security));
             Assert.True(created.Result.Success);
             // A second job for the same survey is refused.
-            var again = await Call<CreateJobCompletedEventArgs>(h => c.CreateJobCompleted += h, () => c.CreateJobAsync(job, new List<FloorPlanImageData>(), Security));
+            var again = await Call<CreateJobCompletedEventArgs>(h => c.CreateJobCompleted += h, () => c.CreateJobAsync(job, new List<FloorPlanImageData>(), security));
             Assert.False(again.Result.Success);
 
             var second = new FloorPlanImageData { ImageName = "Sketch - Image 1.png", ImageData = new byte[] { 0x89, 0x50, 9 } };
-            var added = await Call<AddImageCompletedEventArgs>(h => c.AddImageCompleted += h, () => c.AddImageAsync(job, new List<FloorPlanImageData> { second }, Security));
+            var added = await Call<AddImageCompletedEventArgs>(h => c.AddImageCompleted += h, () => c.AddImageAsync(job, new List<FloorPlanImageData> { second }, security));
             Assert.True(added.Result.Success);
 
-            var details = await Call<GetDetailsCompletedEventArgs>(h => c.GetDetailsCompleted += h, () => c.GetDetailsAsync(new FloorPlanBaseData { UserDetails = job.UserDetails, LinkID = "5001" }, Security));
+            var details = await Call<GetDetailsCompletedEventArgs>(h => c.GetDetailsCompleted += h, () => c.GetDetailsAsync(new FloorPlanBaseData { UserDetails = job.UserDetails, LinkID = "5001" }, security));
             Assert.True(details.Result.JobID > 0);
             Assert.Equal("PDF;DWG", details.Result.FloorPlanBase.FileTypes);
             Assert.Equal(new[] { "Sketch - Image 0.jpg", "Sketch - Image 1.png" }, details.Result.ImageList.Select(i => i.Filename));
             Assert.All(details.Result.ImageList, i => Assert.Equal(FloorPlanImage.ImageTypes.sketch, i.ImageType));
 
             var image = details.Result.ImageList[1];
-            var down = await Call<DownloadImageCompletedEventArgs>(h => c.DownloadImageCompleted += h, () => c.DownloadImageAsync(job, image, Security));
+            var down = await Call<DownloadImageCompletedEventArgs>(h => c.DownloadImageCompleted += h, () => c.DownloadImageAsync(job, image, security));
             Assert.Equal(second.ImageData, down.Result.ImageData.Single().ImageData);
 
-            var prefs = await Call<GetPreferencesCompletedEventArgs>(h => c.GetPreferencesCompleted += h, () => c.GetPreferencesAsync(job, Security));
+            var prefs = await Call<GetPreferencesCompletedEventArgs>(h => c.GetPreferencesCompleted += h, () => c.GetPreferencesAsync(job, security));
             Assert.Contains(prefs.Result.Preferences, p => p.PreferenceID == 2);
 
             // Another survey has no job, and a wrong password gets nothing.
-            var none = await Call<GetDetailsCompletedEventArgs>(h => c.GetDetailsCompleted += h, () => c.GetDetailsAsync(new FloorPlanBaseData { UserDetails = job.UserDetails, LinkID = "5002" }, Security));
+            var none = await Call<GetDetailsCompletedEventArgs>(h => c.GetDetailsCompleted += h, () => c.GetDetailsAsync(new FloorPlanBaseData { UserDetails = job.UserDetails, LinkID = "5002" }, security));
             Assert.False(none.Result.Success);
             var refused = await Call<GetDetailsCompletedEventArgs>(h => c.GetDetailsCompleted += h, () => c.GetDetailsAsync(job, new SecurityDetails { Username = "assessor", Password = "x" }));
             Assert.False(refused.Result.Success);
