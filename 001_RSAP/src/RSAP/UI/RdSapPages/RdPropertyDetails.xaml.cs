@@ -11,6 +11,7 @@ using RSAP.UI.RdSapPages.SubControls;
 using RSAP.UI.RdSapPages.SubPages;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using static RSAP.MyEnums.SurveyObjectEnums;
 
 namespace RSAP.UI.RdSapPages
 {
@@ -71,7 +72,7 @@ namespace RSAP.UI.RdSapPages
 
             myInspectionDate.MaximumDate = DateTime.Now;
 
-            if (CurrentSurvey.Info.SurveyType != SurveyType.EPC)
+            if (CurrentSurvey.Info.SurveyType != (int)SurveyType.EPC)
                 if (tpgMainPage.Children.Any(k => (object)k == PgeEpcQuestions)) tpgMainPage.Children.Remove(PgeEpcQuestions);
             CreatePhotoControl("Front Elevation", "", grdProperty, 1, 1);
             CreatePhotoControl("Rear Elevation", "", grdProperty, 2, 1);

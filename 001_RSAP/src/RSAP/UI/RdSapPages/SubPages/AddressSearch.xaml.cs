@@ -9,6 +9,7 @@ using Microsoft.AppCenter.Analytics;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using static System.String;
+using static RSAP.MyEnums.SurveyObjectEnums;
 
 namespace RSAP.UI.RdSapPages.SubPages
 {
@@ -82,7 +83,7 @@ namespace RSAP.UI.RdSapPages.SubPages
 
             var address = AddressList[selectedItem];
 
-            if (CurrentSurvey.Info.SurveyType == SurveyType.RdSAP)
+            if (IsRdSapSurvey)
             {
                 CurrentSurvey.General.AddressLine1 = address.AddressLine1;
                 CurrentSurvey.General.AddressLine2 = address.AddressLine2;
@@ -180,7 +181,7 @@ namespace RSAP.UI.RdSapPages.SubPages
             if (!IsNullOrWhiteSpace(e.Result?.ErrorMessage))
                 DisplayAlert("Saving Survey Online", e.Result.ErrorMessage, "OK");
 
-            LocalData.Instance.LocalUserDetails.ActiveSession.UpdateCheckList(CurrentSurvey, addressUpdate: false);
+            LocalData.Instance.LocalUserDetails.ActiveSession.UpdateCheckList(CurrentSurvey, false);
             if (!IsNullOrWhiteSpace(CurrentSurvey.Info.GUID))
                 LocalData.Instance.UpdateDeviceImages(CurrentSurvey.Info.GUID, CurrentSurvey.General.RdSapID);
 
@@ -195,7 +196,7 @@ namespace RSAP.UI.RdSapPages.SubPages
         private async Task SearchByLongAddress(AddressSearchService.SearchByLongAddressRequest request)
         {
             AddressSearchService.AddressResult result;
-            if (CurrentSurvey.Info.SurveyType != SurveyType.RdSAP)
+            if (!IsRdSapSurvey)
                 result = await myAddressService.GetLongAddressL(request);
             else
                 result = await myAddressService.GetLongAddress(request);
@@ -355,6 +356,10 @@ namespace RSAP.UI.RdSapPages.SubPages
         #region "Properties"
 
         public bool IsManualAddressVisible => !Globals.IsOffline;
+
+        // the RdSAP surveys (EPC, EPR, RAR), as against the Retrofit and Legionella ones
+        private bool IsRdSapSurvey => CurrentSurvey.Info.SurveyType != (int)SurveyType.RCVSR &&
+                                      CurrentSurvey.Info.SurveyType != (int)SurveyType.LRA;
 
         #endregion
     }

@@ -116,14 +116,14 @@ namespace RSAP.UI.RdSapPages.SubPages
         {
             Actions.AddAction("PkrExWindowType_OnSelectedIndexChanged");
             RdSubWindow.ExtendedWindow.WindowType =
-                (WindowsEnums.WindowType) PickerController.GetSelectedEnumValue(PkrExWindowType,
+                (int)(WindowsEnums.WindowType) PickerController.GetSelectedEnumValue(PkrExWindowType,
                     WindowsPickers.WindowTypes);
-            if (RdSubWindow.ExtendedWindow.WindowType == WindowsEnums.WindowType.PivotalWindow)
+            if ((WindowsEnums.WindowType)RdSubWindow.ExtendedWindow.WindowType == WindowsEnums.WindowType.PivotalWindow)
             {
                 PkrExOrientation.Items.Clear();
                 var porient = PVPickers.Orientations.Where(b => b.Active && b.EnumValue < 9).ToList();
-                if (RdSubWindow.ExtendedWindow.WindowsOrientation == PvpvEnums.PvpvOrientationEnum.Horizontal)
-                    RdSubWindow.ExtendedWindow.WindowsOrientation = PvpvEnums.PvpvOrientationEnum.North;
+                if ((PVEnums.Orientation)RdSubWindow.ExtendedWindow.WindowsOrientation == PVEnums.Orientation.Horizontal)
+                    RdSubWindow.ExtendedWindow.WindowsOrientation = (int)PVEnums.Orientation.North;
                 PickerController.SetupPicker(PkrExOrientation, porient,
                     RdSubWindow.ExtendedWindow.WindowsOrientation);
             }
@@ -143,7 +143,7 @@ namespace RSAP.UI.RdSapPages.SubPages
         {
             Actions.AddAction("PkrExWindowLocation_OnSelectedIndexChanged");
             RdSubWindow.ExtendedWindow.WindowsLoc =
-                (WindowsEnums.WindowsLocation) PickerController.GetSelectedEnumValue(PkrExWindowLocation,
+                (int)(WindowsEnums.WindowsLocation) PickerController.GetSelectedEnumValue(PkrExWindowLocation,
                     WindowsPickers.WindowsLocations);
 
             RdSubWindow.ChangeLabelTexts();
@@ -156,11 +156,11 @@ namespace RSAP.UI.RdSapPages.SubPages
         {
             Actions.AddAction("PkrExWindowGalzing_OnSelectedIndexChanged");
             RdSubWindow.ExtendedWindow.WindowMultipleGlazedType =
-                (WindowsEnums.GlazedType) PickerController.GetSelectedEnumValue(PkrExWindowGalzing,
+                (int)(WindowsEnums.GlazedType) PickerController.GetSelectedEnumValue(PkrExWindowGalzing,
                     WindowsPickers.GlazedTypes);
             RdSubWindow.ChangeLabelTexts();
-            if (RdSubWindow.ExtendedWindow.WindowMultipleGlazedType == WindowsEnums.GlazedType.SingleWithTimber ||
-                RdSubWindow.ExtendedWindow.WindowMultipleGlazedType == WindowsEnums.GlazedType.SingleWithMetal)
+            if ((WindowsEnums.GlazedType)RdSubWindow.ExtendedWindow.WindowMultipleGlazedType == WindowsEnums.GlazedType.SingleWithTimber ||
+                (WindowsEnums.GlazedType)RdSubWindow.ExtendedWindow.WindowMultipleGlazedType == WindowsEnums.GlazedType.SingleWithMetal)
             {
                 TxtWindowGvalue.IsEnabled = true;
                 TxtWindowUvalue.IsEnabled = true;
@@ -169,8 +169,8 @@ namespace RSAP.UI.RdSapPages.SubPages
             else
             {
                 var renewalsTableDataW = AppendixS.Instance.WindowUValue(
-                    RdSubWindow.ExtendedWindow.WindowMultipleGlazedType,
-                    RdSubWindow.ExtendedWindow.GlazingGap);
+                    (WindowsEnums.GlazedType)RdSubWindow.ExtendedWindow.WindowMultipleGlazedType,
+                    (WindowsEnums.GlazingGap)RdSubWindow.ExtendedWindow.GlazingGap);
                 if (renewalsTableDataW != null)
                 {
                     TxtWindowUvalue.Text = renewalsTableDataW.UValue.ToString();
@@ -182,8 +182,8 @@ namespace RSAP.UI.RdSapPages.SubPages
                 PkrExDataSource.IsEnabled = false;
             }
 
-            if (RdSubWindow.ExtendedWindow.WindowMultipleGlazedType == WindowsEnums.GlazedType.TwoPanesWiderAirGap ||
-                RdSubWindow.ExtendedWindow.WindowMultipleGlazedType == WindowsEnums.GlazedType
+            if ((WindowsEnums.GlazedType)RdSubWindow.ExtendedWindow.WindowMultipleGlazedType == WindowsEnums.GlazedType.TwoPanesWiderAirGap ||
+                (WindowsEnums.GlazedType)RdSubWindow.ExtendedWindow.WindowMultipleGlazedType == WindowsEnums.GlazedType
                     .SecondarySealWindowUnit)
             {
                 LblPvc.IsVisible = true;
@@ -205,7 +205,7 @@ namespace RSAP.UI.RdSapPages.SubPages
         private void PkrExOrientation_OnSelectedIndexChanged(object sender, EventArgs e)
         {
             RdSubWindow.ExtendedWindow.WindowsOrientation =
-                (PvpvEnums.PvpvOrientationEnum) PickerController.GetSelectedEnumValue(PkrExOrientation,
+                (int)(PVEnums.Orientation) PickerController.GetSelectedEnumValue(PkrExOrientation,
                     PVPickers.Orientations);
             ValidateScreen();
         }
@@ -213,7 +213,7 @@ namespace RSAP.UI.RdSapPages.SubPages
         private void PkrExDataSource_OnSelectedIndexChanged(object sender, EventArgs e)
         {
             RdSubWindow.ExtendedWindow.WindowDataSource =
-                (WindowsEnums.DataSource) PickerController.GetSelectedEnumValue(PkrExDataSource,
+                (int)(WindowsEnums.WindowsDataSource) PickerController.GetSelectedEnumValue(PkrExDataSource,
                     WindowsPickers.WindowsDataSources);
             ValidateScreen();
         }
@@ -227,7 +227,7 @@ namespace RSAP.UI.RdSapPages.SubPages
         private void PkrGlazingGap_OnSelectedIndexChanged(object sender, EventArgs e)
         {
             RdSubWindow.ExtendedWindow.GlazingGap =
-                (WindowsEnums.GlazingGap) PickerController.GetSelectedEnumValue(PkrGlazingGap,
+                (int)(WindowsEnums.GlazingGap) PickerController.GetSelectedEnumValue(PkrGlazingGap,
                     WindowsPickers.GlazingGaps);
             ValidateScreen();
         }
@@ -264,14 +264,14 @@ namespace RSAP.UI.RdSapPages.SubPages
 
         private void SetupWindowUValues()
         {
-            if (RdSubWindow.ExtendedWindow.WindowMultipleGlazedType !=
+            if ((WindowsEnums.GlazedType)RdSubWindow.ExtendedWindow.WindowMultipleGlazedType !=
                 WindowsEnums.GlazedType.SingleWithTimber &
-                RdSubWindow.ExtendedWindow.WindowMultipleGlazedType !=
+                (WindowsEnums.GlazedType)RdSubWindow.ExtendedWindow.WindowMultipleGlazedType !=
                 WindowsEnums.GlazedType.SingleWithMetal)
             {
                 var renewalsTableDataW = AppendixS.Instance.WindowUValue(
-                    RdSubWindow.ExtendedWindow.WindowMultipleGlazedType,
-                    RdSubWindow.ExtendedWindow.GlazingGap);
+                    (WindowsEnums.GlazedType)RdSubWindow.ExtendedWindow.WindowMultipleGlazedType,
+                    (WindowsEnums.GlazingGap)RdSubWindow.ExtendedWindow.GlazingGap);
                 if (renewalsTableDataW != null)
                 {
                     TxtWindowUvalue.Text = renewalsTableDataW.UValue.ToString();

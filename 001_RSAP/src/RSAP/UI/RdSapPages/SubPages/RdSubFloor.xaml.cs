@@ -9,6 +9,7 @@ using Xamarin.Forms.Xaml;
 using Microsoft.AppCenter.Analytics;
 using RSAP.UI.MenuControls;
 using static RSAP.MyEnums.ValidationEnums;
+using RSAP.MyEnums;
 using RSAP.UI.RdSapPages.SubControls;
 
 namespace RSAP.UI.RdSapPages.SubPages
@@ -134,9 +135,10 @@ namespace RSAP.UI.RdSapPages.SubPages
             Actions.AddAction();
             CurrentExtension.LowestFloor = PickerController.GetSelectedEnumValue(PkrFloorType, FloorsPickers.LowestFloorTypes);
 
-            if (CurrentExtension.LowestFloor == (int)FloorsPickers.LowestFloorEnum.FloorTypes.HeatedUnderGround ||
-                CurrentExtension.LowestFloor == (int) FloorsPickers.LowestFloorEnum.FloorTypes.SolidNoInsulation ||
-                CurrentExtension.LowestFloor == (int) FloorsPickers.LowestFloorEnum.FloorTypes.Suspended)
+            // no floor heat loss above a partially heated space or a dwelling (as EPCValidation)
+            if (CurrentExtension.LowestFloor == (int)FloorsEnums.LowestFloorType.Semi_exposed_upper_floor_to_partially_heated_space ||
+                CurrentExtension.LowestFloor == (int)FloorsEnums.LowestFloorType.Other_flat_below ||
+                CurrentExtension.LowestFloor == (int)FloorsEnums.LowestFloorType.Same_dwelling_below)
             {
                 GrdAllOthers.IsVisible = false;
             }
@@ -170,7 +172,7 @@ namespace RSAP.UI.RdSapPages.SubPages
             Actions.AddAction();
             CurrentExtension.FloorInsulation = PickerController.GetSelectedEnumValue(PkrFloorInsulation, FloorsPickers.FloorInsulationCodes);
 
-            PkrFloorInstulationThickness.IsEnabled = CurrentExtension.FloorInsulation == (int)FloorsPickers.FloorInsulationEnum.FloorInsulations.As_built && !SwtUValueKnown.IsToggled;
+            PkrFloorInstulationThickness.IsEnabled = CurrentExtension.FloorInsulation == (int)FloorsEnums.FloorInsulationCode.Retro_fitted && !SwtUValueKnown.IsToggled;
             Actions.RemoveAction();
 
             ValidateScreen();
@@ -191,7 +193,7 @@ namespace RSAP.UI.RdSapPages.SubPages
         private void SwtUValueKnown_OnToggled(object sender, ToggledEventArgs e)
         {
             Actions.AddAction();
-            PkrFloorInstulationThickness.IsEnabled = CurrentExtension.FloorInsulation == (int) FloorsPickers.FloorInsulationEnum.FloorInsulations.As_built && !SwtUValueKnown.IsToggled;
+            PkrFloorInstulationThickness.IsEnabled = CurrentExtension.FloorInsulation == (int)FloorsEnums.FloorInsulationCode.Retro_fitted && !SwtUValueKnown.IsToggled;
             Actions.RemoveAction();
             
             ValidateScreen();
