@@ -1,12 +1,16 @@
 // Stand-in for the Xamarin.Forms platform (what Forms.Init does on a device), so that Application,
 // pages and bindings work off-device: Device.PlatformServices, Device.Info, the system resources,
 // and the answers to DisplayAlert / DisplayActionSheet and the Acr dialogs, which reach the user
-// through the hooks below (by default written to the console and answered with the default).
+// through the hooks below (by default written to the console and answered with the default);
+// the file a page picks is the path the user gives (the platform's IFilePicker).
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading.Tasks;
 using Acr.UserDialogs;
+using RSAP.Classes;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 
@@ -37,6 +41,13 @@ namespace FormsHost
         /// <summary>Shows a toast or an alert that needs no answer.</summary>
         public static Action<string> Notify { get; set; } = Console.WriteLine;
 
+        /// <summary>Asks the user for the path of the file to pick; null or empty cancels.</summary>
+        public static Func<string> AskFilePath { get; set; } = () =>
+        {
+            Console.Write("File to pick (path, empty to cancel): ");
+            return Console.ReadLine();
+        };
+
         public static void Init()
         {
             if (_initialized)
@@ -51,6 +62,7 @@ namespace FormsHost
             MessagingCenter.Subscribe<Page, AlertArguments>(Subscriber, Page.AlertSignalName, (page, args) => args.SetResult(AnswerAlert(args)));
             MessagingCenter.Subscribe<Page, ActionSheetArguments>(Subscriber, Page.ActionSheetSignalName, (page, args) => args.SetResult(AnswerActionSheet(args)));
             UserDialogs.Instance = new HostDialogs();
+            DependencyService.RegisterSingleton<IFilePicker>(new HostFilePicker());
         }
 
         /// <summary>
@@ -83,6 +95,23 @@ namespace FormsHost
         private class SystemResourcesProvider : ISystemResourcesProvider
         {
             public IResourceDictionary GetSystemResources() => new ResourceDictionary();
+        }
+
+        private class HostFilePicker : IFilePicker
+        {
+            public Task<PickedFile> PickAsync()
+            {
+                var path = AskFilePath()?.Trim();
+                if (string.IsNullOrEmpty(path))
+                    return Task.FromResult<PickedFile>(null);
+                if (!File.Exists(path))
+                {
+                    Notify("No such file: " + path);
+                    return Task.FromResult<PickedFile>(null);
+                }
+                path = Path.GetFullPath(path);
+                return Task.FromResult(new PickedFile(path, Path.GetFileName(path), () => Task.FromResult<Stream>(File.OpenRead(path))));
+            }
         }
 
         private class HostDialogs : IUserDialogs

@@ -46,7 +46,7 @@ namespace RSAP.UI.Other_Pages
         }
         async void btnPick_Clicked(object sender, EventArgs e)
         {
-            var result = await FilePicker.PickAsync();
+            var result = await FilePickerService.PickAsync();
             if (result != null)
             {
                 var stream = await result.OpenReadAsync();
@@ -55,7 +55,7 @@ namespace RSAP.UI.Other_Pages
                 var myBynary = memoryStream.ToArray();
                 if (stream.Length > 0)
                 {
-                    FileFunctions.SaveFile("Imported", result.FileName, myBynary, overWrite: true);
+                    FileFunctions.SaveFile("Imported", result.FileName, myBynary);
                     var delimiter = PCLStorage.PortablePath.DirectorySeparatorChar;
                     myViewModel.ChangeDir( PCLStorage.FileSystem.Current.LocalStorage.Path + $"{delimiter}Imported");
                 }

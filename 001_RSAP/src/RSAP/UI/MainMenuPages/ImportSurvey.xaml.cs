@@ -34,10 +34,10 @@ namespace RSAP.UI.MainMenuPages
             InitializeComponent();
             Analytics.TrackEvent("ImportSurvey");
             var productsReport = SurveyPickers.CountryCodes.Where(b => b.Active == true).ToList();
-            PickerController.SetupPicker(PkrCountry, productsReport);
+            PickerController.SetupPicker(PkrCountry, productsReport, (int)SurveyEnums.CountryCode.UNDEF);
 
             var reportType = SurveyPickers.ReportTypes.Where(b => b.Active == true).ToList();
-            PickerController.SetupPicker(PkrType, reportType);
+            PickerController.SetupPicker(PkrType, reportType, (int)SurveyEnums.ReportType.UNDEF);
 
             switch (Device.RuntimePlatform)
             {
@@ -175,7 +175,7 @@ namespace RSAP.UI.MainMenuPages
             if (!PermissionCheck.EvaluatePermission(PermissionCheck.Action.Import, this)) return;
             try
             {
-                var result = await FilePicker.PickAsync();
+                var result = await FilePickerService.PickAsync();
                 if (result != null)
                 {
                     var stream = await result.OpenReadAsync();

@@ -29,6 +29,7 @@ namespace RSAP.UI.MainMenuPages
         public OnlineSurveys()
         {
             InitializeComponent();
+            AllItemsListView.ItemTemplate = LodgedItemsListView.ItemTemplate = StartedItemsListView.ItemTemplate = LoadDataTemplate();
             Microsoft.AppCenter.Analytics.Analytics.TrackEvent("Online Surveys");
 
             mySurveyList.RefreshDataCommand.Execute(null);
@@ -53,13 +54,13 @@ namespace RSAP.UI.MainMenuPages
                         request = new PDFRequest
                         {
                             Selection = pdfService.GetPdfSelection(country: item.Country,
-                                assessmentType: AssessmentAssessmentType.EPC,
-                                dataType: AssessmentDataType.Lodged,
-                                reportType: 1,
-                                userId: null,
+                                type: AssessmentAssessmentType.EPC,
+                                reportType: AssessmentDataType.Lodged,
+                                language: 1,
+                                xml: null,
                                 rrn: item.RRN,
-                                assessmentId: item.RDSAPID,
-                                outOfCode: ""),
+                                rdSapId: item.RDSAPID,
+                                additionalReportUrl: ""),
                             Security = pdfService.ServiceSecurity
                         };
 
@@ -174,7 +175,7 @@ namespace RSAP.UI.MainMenuPages
             else
             {
 
-                RdPdfViewer pdfViewer = new RdPdfViewer(e.Result.PDFLink, false);
+                RdPdfViewer pdfViewer = new RdPdfViewer(e.Result.PDFLink, false, null);
                 Navigation.PushAsync(pdfViewer);
             }
         }
@@ -266,9 +267,9 @@ namespace RSAP.UI.MainMenuPages
         {
             switch (FilterTabs.SelectedIndex)
             {
-                case (int)SurveyObjectEnums.OnlineListFilters.Started:
+                case (int)SurveyObjectEnums.OnlineListFilters.UnlodgedOnly:
                     return StartedItemsListView;
-                case (int)SurveyObjectEnums.OnlineListFilters.Lodged:
+                case (int)SurveyObjectEnums.OnlineListFilters.LodgedOnly:
                     return LodgedItemsListView;
             }
 

@@ -2,7 +2,6 @@ using System;
 using RSAP;
 using Acr.UserDialogs;
 using SkiaSharp;
-using SkiaSharp.Views.Forms;
 using Xamarin.Essentials;
 using RSAP.Services;
 using RSAP.UI.Controls;
@@ -16,13 +15,8 @@ using Microsoft.AppCenter.Crashes;
 using Color = System.Drawing.Color;
 
 namespace RSAP.UI.MainMenuPages {
-	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class Uploads : ContentPage {
-		public Uploads() {
-			InitializeComponent ();
-		}
-
-		internal static readonly DataTemplate UploadItemTemplate = new DataTemplate(CreateUploadItemCell);
+		public static readonly DataTemplate UploadItemTemplate = new DataTemplate(CreateUploadItemCell);
 
 		private static ViewCell CreateUploadItemCell() {
 			var selectedMarker = new BoxView();

@@ -13,20 +13,6 @@ namespace RSAP.UI.MainMenuPages
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class Uploads : ContentPage
     {
-        private Label LblTitle;
-
-        private ListView ItemsListView;
-
-        private Button BtnProcessUploads;
-
-        private Button BtnProcessDownloads;
-
-        private Button BtnProcessSelected;
-
-        private Button BtnProcessAll;
-
-        private RSAP.UI.Controls.BusyIndicator myBusyIndicator;
-
         MelnemexService melnemexSevice = MelnemexService.Instance;
         private List<int> SurveysToProcess = new List<int>();
 
