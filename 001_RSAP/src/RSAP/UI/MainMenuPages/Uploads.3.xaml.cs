@@ -15,13 +15,8 @@ using Microsoft.AppCenter.Crashes;
 using Color = System.Drawing.Color;
 
 namespace RSAP.UI.MainMenuPages {
-	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class Uploads : ContentPage {
-		public Uploads() {
-			InitializeComponent ();
-		}
-
-		internal static readonly DataTemplate UploadItemTemplate = new DataTemplate(CreateUploadItemCell);
+		public static readonly DataTemplate UploadItemTemplate = new DataTemplate(CreateUploadItemCell);
 
 		private static ViewCell CreateUploadItemCell() {
 			var selectedMarker = new BoxView();
