@@ -18,6 +18,9 @@ namespace FormsHost
         private static readonly PropertyInfo IsPlatformEnabled = typeof(VisualElement).GetProperty("IsPlatformEnabled", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
         private static readonly HashSet<Element> Shown = new HashSet<Element>();
         private static bool _initialized;
+        // The UWP head's assembly is loaded before anything, as on a device, so that DependencyService's
+        // scan of GetAssemblies() finds its [assembly: Dependency] platform services.
+        private static readonly Assembly Head = Assembly.Load("RSAP.UWP");
 
         /// <summary>Answers DisplayAlert: true for the accept button, false for cancel.</summary>
         public static Func<AlertArguments, bool> AnswerAlert { get; set; } = args =>
@@ -43,6 +46,11 @@ namespace FormsHost
                 return;
             _initialized = true;
 
+            Windows.System.Launcher.Host = uri =>
+            {
+                Notify("Open " + uri.GetComponents(UriComponents.AbsoluteUri & ~UriComponents.UserInfo, UriFormat.UriEscaped));
+                return true;
+            };
             Device.PlatformServices = new PlatformServices();
             Device.Info = new HostDeviceInfo();
             Device.SetIdiom(TargetIdiom.Desktop);

@@ -56,9 +56,9 @@ namespace RSAP.Tests
 
         // 1950s (age band D) semi-detached house, 2 x 42.5 m2, cavity walls as built, old open-flue
         // gas boiler from the PCDF (010003: winter 66 %, summer 56 %), combi so no cylinder.
-        static Survey_Class GasSemi() => Survey(1, 2, 4, 42.5, 20, 2, new Heating_Class { DataSource = 1, BoilerCode = 10003, Fuel = 1 });
+        internal static Survey_Class GasSemi() => Survey(1, 2, 4, 42.5, 20, 2, new Heating_Class { DataSource = 1, BoilerCode = 10003, Fuel = 1 });
 
-        static Calc2012 Rate(Survey_Class survey) => new Calc2012 { Dwelling = new RdSAP_TO_SAP().Convert_2_SAP(survey) };
+        internal static Calc2012 Rate(Survey_Class survey) => new Calc2012 { Dwelling = new RdSAP_TO_SAP().Convert_2_SAP(survey) };
 
         [Fact]
         public void GasHeatedSemiOfThe1950sRatesInBandsCToE()

@@ -8,6 +8,8 @@ using RSAP.UWP.NativeClasses;
 using Windows.Storage;
 using Windows.Storage.Pickers;
 
+[assembly: Xamarin.Forms.Dependency(typeof(RSAP.UWP.NativeClasses.CsvAppendixQExport))]
+
 namespace RSAP.UWP.NativeClasses
 {
     internal class CsvAppendixQExport : ICsvAppendixExport

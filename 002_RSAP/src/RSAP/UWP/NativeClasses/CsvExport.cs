@@ -7,6 +7,8 @@ using RSAP.UWP.NativeClasses;
 using Windows.Storage;
 using Windows.Storage.Pickers;
 
+[assembly: Xamarin.Forms.Dependency(typeof(RSAP.UWP.NativeClasses.CsvExport))]
+
 namespace RSAP.UWP.NativeClasses
 {
     internal class CsvExport : ICsvExport

@@ -4,13 +4,15 @@ using RSAP.Classes;
 using Windows.Storage;
 using Windows.Storage.Pickers;
 
+[assembly: Xamarin.Forms.Dependency(typeof(RSAP.UWP.NativeClasses.FileExport))]
+
 namespace RSAP.UWP.NativeClasses
 {
     internal class FileExport : IFileExport
     {
         public async System.Threading.Tasks.Task<ResultClass> ExportXML(byte[] fileData)
         {
-            ResultClass result = new ResultClass();
+            ResultClass result = new ResultClass { ErrorMessage = new ErrorMessageClass() };
 
             try
             {
@@ -37,7 +39,7 @@ namespace RSAP.UWP.NativeClasses
 
         public async System.Threading.Tasks.Task<ResultClass> ExportFile(byte[] fileData, string ext)
         {
-            ResultClass result = new ResultClass();
+            ResultClass result = new ResultClass { ErrorMessage = new ErrorMessageClass() };
 
             try
             {

@@ -4,6 +4,8 @@ using Windows.Data.Xml.Dom;
 using Windows.UI.Notifications;
 using Xamarin.Forms;
 
+[assembly: Xamarin.Forms.Dependency(typeof(RSAP.UWP.NativeClasses.MyNotification))]
+
 namespace RSAP.UWP.NativeClasses
 {
     class MyNotification : INotification

@@ -1,5 +1,4 @@
 using System;
-using Windows.UI.Xaml.Controls;
 using RSAP.UWP;
 using RSAP.Classes;
 using RSAP.RdSAP;
@@ -11,6 +10,8 @@ using Windows.System;
 using Windows.Storage.AccessCache;
 using Windows.UI.Popups;
 using Windows.Graphics.Imaging;
+
+[assembly: Xamarin.Forms.Dependency(typeof(RSAP.UWP.NativeClasses.OSADirectoryController))]
 
 namespace RSAP.UWP.NativeClasses
 {

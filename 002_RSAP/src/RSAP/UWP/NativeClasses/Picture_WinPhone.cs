@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Threading.Tasks;
-using Windows.UI.Xaml.Controls;
 using RSAP.UWP;
 using RSAP.Classes;
 using RSAP.RdSAP;
@@ -14,6 +13,8 @@ using Windows.Storage.AccessCache;
 using Windows.UI.Popups;
 using Windows.Graphics.Imaging;
 using System.IO;
+
+[assembly: Xamarin.Forms.Dependency(typeof(RSAP.UWP.NativeClasses.Picture_WinPhone))]
 
 namespace RSAP.UWP.NativeClasses
 {
