@@ -8,9 +8,9 @@ using Windows.Storage.Streams;
 
 namespace Windows.Graphics.Imaging
 {
-    public enum BitmapPixelFormat { Unknown = 0, Rgba8 = 30, Bgra8 = 87 }
+    public enum BitmapPixelFormat { Bgra8 = 87 }
 
-    public enum BitmapAlphaMode { Premultiplied, Straight, Ignore }
+    public enum BitmapAlphaMode { Premultiplied, Straight }
 
     public sealed class BitmapDecoder
     {
@@ -38,8 +38,7 @@ namespace Windows.Graphics.Imaging
 
         public void SetPixelData(BitmapPixelFormat pixelFormat, BitmapAlphaMode alphaMode, uint width, uint height, double dpiX, double dpiY, byte[] pixels)
         {
-            _info = new SKImageInfo((int)width, (int)height, pixelFormat == BitmapPixelFormat.Rgba8 ? SKColorType.Rgba8888 : SKColorType.Bgra8888,
-                alphaMode == BitmapAlphaMode.Premultiplied ? SKAlphaType.Premul : alphaMode == BitmapAlphaMode.Straight ? SKAlphaType.Unpremul : SKAlphaType.Opaque);
+            _info = new SKImageInfo((int)width, (int)height, SKColorType.Bgra8888, alphaMode == BitmapAlphaMode.Straight ? SKAlphaType.Unpremul : SKAlphaType.Premul);
             _pixels = pixels;
         }
 

@@ -13,7 +13,7 @@ using Windows.Storage.Streams;
 
 namespace Windows.Storage
 {
-    public enum CreationCollisionOption { GenerateUniqueName, ReplaceExisting, FailIfExists, OpenIfExists }
+    public enum CreationCollisionOption { GenerateUniqueName }
 
     public interface IStorageItem
     {
@@ -30,16 +30,13 @@ namespace Windows.Storage
 
         public Task<Stream> OpenStreamForWriteAsync() => Task.FromResult<Stream>(new FileStream(Path, FileMode.OpenOrCreate, FileAccess.ReadWrite));
 
-        internal static StorageFile Create(string folder, string fileName, CreationCollisionOption option)
+        internal static StorageFile Create(string folder, string fileName)
         {
             Directory.CreateDirectory(folder);
             string path = IOPath.Combine(folder, fileName);
-            if (option == CreationCollisionOption.FailIfExists && File.Exists(path))
-                throw new IOException("Cannot create a file when that file already exists.");
-            for (int i = 2; option == CreationCollisionOption.GenerateUniqueName && File.Exists(path); i++)
+            for (int i = 2; File.Exists(path); i++)
                 path = IOPath.Combine(folder, $"{IOPath.GetFileNameWithoutExtension(fileName)} ({i}){IOPath.GetExtension(fileName)}");
-            if (option != CreationCollisionOption.OpenIfExists || !File.Exists(path))
-                File.WriteAllBytes(path, Array.Empty<byte>());
+            File.WriteAllBytes(path, Array.Empty<byte>());
             return new StorageFile(path);
         }
     }
@@ -58,13 +55,13 @@ namespace Windows.Storage
         public static string Folder { get; set; } = Environment.GetEnvironmentVariable("RSAP_SAVE_DIR")
             ?? IOPath.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "Downloads", "RSAP");
 
-        public static Task<StorageFile> CreateFileAsync(string desiredName, CreationCollisionOption option) => Task.FromResult(StorageFile.Create(Folder, desiredName, option));
+        public static Task<StorageFile> CreateFileAsync(string desiredName, CreationCollisionOption option) => Task.FromResult(StorageFile.Create(Folder, desiredName));
     }
 }
 
 namespace Windows.Storage.Pickers
 {
-    public enum PickerLocationId { DocumentsLibrary, ComputerFolder, Desktop, Downloads, PicturesLibrary }
+    public enum PickerLocationId { DocumentsLibrary }
 
     public sealed class FileSavePicker
     {
@@ -81,7 +78,7 @@ namespace Windows.Storage.Pickers
             if (Folder == null)
                 return Task.FromResult<StorageFile>(null);
             string name = (string.IsNullOrEmpty(SuggestedFileName) ? "RSAP" : SuggestedFileName) + DefaultFileExtension;
-            return Task.FromResult(StorageFile.Create(Folder, name, CreationCollisionOption.GenerateUniqueName));
+            return Task.FromResult(StorageFile.Create(Folder, name));
         }
     }
 }
