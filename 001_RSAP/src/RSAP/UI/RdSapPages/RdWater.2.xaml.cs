@@ -6,7 +6,6 @@ using RSAP.RdSAP;
 using static RSAP.PCDFData.PCDF;
 using RSAP.Pickers;
 using RSAP.UI.RdSapPages.SubPages;
-using static RSAP.MyEnums.SectionInformation;
 using static RSAP.MyEnums.ValidationEnums;
 
 namespace RSAP.UI.RdSapPages

@@ -6,6 +6,7 @@ using RSAP.Classes;
 using RSAP.MyEnums;
 using static RSAP.MyEnums.Sap;
 using static RSAP.PCDFData.PCDF;
+using PCDF = RSAP.PCDFData.PCDF;
 using RSAP.Pickers;
 using RSAP.RdSAP;
 using RSAP.UI.MenuControls;

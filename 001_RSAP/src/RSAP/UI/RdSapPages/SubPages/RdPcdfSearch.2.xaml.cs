@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
+using LinqKit;
 using Rg.Plugins.Popup.Extensions;
 using RSAP.Classes;
 using RSAP.PCDFData;

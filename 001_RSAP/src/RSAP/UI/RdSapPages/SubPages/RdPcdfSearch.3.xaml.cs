@@ -3,7 +3,6 @@ using Xamarin.Forms.Xaml;
 
 namespace RSAP.UI.RdSapPages.SubPages
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class RdPcdfSearch : ContentPage
     {
         public object LoadDataTemplate()

@@ -11,7 +11,6 @@ using Xamarin.Forms.Xaml;
 
 namespace RSAP.UI.RdSapPages.SubPages
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class RdSubHeating : ContentPage
     {
         private void CompleteSudbuk()
