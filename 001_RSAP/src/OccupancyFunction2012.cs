@@ -1,4 +1,4 @@
-using System; using System.Data; using System.Linq; using Newtonsoft.Json;  using System.Collections.Generic; using RSAP.Calculation.Calculation_2012; using RSAP.Calculation.SAP2012Classes; using RSAP.Calculation.Calculation_2009; using System.Windows; using System.Xml; using RSAP.Occupancy_Assessment; namespace RSAP.Calculation.Occupancy_Calculation {
+using System; using System.Data; using System.Linq; using Newtonsoft.Json;  using System.Collections.Generic; using RSAP.Calculation.Calculation_2012; using RSAP.Calculation.SAP2012Classes; using System.Windows; using System.Xml; using RSAP.Occupancy_Assessment; namespace RSAP.Calculation.Occupancy_Calculation {
 public partial class OccupancyFunction2012
 {
 

@@ -1,7 +1,7 @@
 /*
  * The part of Functions that needs nothing beyond the framework: padding a product reference to
  * its six-character database index (SEDBUKFull) and rounding with halves always going up
- * (TrueRound). The rest of the class is in Functions.cs.
+ * (TrueRound, with the place counts of Divisions). The rest of the class is in Functions.cs.
  */
 using System;
 
@@ -42,6 +42,17 @@ namespace RSAP.Calculation
                     break;
             }
             return retValue;
+        }
+
+        /// <summary>
+        /// The numbers of decimal places TrueRound is given.
+        /// </summary>
+        public static class Divisions
+        {
+            public static class DecimalPlaces
+            {
+                public const int NoneZero = 0;
+            }
         }
 
         // Rounds to required places with addition to ensure it always rounds correctly

@@ -175,6 +175,28 @@ namespace RSAP.MyEnums
             dual_heat_pumps = 13
         }
 
+        // The same codes under the names the occupancy assessment's improvements use.
+        public enum Pump_Age
+        {
+            Year2012Plus = PumpAge.Later_2013,
+            Year2012Minus = PumpAge.Earlier_2012
+        }
+
+        /// <summary>
+        /// Heating_Class.DataSource: a product from the PCDF, or a system from the SAP tables.
+        /// </summary>
+        public enum BoilerDataSource
+        {
+            PCDFOption = SurveyEnums.DataSource.PCDF,
+            CompleteBoilerRecord = SurveyEnums.DataSource.SAP
+        }
+
+        public enum Secondary_Types
+        {
+            Chp = secondaryType.community_chp,
+            HeatPump = secondaryType.heat_pump
+        }
+
         /// <summary>
         /// SAP heating codes that open a PCDF selection.
         /// </summary>

@@ -541,6 +541,65 @@ namespace RSAP.MyEnums
             OneShower = WaterEnums.WWHRSType.Instantaneous
         }
 
+        // The codes the survey stores for walls, roofs and the pump age, under the names the
+        // occupancy assessment's improvements use.
+        public enum WallConstructionSQ
+        {
+            Cavity = WallsEnums.WallConstructionCode.Cavity
+        }
+
+        public enum AltWallConstructionSQ
+        {
+            Cavity = WallsEnums.WallConstructionCode.Cavity
+        }
+
+        public enum WallInsulationSQ
+        {
+            Filled = WallsEnums.WallInsulationCode.Filled_cavity,
+            UFilled = WallsEnums.WallInsulationCode.As_built,
+            InsulationUnknown = WallsEnums.WallInsulationCode.Unknown
+        }
+
+        public enum AltWallInsulationSQ
+        {
+            Filled = WallsEnums.WallInsulationCode.Filled_cavity,
+            UFilled = WallsEnums.WallInsulationCode.As_built,
+            InsulationUnknown = WallsEnums.WallInsulationCode.Unknown
+        }
+
+        public enum PartyWallConstructionSQ
+        {
+            FilledCavityPartyWall = WallsEnums.PartyWallConstructionCode.Masonry_Filled,
+            CavityPartyWall = WallsEnums.PartyWallConstructionCode.Masonry_Unfilled
+        }
+
+        public enum RoofConstructionSQ
+        {
+            Flat = RoofsEnums.RoofConstructionCode.Flat
+        }
+
+        /// <summary>
+        /// Extension_Class.RoofInsulation and RoofInsulationThickness: none, or not known.
+        /// </summary>
+        public enum RoofInsulationSQ
+        {
+            None = RoofsEnums.RoofInsulationCode.None,
+            unknown = RoofsEnums.RoofInsulationCode.Unknown
+        }
+
+        /// <summary>
+        /// Extension_Class.RoofRoom_Insulation: none.
+        /// </summary>
+        public enum CeilingInsulation
+        {
+            None = RoofsEnums.RoofRoomInsulationCode.None
+        }
+
+        public enum PumpAgeSQ
+        {
+            Only_3_3_later_pump = PumpData.From2013
+        }
+
         /// <summary>
         /// OtherDetails.MeterType codes (SurveyPickers.Meters).
         /// </summary>

@@ -292,6 +292,10 @@ namespace RSAP.PCDFData
             public string Flue_Type { get; set; }
             public double HeatEff { get; set; }
             public double PowerEff { get; set; }
+            /// <summary>
+            /// Rated electrical output (kW) the FIT tariff band of a micro-CHP is chosen by.
+            /// </summary>
+            public string NetElecConsumedSch2 { get; set; }
         }
 
         public class WarmAir
@@ -429,6 +433,14 @@ namespace RSAP.PCDFData
                 public string Technology { get; set; }
                 public string Tarrif1 { get; set; }
                 public string Tarrif2 { get; set; }
+                public string Tarrif3 { get; set; }
+                public string Tarrif4 { get; set; }
+                public string Tarrif5 { get; set; }
+                public string Tarrif6 { get; set; }
+                /// <summary>
+                /// Percentage of the generation deemed exported.
+                /// </summary>
+                public string ExportPercent { get; set; }
             }
         }
 

@@ -268,7 +268,7 @@ namespace RSAP.Calculation.Occupancy_Calculation
 
                 List<Survey_Class.ExtendedWindows> extWindows = new List<Survey_Class.ExtendedWindows>();
 
-                foreach (RSAP.Aspect_Package.Window window in OccupancySAPDwelling.Windows)
+                foreach (RSAP.Calculation.Window window in OccupancySAPDwelling.Windows)
                 {
                     //If the window is on the conservatory on the building, do not count it!
                     if (window.Name.Equals("Conservatory"))

@@ -683,7 +683,7 @@ namespace RSAP.Calculation.Calculation_2012
             c.Box254_OA = GenerationCost(Calculation.Energy_Requirements_9a.Box235_OA, prices);
             c.StandardChargeBreakDowns = StandingCharges(prices, new[] { _Main1, _Main2, _Sec, _Water });
             StandardChargeBreakDown sc = c.StandardChargeBreakDowns;
-            c.Box251 = sc.Electricity + sc.Gas + sc.Other;
+            c.Box251 = sc.Electricity + sc.Gas + sc.Other + sc.Community;
             c.HeatingCost = c.Box240 + c.Box241 + c.Box242;
             c.Box255 = c.Box240 + c.Box241 + c.Box242 + c.Box245 + c.Box246 + c.Box247 + c.Box247Imm + c.Box248 + c.Box249 + c.Box250 + c.Box251 + c.Box252;
             if (actual)
@@ -719,6 +719,7 @@ namespace RSAP.Calculation.Calculation_2012
                 double charge = prices(code).StandingCharge;
                 if (Table12_2012.IsElectric(code)) sc.Electricity += charge;
                 else if (code == Table12_2012.MainsGas) sc.Gas += charge;
+                else if (code == 48) sc.Community += charge;
                 else sc.Other += charge;
             }
             return sc;
@@ -965,7 +966,7 @@ namespace RSAP.Calculation.Calculation_2012
             c.Box353_OA = GenerationCost(e.Box334_OA, prices);
             c.StandardChargeBreakDowns = StandingCharges(prices, new[] { _Heat, _Sec, _Water });
             StandardChargeBreakDown sc = c.StandardChargeBreakDowns;
-            c.Box351 = sc.Electricity + sc.Gas + sc.Other;
+            c.Box351 = sc.Electricity + sc.Gas + sc.Other + sc.Community;
             c.Box355 = c.Box340a + c.Box340b + c.Box340c + c.Box340d + c.Box340e + c.Box341 + c.Box342a + c.Box342b + c.Box342c + c.Box342d + c.Box342e
                      + c.Box345 + c.Box346 + c.Box347 + c.Box348 + c.Box349 + c.Box350 + c.Box351
                      + GenerationCost(e.Box333 + e.Box334, prices);

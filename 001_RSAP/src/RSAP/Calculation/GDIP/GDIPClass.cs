@@ -14,7 +14,7 @@ namespace RSAP.Calculation.GDIP
 
         #region Declaration
         public Info Information { get; set; }
-        public List<RSAP.Occupancy_Assessment.OccupancyClass.Recommendation> Recommends { get; set; }
+        public List<RSAP.Occupancy_Assessment.OccupancyClass.Recommendation> Recommends { get; set; } = new List<RSAP.Occupancy_Assessment.OccupancyClass.Recommendation>();
         #endregion
 
 

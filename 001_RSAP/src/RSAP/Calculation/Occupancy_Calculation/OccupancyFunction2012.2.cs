@@ -11,16 +11,6 @@ using RSAP.MyEnums;
 using static RSAP.RdSAP.Survey_Class.HeaderFunctions_Class;
 using static RSAP.Calculation.Other_Classes.HeaderFunctions_Class;
 using static RSAP.Calculation.RdSAPtoSAP.RdSAP_TO_SAP;
-using static RSAP.Calculation.SAPArraysCalcs.Costs_2012;
-using static RSAP.Calculation.SAPArraysCalcs.Energy_2012;
-using static RSAP.Calculation.SAPArraysCalcs.Errors_2012;
-using static RSAP.Calculation.SAPArraysCalcs.Fuel_Factor_2012;
-using static RSAP.Calculation.SAPArraysCalcs.Heat_Requirement_2012;
-using static RSAP.Calculation.SAPArraysCalcs.Heat_Systems_2012;
-using static RSAP.Calculation.SAPArraysCalcs.Heating_2012;
-using static RSAP.Calculation.SAPArraysCalcs.Internal_Temperature_2012;
-using static RSAP.Calculation.SAPArraysCalcs.LI_EC_2012;
-using static RSAP.Calculation.SAPArraysCalcs.Rating_2012;
 using static RSAP.Calculation.GDIP.GDIPClass;
 
 namespace RSAP.Calculation.Occupancy_Calculation

@@ -236,10 +236,10 @@ namespace RSAP.Calculation.Occupancy_Calculation
             if (currentFuel == 0) return;
             int mainFuelOA = Functions.MainFuelToOaFuel((MyEnums.HeatingEnums.HeatingFuelType)currentFuel);
             if (mainFuelOA == -1) return;
-            if (Current_Occupancy.OtherFuels.Where(fuels => fuels.Fuel == (OtherFuel.FuelType)mainFuelOA).ToList().Count == 0)
+            if (Current_Occupancy.OtherFuels.Where(fuels => fuels.Fuel == (OccupancyClass.OtherFuel.FuelType)mainFuelOA).ToList().Count == 0)
             {
-                OtherFuel f = new OtherFuel();
-                f.Fuel = (OtherFuel.FuelType)mainFuelOA;
+                OccupancyClass.OtherFuel f = new OccupancyClass.OtherFuel();
+                f.Fuel = (OccupancyClass.OtherFuel.FuelType)mainFuelOA;
                 f.FuelBillInfo = FuelBillInformation.NotAvailable;
                 Current_Occupancy.OtherFuels.Add(f);
             }
@@ -250,10 +250,10 @@ namespace RSAP.Calculation.Occupancy_Calculation
             if (currentFuel == MyEnums.HeatingEnums.HeatingFuelType.Empty) return;
             int mainFuelOA = Functions.MainFuelToOaFuel(currentFuel);
             if (mainFuelOA == -1) return;
-            if (Current_Occupancy.OtherFuels.Where(fuels => fuels.Fuel == (OtherFuel.FuelType)mainFuelOA).ToList().Count == 0)
+            if (Current_Occupancy.OtherFuels.Where(fuels => fuels.Fuel == (OccupancyClass.OtherFuel.FuelType)mainFuelOA).ToList().Count == 0)
             {
-                OtherFuel f = new OtherFuel();
-                f.Fuel = (OtherFuel.FuelType)mainFuelOA;
+                OccupancyClass.OtherFuel f = new OccupancyClass.OtherFuel();
+                f.Fuel = (OccupancyClass.OtherFuel.FuelType)mainFuelOA;
                 f.FuelBillInfo = FuelBillInformation.NotAvailable;
                 Current_Occupancy.OtherFuels.Add(f);
                 ResetFactors(Current_Occupancy, true);

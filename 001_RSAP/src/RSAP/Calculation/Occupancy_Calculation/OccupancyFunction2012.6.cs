@@ -297,7 +297,7 @@ namespace RSAP.Calculation.Occupancy_Calculation
             }
         }
 
-        void AddXMLOption(OccupancyClass.MeasureOption myOption, bool overWrite)
+        void AddXMLOption(OccupancyClass.MeasureOption myOption, bool overWrite = false)
         {
             OccupancyClass.MeasureOption optionLoop = currentRec.RecommendationXMLOptions
                 .Where(optionsList => optionsList.OptionName == myOption.OptionName).FirstOrDefault();

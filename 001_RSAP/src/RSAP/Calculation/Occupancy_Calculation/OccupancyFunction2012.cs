@@ -2,7 +2,6 @@ using RSAP.MyEnums;
 using RSAP.RdSAP;
 using System;
 using System.Linq;
-using static RSAP.Output_Functions;
 
 namespace RSAP.Calculation.Occupancy_Calculation
 {

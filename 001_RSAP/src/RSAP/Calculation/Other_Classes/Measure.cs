@@ -27,6 +27,10 @@ namespace RSAP.Calculation.Other_Classes
         public double SAPChange { get; set; }
         public double CO2Change { get; set; }
         public double CostChange { get; set; }
+        /// <summary>
+        /// Change of the occupancy assessment's bills (the household as surveyed).
+        /// </summary>
+        public double CostChangeOA { get; set; }
         public double EnergyChange { get; set; }
         public string Energy { get; set; }
         public string Environ { get; set; }

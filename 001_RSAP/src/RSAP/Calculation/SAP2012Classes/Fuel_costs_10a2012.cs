@@ -68,5 +68,6 @@ namespace RSAP.Calculation.SAP2012Classes
         public double Electricity { get; set; }
         public double Gas { get; set; }
         public double Other { get; set; }
+        public double Community { get; set; }
     }
 }
