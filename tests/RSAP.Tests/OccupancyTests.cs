@@ -4,29 +4,25 @@ using RSAP.Calculation.Occupancy_Calculation;
 using RSAP.MyEnums;
 using RSAP.Occupancy_Assessment;
 using Xunit;
-using Xunit.Abstractions;
 
 namespace RSAP.Tests
 {
     // The occupancy assessment (OccupancyFunction2012): the household's bills and the improvement packages.
     public class OccupancyTests
     {
-        readonly ITestOutputHelper output;
-        public OccupancyTests(ITestOutputHelper output) { this.output = output; }
-
-        // The rating tests' uninsulated semi, lived in by its household: gas heating and cooking,
-        // the bills not to hand, every room heated by the boiler.
-        static OccupancyClass Household()
+        // The rating tests' uninsulated semi, lived in by three: gas cooking, mixer shower, bills not
+        // to hand, every room heated by the main system; the recommendations asked for.
+        static OccupancyClass Household(params string[] recommends)
         {
             var occupancy = new OccupancyClass
             {
-                Survey = RatingTests.UninsulatedSemi(),
-                NoOfOccupants = 3, ShowerType = OccupancyClass.ShowerTypeCode.Mixer, TumblePercent = 25, NoOfFridgeFreezers = 1,
-                MainFuel = HeatingEnums.HeatingFuelType.Mains_Gas,
+                Survey = RatingTests.UninsulatedSemi(), NoOfOccupants = 3, ShowerType = OccupancyClass.ShowerTypeCode.Mixer,
+                TumblePercent = 25, NoOfFridgeFreezers = 1, MainFuel = HeatingEnums.HeatingFuelType.Mains_Gas,
             };
+            occupancy.Survey.Addendums = new RdSAP.Survey_Class.Addendums_Class();
             for (int i = 0; i < 5; i++)
                 occupancy.HeatingByRooms.Add(new OccupancyClass.RoomHeating { HeatingByMain = true });
-            foreach (string code in new[] { "A", "B", "T" })
+            foreach (string code in recommends)
                 occupancy.Recommends.Add(new OccupancyClass.Recommendation { RecommendationCode = code });
             Calculation.Functions.SetupStandardFuels(occupancy);
             return occupancy;
@@ -35,12 +31,47 @@ namespace RSAP.Tests
         [Fact]
         public void AssessmentCarriesBillsAndImprovementSavings()
         {
-            var result = new OccupancyFunction2012().CalculateNow(Household(), false);
-            output.WriteLine(result.ErrorString);
+            var assessment = new OccupancyFunction2012();
+            var result = assessment.CalculateNow(Household("A", "B"), false);
             Assert.True(result.Complete, result.ErrorString);
-            Assert.True(result.OACosts > 0);
-            foreach (var m in result.Improvements) output.WriteLine(m.recCode + " " + m.CostChange + " " + m.CostChangeOA + " " + m.CO2Change);
-            Assert.Contains(result.Improvements, m => m.CostChangeOA > 0);
+            Assert.InRange(result.OACosts, 500, 3000);
+            Assert.True(assessment.Get_Fuelbill_Gas() > 0 && assessment.Get_Fuelbill_Electricity() > 0);
+            Assert.Equal(new[] { "A", "B" }, result.Improvements.Select(m => m.recCode));
+            Assert.All(result.Improvements, m => Assert.True(m.CostChangeOA > 0 && m.CO2Change < 0));
+            Assert.True(result.ImOACosts < result.OACosts);
+        }
+
+        [Fact]
+        public void GdipPlanSetsTheMeasuresOptionsAndLeavesOutCancelledOnes()
+        {
+            var plain = new OccupancyFunction2012().CalculateNow(Household("A"), false).Improvements.Single();
+            var gdip = new GDIPClass { Information = new GDIPClass.Info() };
+            var loft = new OccupancyClass.Recommendation { RecommendationCode = "A" };
+            loft.RecommendationOptions.Add(new OccupancyClass.MeasureOption(OccupancyClass.MeasureOptionType._double, "U Value", 0.6));
+            gdip.Recommends.Add(loft);
+            gdip.Recommends.Add(new OccupancyClass.Recommendation { RecommendationCode = "B", Cancelled = true });
+
+            var result = new OccupancyFunction2012().CalculateNow(Household("A", "B"), false, gdip);
+            Assert.True(result.Complete, result.ErrorString);
+            var measure = result.Improvements.Single();
+            Assert.Equal("A", measure.recCode);
+            Assert.InRange(measure.CostChangeOA, 1, plain.CostChangeOA - 1);
+            Assert.Contains(loft.RecommendationXMLOptions, o => o.OptionName == "Lifetime" && System.Convert.ToDouble(o.OptionValue) == 42);
+        }
+
+        [Fact]
+        public void OilBoilerSwitchesToGasCondensingBoiler()
+        {
+            var household = Household("T");
+            household.Survey.MainHeating[0].Fuel = (int)HeatingEnums.HeatingFuelType.Heating_Oil;
+            household.Survey.MainHeating[0].SAPCode = 125;
+            household.MainFuel = HeatingEnums.HeatingFuelType.Heating_Oil;
+            var assessment = new OccupancyFunction2012();
+            var result = assessment.CalculateNow(household, false);
+            Assert.True(result.Complete, result.ErrorString);
+            Assert.True(result.Improvements.Single(m => m.recCode == "T").CostChangeOA > 0);
+            Assert.Equal("mains gas", assessment.OccupancySAPImprove.MainHeating.Fuel);
+            Assert.Contains(assessment.Other_kWh_Saved, f => f.Fuel == "heating oil" && f.kWh > 1000);
         }
     }
 }

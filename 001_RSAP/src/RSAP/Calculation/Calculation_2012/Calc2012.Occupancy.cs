@@ -1,7 +1,7 @@
 /*
  * The occupancy assessment's inputs to a run: its data (fuel use, scaling factors and the
- * overrides of the standard SAP assumptions) and how it treats each heating system. Kept out of
- * the build until RSAP.Occupancy_Assessment (OccupancyAssessmentClasses, OccupancyClass) is joined.
+ * overrides of the standard SAP assumptions) and how it treats each heating system. OccupancyData
+ * is a field: the assessment hands it on by reference (CorrectTariff).
  */
 using RSAP.Calculation.Occupancy_Calculation;
 using RSAP.Occupancy_Assessment;

@@ -1,8 +1,7 @@
 /*
  * What an occupancy assessment (OccupancyData) changes in sections 9 and 10: the scaling factor
  * of each box (the <box>_factor members, used once Scaling_Factors_Set), the household's own
- * energy uses (showers, cooking, appliances) and its overrides of the heating systems. Kept out of
- * the build, like Calc2012.Occupancy.cs, until RSAP.Occupancy_Assessment is joined.
+ * energy uses (showers, cooking, appliances) and its overrides of the heating systems.
  */
 using System;
 using RSAP.Calculation.SAP2012Classes;

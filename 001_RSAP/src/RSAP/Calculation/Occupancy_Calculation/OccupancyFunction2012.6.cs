@@ -492,6 +492,7 @@ namespace RSAP.Calculation.Occupancy_Calculation
             {
                 ErrorString = "";
                 Improvements = new List<Measure>();
+                Costings = new Proportions();
             }
 
             public class Proportions
