@@ -229,8 +229,42 @@ namespace RSAP.PCDFData
             public double SAPEff { get; set; }
             public double StoreVolume { get; set; }
             public string KeepHot { get; set; }
-            public string FirstYear { get; set; }
-            public string FinalYear { get; set; }
+            public string FirstManu { get; set; }
+            public string FinManu { get; set; }
+            // Further Table 105 columns, shown by RdPcdfDetails as the data file gives them.
+            public string EntryUpdate { get; set; }
+            public string GCNumber { get; set; }
+            public string MountPosition { get; set; }
+            public string ExposureRating { get; set; }
+            public string SubTypeTable { get; set; }
+            public string SubTypeIndex { get; set; }
+            public string FanAssist { get; set; }
+            public string BoilPowBot { get; set; }
+            public string BoilPowTop { get; set; }
+            public string EngEffClss { get; set; }
+            public string AnnuelEff { get; set; }
+            public string HotWaterEff { get; set; }
+            public string EffCat { get; set; }
+            public string LPGTstGas { get; set; }
+            public string LPGTstCorrection { get; set; }
+            public string SAPEqUsed { get; set; }
+            public string Ignition { get; set; }
+            public string BurnCont { get; set; }
+            public string ElPowFire { get; set; }
+            public string ElPowNtFire { get; set; }
+            public string StrType { get; set; }
+            public string StrLoss { get; set; }
+            public string StrSep { get; set; }
+            public string StrVol { get; set; }
+            public string StrSolarVol { get; set; }
+            public string StrInsThk { get; set; }
+            public string StrInsType { get; set; }
+            public string StrTemp { get; set; }
+            public string StrHtLoss { get; set; }
+            public string SeperateDHWTests { get; set; }
+            public string KpHtFac { get; set; }
+            public string KpHtTmr { get; set; }
+            public string KpHtElcHtr { get; set; }
         }
 
         /// <summary>Solid fuel boilers.</summary>

@@ -141,10 +141,10 @@ namespace RSAP.UI.RdSapPages.SubPages
             StkItems.Children.Add(new PcdfRow("Boiler Power (top of range)", boilerDetails.BoilPowTop));
             StkItems.Children.Add(new PcdfRow("Energy Efficiency class", boilerDetails.EngEffClss));
             StkItems.Children.Add(new PcdfRow("Annual Seasonal Efficiency", boilerDetails.AnnuelEff));
-            StkItems.Children.Add(new PcdfRow("SAP Winter Seasonal Efficiency", boilerDetails.WinterEff));
-            StkItems.Children.Add(new PcdfRow("SAP Summer Seasonal Efficiency", boilerDetails.SummerEff));
+            StkItems.Children.Add(new PcdfRow("SAP Winter Seasonal Efficiency", boilerDetails.WinterEff.ToString()));
+            StkItems.Children.Add(new PcdfRow("SAP Summer Seasonal Efficiency", boilerDetails.SummerEff.ToString()));
             StkItems.Children.Add(new PcdfRow("Hot Water Efficiency", boilerDetails.HotWaterEff));
-            StkItems.Children.Add(new PcdfRow("SAP 2005 Seasonal Efficiency", boilerDetails.SAPEff));
+            StkItems.Children.Add(new PcdfRow("SAP 2005 Seasonal Efficiency", boilerDetails.SAPEff.ToString()));
             StkItems.Children.Add(new PcdfRow("Efficiency Category", boilerDetails.EffCat));
             StkItems.Children.Add(new PcdfRow("Test gas for LPG", boilerDetails.LPGTstGas));
             StkItems.Children.Add(new PcdfRow("Test correction for LPG", boilerDetails.LPGTstCorrection));
