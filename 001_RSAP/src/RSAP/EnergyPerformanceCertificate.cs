@@ -1,6 +1,8 @@
 namespace RSAP
 {
     using System.Xml.Serialization;
+    using Rsap.Schema;
+    using RSAP.Services.Schema;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.33440")]
     [System.SerializableAttribute()]

@@ -2,6 +2,7 @@ namespace RSAP
 {
     using System;
     using System.Xml.Serialization;
+    using RSAP.Services.Schema;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.33440")]
     [System.SerializableAttribute()]

@@ -1,6 +1,7 @@
 namespace RdSAP
 {
     using System.Xml.Serialization;
+    using RSAP.RdSAP10;
 
     [XmlType(TypeName = "Photovoltaic-Supply", Namespace = "http://www.epcregister.com/xsd/rdsap")]
     [XmlRoot(ElementName = "Photovoltaic-Supply", Namespace = "http://www.epcregister.com/xsd/rdsap", IsNullable = false)]

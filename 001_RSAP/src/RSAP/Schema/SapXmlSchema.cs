@@ -2,6 +2,9 @@
 
 namespace Rsap.Schema {
     using System.Xml.Serialization;
+    using RdSAP;
+    using RSAP.RdSAP10;
+    using RSAP.Services.Schema;
     
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.33440")]

@@ -1,4 +1,5 @@
 using System;
+using RdSAP;
 
 namespace RSAP.Services.Schema
 {

@@ -1,6 +1,9 @@
 using System;
 using System.ComponentModel;
 using System.Xml.Serialization;
+using RdSAP;
+using Rsap.Schema;
+using RSAP.RdSAP10;
 
 namespace RSAP.Services.Schema
 {
