@@ -1,4 +1,9 @@
 using RSAP;
+using RdSAP;
+using Rsap.Schema;
+using RSAP.RdSAP10;
+using RSAP.Services.Schema;
+using PumpAge = RdSAP.PumpAge;
 using static RSAP.MyEnums.HeatingEnums;
 using RSAP.RdSAP;
 using RSAP.UI.Controls;
