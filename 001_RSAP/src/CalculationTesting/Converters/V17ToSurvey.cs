@@ -2310,7 +2310,7 @@ namespace CalculationTesting.Converters
 
         void PV()
         {
-            if (_v17.SAPData.SAPPropertyDetails.SAPEnergySource.PhotovoltaicSupply.Items[0].GetType().ToString().Equals("CalculationTesting.Converters.PVArrays"))
+            if (_v17.SAPData.SAPPropertyDetails.SAPEnergySource.PhotovoltaicSupply.Items[0] is PVArrays)
             {
                 _survey.Renewable.PhotovoltaicSupplyPresent = true;
 

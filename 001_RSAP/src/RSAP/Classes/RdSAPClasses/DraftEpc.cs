@@ -211,6 +211,14 @@ namespace RSAP.Classes.RdSAPClasses
             return html;
         }
 
+        // the feature's energy efficiency rating (1 very poor .. 5 very good) drawn as five stars
+        private static string GetImage(int rating)
+        {
+            if (rating < 1 || rating > 5)
+                return "N/A";
+            return new string('\u2605', rating) + new string('\u2606', 5 - rating);
+        }
+
 
     }
 }
