@@ -4,6 +4,7 @@ using Rsap.Schema;
 using RSAP.RdSAP10;
 using RSAP.Services.Schema;
 using PumpAge = RdSAP.PumpAge;
+using StorageHeater = RdSAP.StorageHeater;
 using static RSAP.MyEnums.HeatingEnums;
 using RSAP.RdSAP;
 using RSAP.UI.Controls;
