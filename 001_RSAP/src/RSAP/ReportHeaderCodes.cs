@@ -46,8 +46,8 @@ namespace RSAP {
         private object itemField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute("Disclosure-Code", typeof(DisclosureCode))]
-    [System.Xml.Serialization.XmlElementAttribute("Disclosure-Text", typeof(string))]
+        [System.Xml.Serialization.XmlElementAttribute("Related-Party-Disclosure-Number", typeof(DisclosureCode))]
+    [System.Xml.Serialization.XmlElementAttribute("Related-Party-Disclosure-Text", typeof(string))]
         public object Item {
             get {
                 return this.itemField;

@@ -378,7 +378,7 @@ namespace RSAP.Converters
             heatingSystem.FanFluePresent = ConvertYN(details.Element(ns + "Fan-Flue-Present")?.Value);
             heatingSystem.PumpAge = PickerController.GetEnumValueBySchemaValue(HeatingPickers.PumpAges, details.Element(ns + "Central-Heating-Pump-Age")?.Value);
             heatingSystem.FlowTemp = PickerController.GetEnumValueBySchemaValue(HeatingPickers.FlowTemperatures, details.Element(ns + "Emitter-Temperature")?.Value);
-            heatingSystem.MCSInstalled = ConvertYN(details.Element(ns + "MCS-Installed-Heat-PumpMCS-Installed-Heat-Pump")?.Value);
+            heatingSystem.MCSInstalled = ConvertYN(details.Element(ns + "MCS-Installed-Heat-Pump")?.Value);
             heatingSystem.ControlsIndexNumber= details.Element(ns + "Compensating-Controller-Index-Number")?.Value;
             heatingSystem.WeatherCompensatorIndexNumber= details.Element(ns + "TTZC-Index-Number")?.Value;
             heatingSystem.HasWeatherCompensator = !string.IsNullOrWhiteSpace(heatingSystem.WeatherCompensatorIndexNumber);
