@@ -145,6 +145,9 @@ namespace RSAP {
         /// <remarks/>
         [System.Xml.Serialization.XmlEnumAttribute("3")]
         Item3,
+        
+        /// <remarks/>
+        ND,
     }
     
     /// <remarks/>
@@ -174,10 +177,6 @@ namespace RSAP {
         Item5,
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlEnumAttribute("6")]
-        Item6,
-        
-        /// <remarks/>
         [System.Xml.Serialization.XmlEnumAttribute("7")]
         Item7,
         
@@ -204,6 +203,10 @@ namespace RSAP {
         /// <remarks/>
         [System.Xml.Serialization.XmlEnumAttribute("13")]
         Item13,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("14")]
+        Item14,
     }
     
     /// <remarks/>

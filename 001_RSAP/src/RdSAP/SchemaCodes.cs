@@ -15,10 +15,6 @@ namespace RdSAP {
         /// <remarks/>
         [System.Xml.Serialization.XmlEnumAttribute("2")]
         Item2,
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlEnumAttribute("3")]
-        Item3,
     }
     
     /// <remarks/>
@@ -49,10 +45,6 @@ namespace RdSAP {
         /// <remarks/>
         [System.Xml.Serialization.XmlEnumAttribute("1")]
         Item1,
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlEnumAttribute("2")]
-        Item2,
         
         /// <remarks/>
         [System.Xml.Serialization.XmlEnumAttribute("3")]
@@ -209,6 +201,10 @@ namespace RdSAP {
         /// <remarks/>
         [System.Xml.Serialization.XmlEnumAttribute("3")]
         Item3,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("4")]
+        Item4,
     }
     
     /// <remarks/>

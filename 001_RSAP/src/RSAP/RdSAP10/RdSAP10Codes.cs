@@ -185,14 +185,6 @@ namespace RSAP.RdSAP10 {
         Item3,
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlEnumAttribute("4")]
-        Item4,
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlEnumAttribute("5")]
-        Item5,
-        
-        /// <remarks/>
         [System.Xml.Serialization.XmlEnumAttribute("6")]
         Item6,
         
@@ -372,6 +364,10 @@ namespace RSAP.RdSAP10 {
         /// <remarks/>
         [System.Xml.Serialization.XmlEnumAttribute("8")]
         Item8,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("9")]
+        Item9,
     }
     
     /// <remarks/>
@@ -517,14 +513,6 @@ namespace RSAP.RdSAP10 {
         /// <remarks/>
         [System.Xml.Serialization.XmlEnumAttribute("5")]
         Item5,
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlEnumAttribute("6")]
-        Item6,
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlEnumAttribute("7")]
-        Item7,
         
         /// <remarks/>
         [System.Xml.Serialization.XmlEnumAttribute("8")]

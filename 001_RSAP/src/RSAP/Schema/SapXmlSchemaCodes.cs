@@ -108,6 +108,10 @@ namespace Rsap.Schema {
     public enum BuildingPartCode {
         
         /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("0")]
+        Item0,
+        
+        /// <remarks/>
         [System.Xml.Serialization.XmlEnumAttribute("1")]
         Item1,
         
@@ -122,10 +126,6 @@ namespace Rsap.Schema {
         /// <remarks/>
         [System.Xml.Serialization.XmlEnumAttribute("4")]
         Item4,
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlEnumAttribute("5")]
-        Item5,
     }
     
     /// <remarks/>

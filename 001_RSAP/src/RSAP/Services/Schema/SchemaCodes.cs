@@ -209,6 +209,9 @@ namespace RSAP.Services.Schema {
         /// <remarks/>
         [System.Xml.Serialization.XmlEnumAttribute("5")]
         Item5,
+        
+        /// <remarks/>
+        ND,
     }
     
     /// <remarks/>
@@ -255,6 +258,9 @@ namespace RSAP.Services.Schema {
         /// <remarks/>
         [System.Xml.Serialization.XmlEnumAttribute("6")]
         Item6,
+        
+        /// <remarks/>
+        NR,
     }
     
     /// <remarks/>
@@ -289,10 +295,6 @@ namespace RSAP.Services.Schema {
 [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.epcregister.com/xsd/rdsap")]
     public enum VentilationTypeCode {
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlEnumAttribute("0")]
-        Item0,
         
         /// <remarks/>
         [System.Xml.Serialization.XmlEnumAttribute("1")]
