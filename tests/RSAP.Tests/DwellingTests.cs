@@ -10,7 +10,6 @@ using Xunit;
 namespace RSAP.Tests
 {
     // Survey -> SAP dwelling (RdSAP_TO_SAP) with products from the shipped PCDF data.
-    [Collection("AppendixS")]
     public class DwellingTests
     {
         static Extension_Class Part(int age, double area, double perimeter, int storeys)
@@ -90,6 +89,21 @@ namespace RSAP.Tests
             Assert.Equal(901, dwelling.Water.SystemRef);
             Assert.Equal("mains gas", dwelling.Water.Fuel);
             Assert.Equal(0, dwelling.Water.Cylinder.Volume);
+        }
+
+        [Fact]
+        public void RoomHeaterInFewRoomsBecomesSecondaryAndHeatsWaterAsSuch()
+        {
+            var survey = Survey(1, Part(7, 50, 30, 2));
+            survey.Age.MHeatHabRooms = 1;
+            survey.MainHeating[0].SAPCode = 609; survey.MainHeating[0].Fuel = 1;
+
+            var dwelling = new RdSAP_TO_SAP().Convert_2_SAP(survey);
+
+            Assert.Equal(693, dwelling.MainHeating.SAPTableCode);
+            Assert.Equal(609, dwelling.SecHeating.SAPTableCode);
+            Assert.Equal(902, dwelling.Water.SystemRef);
+            Assert.Equal("mains gas", dwelling.Water.Fuel);
         }
 
         [Fact]
