@@ -47,7 +47,7 @@ namespace RSAP.Tests
         static string MD5(string s) => Convert.ToHexString(System.Security.Cryptography.MD5.HashData(System.Text.Encoding.UTF8.GetBytes(s))).ToLowerInvariant();
 
         // Runs one XxxAsync call and returns its XxxCompleted arguments.
-        static async Task<T> Call<T>(Action<EventHandler<T>> subscribe, Action start)
+        internal static async Task<T> Call<T>(Action<EventHandler<T>> subscribe, Action start)
         {
             var done = new TaskCompletionSource<T>();
             subscribe((s, e) => done.TrySetResult(e));

@@ -15,7 +15,7 @@ namespace RSAP.Tests
     {
         // A 1950s semi-detached house, 2 x 42.5 m2, with uninsulated cavity walls and loft, a gas
         // boiler from the SAP tables (code 102) with radiators and a cylinder.
-        static Survey_Class UninsulatedSemi()
+        internal static Survey_Class UninsulatedSemi()
         {
             var main = new Extension_Class
             {

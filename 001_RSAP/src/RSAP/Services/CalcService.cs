@@ -25,7 +25,7 @@ namespace RSAP.Services
         {
             get
             {
-                return "http://calculation.example/";
+                return Classes.Globals.ServiceAddress("http://calculation.example/");
             }
         }
 
