@@ -32,12 +32,15 @@ namespace RSAP.StubServices
             builder.Services.AddSingleton<IMelnemexServices, MelnemexServices>();
             builder.Services.AddSingleton<IFloorPlansService, FloorPlansService>();
             builder.Services.AddSingleton<ICalculationServer, CalculationServer>();
+            builder.Services.AddSingleton<ILodgementServer, LodgementServer>();
+            builder.Services.AddSingleton<IXMLDownloadServer, LodgementServer>();
 
             var app = builder.Build();
             ((IEndpointRouteBuilder)app).UseSoapEndpoint<IMelnemexServices>(o => { o.Path = "/"; o.SoapSerializer = SoapSerializer.DataContractSerializer; });
             app.UseStaticFiles(new StaticFileOptions { FileProvider = new PhysicalFileProvider(store.Dir("Documents")) });
             FloorPlansService.Map(app);
             CalculationServer.Map(app);
+            LodgementServer.Map(app);
             AddressEndpoints.Map(app, store);
 
             // Share request: recorded in the data folder (the real service e-mails it).

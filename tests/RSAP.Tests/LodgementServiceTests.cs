@@ -7,6 +7,8 @@ using System.Threading.Tasks;
 using System.Xml.Linq;
 using RSAP.Calculation.RdSAP_Calculation;
 using RSAP.CalculationService;
+using RSAP.LodgementSvc;
+using RSAP.XMLDownloadSvc;
 using RSAP.Services;
 using Xunit;
 using static RSAP.Tests.MainServiceTests;
@@ -57,6 +59,56 @@ namespace RSAP.Tests
             Assert.Equal("12 Oak Road", doc.Descendants(Ns + "Address-Line-1").Single().Value);
             Assert.Equal("85", doc.Descendants(Ns + "Total-Floor-Area").Single().Value);
             Assert.NotEmpty(doc.Descendants(Ns + "Suggested-Improvements").Elements());
+        }
+    
+        static async Task<LodgementResult> Lodge(MelnemexRequestClass request)
+        {
+            var c = LodgementService.Instance.ServiceClient;
+            return (await Call<MelnemexLodgeCompletedEventArgs>(h => c.MelnemexLodgeCompleted += h, () => c.MelnemexLodgeAsync(request))).Result;
+        }
+
+        static async Task<XMLResult> Download(string rrn, int rdSapId)
+        {
+            var service = XMLDownload.Instance;
+            var request = new XMLRequest
+            {
+                RRN = rrn, RDSAPID = rdSapId, Security = service.ServiceSecurity, MelnemexCredentials = service.GetCredentials(),
+                Selection = service.GetXMLSelection(MyEnums.SurveyObjectEnums.SurveyType.EPC, MyEnums.SurveyEnums.CountryCode.England, DownLoadTypeType.Local)
+            };
+            return (await Call<XMLDownloadCompletedEventArgs>(h => service.ServiceClient.XMLDownloadCompleted += h, () => service.ServiceClient.XMLDownloadAsync(request))).Result;
+        }
+
+        [Fact]
+        public async Task LodgementGivesRrnOnceAndDownloadReturnsTheXml()
+        {
+            var request = LodgementService.Instance.GetRequest(AssessmentAssessmentType.EPC, 5002);
+            request.XML = await Xml(Survey(5002));
+            var lodged = await Lodge(request);
+            Assert.Empty(lodged.Errors);
+            Assert.Matches(@"^\d{4}-\d{4}-\d{4}-\d{4}-\d{4}$", lodged.RRN);
+
+            var again = await Lodge(request);
+            Assert.Null(again.RRN);
+            Assert.Contains(again.Errors[0].ErrorCode, new[] { 28, 200 });
+
+            foreach (var result in new[] { await Download(lodged.RRN, 0), await Download(null, 5002) })
+            {
+                Assert.True(result.Success);
+                var doc = XDocument.Parse(result.Data);
+                Assert.Equal(lodged.RRN, doc.Descendants(Ns + "RRN").Single().Value);
+                Assert.Equal(XDocument.Parse(request.XML).Descendants(Ns + "Energy-Rating-Current").Single().Value, doc.Descendants(Ns + "Energy-Rating-Current").Single().Value);
+            }
+            Assert.False((await Download("0000-0000-0000-0000-0001", 0)).Success);
+        }
+
+        [Fact]
+        public async Task MalformedXmlIsNotLodged()
+        {
+            var request = LodgementService.Instance.GetRequest(AssessmentAssessmentType.EPC, 5003);
+            request.XML = "<RdSAP-Report><RRN>";
+            var refused = await Lodge(request);
+            Assert.Null(refused.RRN);
+            Assert.NotEmpty(refused.Errors);
         }
     }
 }
