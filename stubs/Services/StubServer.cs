@@ -34,6 +34,7 @@ namespace RSAP.StubServices
             builder.Services.AddSingleton<ICalculationServer, CalculationServer>();
             builder.Services.AddSingleton<ILodgementServer, LodgementServer>();
             builder.Services.AddSingleton<IXMLDownloadServer, LodgementServer>();
+            builder.Services.AddSingleton<IReportsServer, ReportsServer>();
 
             var app = builder.Build();
             ((IEndpointRouteBuilder)app).UseSoapEndpoint<IMelnemexServices>(o => { o.Path = "/"; o.SoapSerializer = SoapSerializer.DataContractSerializer; });
@@ -41,6 +42,7 @@ namespace RSAP.StubServices
             FloorPlansService.Map(app);
             CalculationServer.Map(app);
             LodgementServer.Map(app);
+            ReportsServer.Map(app);
             AddressEndpoints.Map(app, store);
 
             // Share request: recorded in the data folder (the real service e-mails it).

@@ -8,6 +8,7 @@ using System.Xml.Linq;
 using RSAP.Calculation.RdSAP_Calculation;
 using RSAP.CalculationService;
 using RSAP.LodgementSvc;
+using RSAP.ReportsService;
 using RSAP.XMLDownloadSvc;
 using RSAP.Services;
 using Xunit;
@@ -109,6 +110,20 @@ namespace RSAP.Tests
             var refused = await Lodge(request);
             Assert.Null(refused.RRN);
             Assert.NotEmpty(refused.Errors);
+        }
+    
+        [Fact]
+        public async Task SapWorksheetComesBackAsPdf()
+        {
+            var calculation = new Function2012();
+            calculation.CalculateNow(Survey(5004));
+            var worksheet = new Classes.RdSAPClasses.SAPWorksheetConversion().Convert(calculation.Calculation);
+            var details = new AdditionalDetails { RdSapid = "5004", CalculationVersion = AdditionalDetails.CalculationType.SapCalculation, Assessor = new AdditionalDetails.AssessorDetails { MelnemexNumber = "TEST000001" } };
+            var c = ReportService.Instance.ServiceClient;
+            var e = await Call<Create_SAP_ReportCompletedEventArgs>(h => c.Create_SAP_ReportCompleted += h, () => c.Create_SAP_ReportAsync(worksheet, details));
+            Assert.DoesNotContain("Error Message:", e.Result);
+            var pdf = await new System.Net.Http.HttpClient().GetByteArrayAsync(Classes.Globals.DocumentUrl + e.Result);
+            Assert.Equal("%PDF", System.Text.Encoding.ASCII.GetString(pdf, 0, 4));
         }
     }
 }

@@ -28,17 +28,17 @@ namespace RSAP.Services
             {
                 if (Globals.GlobalEnviroment == Globals.Enviroments.Development)
                 {
-                    return "http://localhost:11606/";
+                    return Globals.ServiceAddress("http://localhost:11606/");
                 }
                 if (Globals.GlobalEnviroment == Globals.Enviroments.UAT)
                 {
-                    return "http://reportsetservice-uat.example/";
+                    return Globals.ServiceAddress("http://reportsetservice-uat.example/");
                 }
                 if (Globals.GlobalEnviroment == Globals.Enviroments.Live)
                 {
-                    return "http://reportservice-live.example/";
+                    return Globals.ServiceAddress("http://reportservice-live.example/");
                 }
-                return "http://reportsetservice-dev.example/";
+                return Globals.ServiceAddress("http://reportsetservice-dev.example/");
             }
         }
         private static BasicHttpBinding SecurityBinding

@@ -1,0 +1,85 @@
+/*
+ * Stand-in for the report service (IReports, SOAP, at "/" beside the main service, told apart by
+ * its SOAP action): Create_SAP_Report writes the SAP worksheet it is sent (each section's boxes)
+ * and Create_EPR the EPR figures and measures, each as a plain PDF in the data folder's
+ * Documents/, and answers the document's path under the document address.
+ */
+using System.Collections;
+using System.ServiceModel;
+using PdfSharp.Drawing;
+using PdfSharp.Fonts;
+using PdfSharp.Pdf;
+using RSAP.ReportsService;
+using SoapCore;
+
+namespace RSAP.StubServices
+{
+    [ServiceContract(Name = "IReports", Namespace = "http://tempuri.org/")]
+    public interface IReportsServer
+    {
+        [OperationContract] string Create_EPR(EPR_Data data, string transactionId, string encript);
+        [OperationContract] string Create_SAP_Report(Box2012 worksheet, AdditionalDetails details);
+    }
+
+    public class ReportsServer : IReportsServer
+    {
+        readonly Store store;
+
+        public ReportsServer(Store store) { this.store = store; }
+
+        public static void Map(WebApplication app) =>
+            app.UseWhen(c => c.Request.Headers["SOAPAction"].ToString().Contains("/IReports/"),
+                branch => branch.UseSoapEndpoint<IReportsServer>(o => { o.Path = "/"; o.SoapSerializer = SoapSerializer.DataContractSerializer; }));
+
+        /// <summary>Writes a plain PDF of the title and lines to path (created folders and all).</summary>
+        public static void WritePdf(string path, string title, IEnumerable<string> lines)
+        {
+            GlobalFontSettings.FontResolver ??= new DejaVuFontResolver();
+            var doc = new PdfDocument();
+            XGraphics gfx = null;
+            var font = new XFont("DejaVu Sans", 9);
+            double y = double.MaxValue;
+            foreach (var (text, size) in new[] { (title, 14.0) }.Concat(lines.Select(l => (l, 9.0))))
+            {
+                if (y > 800) { gfx = XGraphics.FromPdfPage(doc.AddPage()); y = 40; }
+                gfx.DrawString(text ?? "", size == 9 ? font : new XFont("DejaVu Sans", size), XBrushes.Black, 40, y);
+                y += size + 5;
+            }
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            doc.Save(path);
+        }
+
+        // One line per simple value of an object: "Name: value" (lists joined).
+        static IEnumerable<string> Values(object o) => o == null ? Enumerable.Empty<string>() :
+            o.GetType().GetProperties().Where(p => p.GetIndexParameters().Length == 0).Select(p => (p.Name, Value: p.GetValue(o)))
+                .Where(p => p.Value is string || p.Value is ValueType || p.Value is IEnumerable)
+                .Select(p => p.Name + ": " + (p.Value is IEnumerable list && p.Value is not string ? string.Join("  ", list.Cast<object>()) : p.Value));
+
+        string Save(string folder, string name, string title, IEnumerable<string> lines)
+        {
+            WritePdf(store.PathOf(Path.Combine("Documents", folder), name), title, lines);
+            return folder + "/" + name;
+        }
+
+        public string Create_SAP_Report(Box2012 worksheet, AdditionalDetails details)
+        {
+            if (worksheet == null) return "Error Message: no worksheet was sent";
+            var lines = new List<string> { $"RdSAP ID {details?.RdSapid}   Assessor {details?.Assessor?.FirstName} {details?.Assessor?.LastName} ({details?.Assessor?.MelnemexNumber})", "" };
+            foreach (var section in typeof(Box2012).GetProperties().Where(p => p.PropertyType.IsClass && p.PropertyType != typeof(string)))
+            {
+                lines.Add(section.Name.Replace('_', ' '));
+                lines.AddRange(Values(section.GetValue(worksheet)).Select(l => "    " + l));
+            }
+            return Save("Reports", $"{details?.RdSapid}-SAP-Worksheet-{DateTime.Now:yyyyMMddHHmmss}.pdf", "SAP 2012 Worksheet", lines);
+        }
+
+        public string Create_EPR(EPR_Data data, string transactionId, string encript)
+        {
+            if (data == null) return "Error Message: no EPR data was sent";
+            var lines = Values(data).Where(l => !l.StartsWith(nameof(EPR_Data.MeasureList))).ToList();
+            foreach (var measure in data.MeasureList ?? new())
+                lines.AddRange(new[] { "" }.Concat(Values(measure)));
+            return Save("EPR_Reports", data.RDSAPIDv + (data.Draft ? "-Draft_EPR.pdf" : "-Lodged_EPR.pdf"), "Energy Performance Report", lines);
+        }
+    }
+}
