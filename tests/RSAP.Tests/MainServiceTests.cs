@@ -23,15 +23,18 @@ namespace RSAP.Tests
         {
             readonly IDisposable app;
             readonly string data = Path.Combine(Path.GetTempPath(), "rsap-stub-" + Guid.NewGuid());
-            public Server()
+            // Set as the test assembly loads, before any test makes a service wrapper (each keeps its address).
+            [System.Runtime.CompilerServices.ModuleInitializer]
+            internal static void PickAddress()
             {
                 var listener = new TcpListener(IPAddress.Loopback, 0);
                 listener.Start();
-                var url = "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port;
+                Environment.SetEnvironmentVariable("RSAP_SERVICE_URL", "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port);
                 listener.Stop();
-                app = (IDisposable)StubServer.Start(url, data);
-                Environment.SetEnvironmentVariable("RSAP_SERVICE_URL", url);
             }
+
+            public Server() => app = (IDisposable)StubServer.Start(Environment.GetEnvironmentVariable("RSAP_SERVICE_URL"), data);
+
             public void Dispose()
             {
                 app.Dispose();
@@ -44,7 +47,7 @@ namespace RSAP.Tests
         static string MD5(string s) => Convert.ToHexString(System.Security.Cryptography.MD5.HashData(System.Text.Encoding.UTF8.GetBytes(s))).ToLowerInvariant();
 
         // Runs one XxxAsync call and returns its XxxCompleted arguments.
-        static async Task<T> Call<T>(Action<EventHandler<T>> subscribe, Action start)
+        internal static async Task<T> Call<T>(Action<EventHandler<T>> subscribe, Action start)
         {
             var done = new TaskCompletionSource<T>();
             subscribe((s, e) => done.TrySetResult(e));

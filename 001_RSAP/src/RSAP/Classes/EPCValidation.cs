@@ -1066,7 +1066,7 @@ namespace RSAP.Classes
             {
                 numberErrorsPossible = numberErrorsPossible + 1;
                 DateTime referenceDate = new DateTime(2014, 12, 4);
-                if (IsLodged(_currentSurvey.Info.Success) == false && _currentSurvey.Info.InspectionDate >= referenceDate && _currentSurvey.General.Transaction != 10)
+                if (Calculation.Functions.IsLodged(_currentSurvey.Info.Success) == false && _currentSurvey.Info.InspectionDate >= referenceDate && _currentSurvey.General.Transaction != 10)
                     if (totalPartyWallArea.Equals(0))
                     {
                         GetValidationItemParent(validationItems, ValidationParents.DimParts)["Main Building"].Add(new ValidationItemClass() { ValidationText = " Please Enter a Party Wall Length", ObjectName = _currentSurvey.Extensions[0].Identifier });
