@@ -1,11 +1,14 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
+using RSAP.Calculation.RdSAP_Calculation;
 using RSAP.Classes;
 using RSAP.Converters;
 using RSAP.RdSAP;
+using RSAP.ReportsService;
 using RSAP.Services;
 using Xunit;
 
@@ -51,6 +54,28 @@ namespace RSAP.Tests
             Assert.Equal(2.3, survey.Extensions[0].Storey[1].Height);
             Assert.Equal(10, survey.Extensions[1].PropAge);
             Assert.Equal(9.5, Assert.Single(survey.Extensions[1].Storey).Perimeter);
+        }
+
+        [Fact]
+        public void EprOfACalculatedHouseCarriesItsRatingsFloorAreaAndMeasures()
+        {
+            Survey_Class survey = RatingTests.UninsulatedSemi();
+            var calc = new Function2012();
+            var values = calc.CalculateNow(survey, new List<string>(), true);
+
+            EPR_Data epr = new EprConverter().Convert_ToOnline(survey, calc, values);
+
+            Assert.Equal(85, epr.TotalFloorAreaV, 3);
+            Assert.Equal(Math.Round(values.SAPRating), epr.SAPRating);
+            Assert.True(epr.SAPPotential > epr.SAPRating);
+            Assert.True(epr.PenergyUseV > 0);
+            Assert.Equal("MEL000007", epr.AssessorsAccreditationNoV);
+            Assert.True(epr.Draft);
+            Assert.Equal(values.Recommendations.Count, epr.MeasureList.Count);
+            // a measure without an in-use factor counts at 0.95, and the carbon saving is summed in tonnes
+            Assert.All(epr.MeasureList, m => Assert.True(m.IUFv > 0));
+            Assert.Equal(-values.Recommendations.Sum(r => (int)r.Recommendation.CO2Change) / 1000.0, epr.CO2AmountV, 6);
+            Assert.True(epr.CO2AmountV > 0);
         }
     }
 }
