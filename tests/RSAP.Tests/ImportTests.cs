@@ -69,7 +69,7 @@ namespace RSAP.Tests
             Assert.Equal(Math.Round(values.SAPRating), epr.SAPRating);
             Assert.True(epr.SAPPotential > epr.SAPRating);
             Assert.True(epr.PenergyUseV > 0);
-            Assert.Equal("MEL000007", epr.AssessorsAccreditationNoV);
+            Assert.Equal(MelnemexService.Instance.myUserDetails.MelnemexNumber, epr.AssessorsAccreditationNoV);
             Assert.True(epr.Draft);
             Assert.Equal(values.Recommendations.Count, epr.MeasureList.Count);
             // a measure without an in-use factor counts at 0.95, and the carbon saving is summed in tonnes
