@@ -1,4 +1,10 @@
 using RSAP;
+using RdSAP;
+using Rsap.Schema;
+using RSAP.RdSAP10;
+using RSAP.Services.Schema;
+using PumpAge = RdSAP.PumpAge;
+using StorageHeater = RdSAP.StorageHeater;
 using static RSAP.MyEnums.HeatingEnums;
 using RSAP.RdSAP;
 using RSAP.UI.Controls;
@@ -2305,7 +2311,7 @@ namespace CalculationTesting.Converters
 
         void PV()
         {
-            if (_v17.SAPData.SAPPropertyDetails.SAPEnergySource.PhotovoltaicSupply.Items[0].GetType().ToString().Equals("CalculationTesting.Converters.PVArrays"))
+            if (_v17.SAPData.SAPPropertyDetails.SAPEnergySource.PhotovoltaicSupply.Items[0] is PVArrays)
             {
                 _survey.Renewable.PhotovoltaicSupplyPresent = true;
 
