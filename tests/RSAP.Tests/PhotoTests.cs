@@ -1,0 +1,105 @@
+using System;
+using System.IO;
+using System.Text;
+using RSAP.Classes;
+using RSAP.Classes.ExifData;
+using RSAP.PlanUpService;
+using SkiaSharp;
+using Xamarin.Forms;
+using Xunit;
+using static RSAP.MyEnums.PlanUpEnums;
+
+namespace RSAP.Tests
+{
+    // Photos: the registered resizer on a real JPEG, the EXIF data a photo's stamp and position come
+    // from, and PlanUp's reply when PlanUp is not there.
+    public class PhotoTests
+    {
+        static PhotoTests() => FormsHost.Platform.Init();
+
+        static byte[] Jpeg(int width, int height)
+        {
+            using (var bitmap = new SKBitmap(width, height))
+            {
+                bitmap.Erase(SKColors.SteelBlue);
+                using (var data = SKImage.FromBitmap(bitmap).Encode(SKEncodedImageFormat.Jpeg, 80))
+                    return data.ToArray();
+            }
+        }
+
+        [Fact]
+        public void ResizerMakesThumbnailAndReadsSize()
+        {
+            var resizer = DependencyService.Get<IResizer>();
+            var photo = Jpeg(400, 300);
+            Assert.Equal(new Size(400, 300), resizer.GetDimensionsFrom(photo));
+            var thumb = resizer.ResizeImage(photo, 75, 75);
+            Assert.Equal(new Size(75, 75), resizer.GetDimensionsFrom(thumb));
+            Assert.Equal(Size.Zero, resizer.GetDimensionsFrom(Encoding.ASCII.GetBytes("not an image")));
+        }
+
+        [Fact]
+        public void ExifReaderReadsDatesAndGpsInBothByteOrders()
+        {
+            foreach (bool little in new[] { true, false })
+            {
+                var md = new ExifReader().ReadJpeg(new MemoryStream(WithExif(Jpeg(8, 8), little)));
+                Assert.Equal("2024:05:06 07:08:09", md.DateTime);
+                Assert.Equal("2024:05:06 07:08:00", md.DateTimeOriginal);
+                Assert.Equal(new[] { 51.0, 30.0, 12.5 }, md.GpsLatitude);
+                Assert.Equal(ExifGpsLatitudeRef.North, md.GpsLatitudeRef);
+                Assert.Equal(new[] { 0.0, 7.0, 30.0 }, md.GpsLongitude);
+                Assert.Equal(ExifGpsLongitudeRef.West, md.GpsLongitudeRef);
+            }
+            var none = new ExifReader().ReadJpeg(new MemoryStream(Jpeg(8, 8)));
+            Assert.Null(none.DateTimeOriginal);
+            Assert.Equal(ExifGpsLatitudeRef.Unknown, none.GpsLatitudeRef);
+        }
+
+        [Fact]
+        public void PlanUpCallWithoutPlanUpRepliesUnableToConnect()
+        {
+            OpenResult reply = null;
+            EventHandler<PlanUpTransferCompletedEventArgs> handler = (s, e) => reply = e.OpenResultData;
+            PlanUp.PlanUpTransferCompletedEvent += handler;
+            try
+            {
+                DependencyService.Get<IPlanUp>().CallPlanUp(PlanUpCallType.New, new OpenRequest { appname = PlanUp.GetRSAPNameInPlanUp(), propertyid = "7" });
+            }
+            finally
+            {
+                PlanUp.PlanUpTransferCompletedEvent -= handler;
+            }
+            Assert.Equal(PlanUpResponses.UnableToConnect, PlanUp.Instance.GetPlanupResponseResult(reply.Result));
+            Assert.Null(reply.Data);
+        }
+
+        // Puts an APP1 Exif segment (IFD0 with DateTime and the Exif and GPS pointers) after SOI.
+        static byte[] WithExif(byte[] jpeg, bool little)
+        {
+            var t = new MemoryStream();
+            var w = new BinaryWriter(t);
+            void U16(int v) { if (little) w.Write((ushort)v); else { w.Write((byte)(v >> 8)); w.Write((byte)v); } }
+            void U32(long v) { if (little) w.Write((uint)v); else { U16((int)(v >> 16)); U16((int)(v & 0xFFFF)); } }
+            void Entry(int tag, int format, int count, long value) { U16(tag); U16(format); U32(count); U32(value); }
+            void Ascii(string s) => w.Write(Encoding.ASCII.GetBytes(s + "\0"));
+            w.Write(Encoding.ASCII.GetBytes(little ? "II" : "MM")); U16(42); U32(8);
+            // IFD0 at 8: 3 entries, ends at 8 + 2 + 36 + 4 = 50.
+            U16(3); Entry(0x132, 2, 20, 130); Entry(0x8769, 4, 1, 50); Entry(0x8825, 4, 1, 68); U32(0);
+            // Exif IFD at 50: 1 entry, ends at 68.
+            U16(1); Entry(0x9003, 2, 20, 150); U32(0);
+            // GPS IFD at 68: 4 entries, ends at 122; dates at 130 and 150, rationals at 170 and 194.
+            U16(4); Entry(1, 2, 2, little ? 'N' : (long)'N' << 24); Entry(2, 5, 3, 170); Entry(3, 2, 2, little ? 'W' : (long)'W' << 24); Entry(4, 5, 3, 194); U32(0);
+            w.Write(new byte[130 - t.Length]); Ascii("2024:05:06 07:08:09");
+            Ascii("2024:05:06 07:08:00");
+            foreach (var (n, d) in new[] { (51, 1), (30, 1), (25, 2), (0, 1), (7, 1), (30, 1) }) { U32(n); U32(d); }
+            var tiff = t.ToArray();
+            var exif = new MemoryStream();
+            exif.Write(new byte[] { 0xFF, 0xD8, 0xFF, 0xE1, (byte)((tiff.Length + 8) >> 8), (byte)(tiff.Length + 8) });
+            exif.Write(Encoding.ASCII.GetBytes("Exif\0\0"));
+            exif.Write(tiff);
+            exif.Write(jpeg, 2, jpeg.Length - 2);
+            return exif.ToArray();
+        }
+    }
+}
