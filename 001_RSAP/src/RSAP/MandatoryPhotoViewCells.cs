@@ -1,3 +1,4 @@
+using RSAP.Classes;
 using RSAP.RdSAP;
 using RSAP.UI.RdSapPages.SubControls.Shared;
 using System.Collections.Generic;

@@ -39,9 +39,9 @@ namespace RSAP.UI.RdSapPages
 
 			switch (CurrentSurvey.Info.SurveyType)
 			{
-				case SurveyObjectEnums.SurveyType.RdSap:
-				case SurveyObjectEnums.SurveyType.RdSapRefurb:
-				case SurveyObjectEnums.SurveyType.RAR:
+				case (int)SurveyObjectEnums.SurveyType.EPC:
+				case (int)SurveyObjectEnums.SurveyType.EPR:
+				case (int)SurveyObjectEnums.SurveyType.RAR:
 					planUpControl.SetCurrentSurvey(currentSurvey);
 					planUpControl.IsVisible = true;
 					break;

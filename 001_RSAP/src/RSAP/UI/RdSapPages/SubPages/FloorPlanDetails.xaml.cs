@@ -1,6 +1,7 @@
 using System;
 using RSAP.Classes;
 using RSAP.FloorPlansSvc;
+using RSAP.MyEnums;
 using static RSAP.MyEnums.ValidationEnums;
 using Microsoft.AppCenter.Analytics;
 using RSAP.UI.MenuControls;

@@ -137,5 +137,11 @@ namespace RSAP.UI.RdSapPages.SubPages.Shared
 		}
 
 		#endregion
+
+		struct FrameStatusObject
+		{
+			public PhotoEnums.ImageSyncStatus status;
+			public ImageButton button;
+		}
 	}
 }

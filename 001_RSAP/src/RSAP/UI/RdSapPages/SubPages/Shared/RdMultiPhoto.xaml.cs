@@ -13,7 +13,6 @@ using RSAP.UI.Other_Pages.ImageEditor;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using PermissionStatus = RSAP.Classes.PermissionStatus;
 
 namespace RSAP.UI.RdSapPages.SubPages.Shared
 {
