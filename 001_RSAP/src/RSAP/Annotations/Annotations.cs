@@ -1,6 +1,7 @@
 /*
  * Plain and flag enums for implicit use, usage targets, assertion conditions and collection
  * access. In the flag enums, the combined members are bitwise unions of the single-bit ones.
+ * NotifyPropertyChangedInvocator marks the method that raises PropertyChanged.
  */
 using System;
 
@@ -52,5 +53,10 @@ namespace RSAP.Annotations
         Read = 1,
         ModifyExistingContent = 2,
         UpdatedContent = 6
+    }
+
+    [AttributeUsage(AttributeTargets.Method)]
+    public sealed class NotifyPropertyChangedInvocatorAttribute : Attribute
+    {
     }
 }

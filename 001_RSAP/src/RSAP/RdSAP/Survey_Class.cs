@@ -311,6 +311,8 @@ namespace RSAP.RdSAP
             public ObservableCollection<LegionellaDeadLegsClass> DeadLegs { get => _deadLegs; set => Set(ref _deadLegs, value); }
             int _hasAC;
             public int HasAC { get => _hasAC; set => Set(ref _hasAC, value); }
+            int _hasACInstructions;
+            public int HasACInstructions { get => _hasACInstructions; set => Set(ref _hasACInstructions, value); }
             int _hasCorrodedOutlets;
             public int HasCorrodedOutlets { get => _hasCorrodedOutlets; set => Set(ref _hasCorrodedOutlets, value); }
             int _hasDeadLegs;
@@ -437,6 +439,8 @@ namespace RSAP.RdSAP
 
         public class LegionellaHotWaterClass : ModelBase
         {
+            int _hasDefects;
+            public int HasDefects { get => _hasDefects; set => Set(ref _hasDefects, value); }
             int _hasStorage;
             public int HasStorage { get => _hasStorage; set => Set(ref _hasStorage, value); }
             ObservableCollection<LegionellaHotWaterDefectsClass> _hotWaterDefects;

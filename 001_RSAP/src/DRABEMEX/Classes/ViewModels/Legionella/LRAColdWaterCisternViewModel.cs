@@ -305,7 +305,7 @@ namespace RSAP.Classes.ViewModels.Legionella
         }
         public override void ValidateScreen(object? sender = null, EventArgs? e = null)
         {
-            if (PendingActions.ActionsList.Count > 0)
+            if (Actions.ActionsList.Count > 0)
                 return;
 
             if (CurrentDwellingMenu?.ValidationController == null)

@@ -66,9 +66,9 @@ namespace RSAP.Classes.ViewModels.Legionella
         {
             Actions.AddAction("RemoveItem");
             var subform = (LRASubControlRiskDefectsItem) sender;
-            if(subform == null) return;
+            if (subform == null) { Actions.RemoveAction("RemoveItem"); return; }
             var confirm = await MasterScreen.Instance.DisplayAlert("Confirm Delete","Are you sure you want to remove this Entry?", "Yes", "No", flowDirection: FlowDirection.LeftToRight);
-            if(!confirm) return;
+            if (!confirm) { Actions.RemoveAction("RemoveItem"); return; }
             thisControl.StkRiskDefects.Children.Remove(subform);
             // The cast expects the row's item view model to be the outlet-defect one; its entry is
             // the object held in Items.

@@ -123,7 +123,7 @@ namespace RSAP.Classes.ViewModels.Legionella
                 // Joins the line number, the cleaned outlet type name, the location and the
                 // cleaned hot/cold name with single spaces. An int with no matching enum member
                 // turns into its digits before cleaning.
-                return string.Format("{0} {1} {2} {3}", LineId, ((LegionellaEnums.OutletType) Type).ToString().CleanDescription(), Location, ((LegionellaEnums.HotOrCold) HotOrCold).ToString().CleanDescription());
+                return string.Format("{0} {1} {2} {3}", LineId, PickerController.CleanDescription(((LegionellaEnums.OutletType) Type).ToString()), Location, PickerController.CleanDescription(((LegionellaEnums.HotOrCold) HotOrCold).ToString()));
             }
         }
 

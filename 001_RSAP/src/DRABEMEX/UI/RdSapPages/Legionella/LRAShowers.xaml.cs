@@ -21,7 +21,7 @@ namespace RSAP.UI.RdSapPages.Legionella
         protected override void InitializeDerivedComponent()
         {
             InitializeComponent();
-            Analytics.TrackEvent(nameof(MyEnums.TrackEvents.LegionellaShowers));
+            Analytics.TrackEvent("LegionellaShowers");
             Title = "Showers";
         }
 

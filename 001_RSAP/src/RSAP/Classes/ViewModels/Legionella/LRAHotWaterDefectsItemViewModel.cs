@@ -153,6 +153,13 @@ namespace RSAP.Classes.ViewModels.Legionella
             thisControl.GrdItemLine.RowDefinitions[Grid.GetRow(thisControl.LabelPhoto)].Height = new GridLength(0, GridUnitType.Absolute);
         }
 
+        /// <summary>
+        /// Picker selections cause no further changes for this item.
+        /// </summary>
+        public void SelectionChanged(object sender, string type)
+        {
+        }
+
         #region SupportsChangeMethods
 
         public event PropertyChangedEventHandler PropertyChanged;

@@ -10,7 +10,8 @@ using RSAP.Annotations;
 using RSAP.MyEnums;
 using static RSAP.MyEnums.ValidationEnums;
 using RSAP.Pickers;
-using RSAP.RdSAP.Survey_Class;//LegionellaClass
+using static RSAP.RdSAP.Survey_Class;//LegionellaClass
+using RSAP.RdSAP;
 using RSAP.UI;
 using RSAP.UI.RdSapPages.Legionella;
 using RSAP.UI.RdSapPages.SubControls.Legionella;
@@ -67,11 +68,11 @@ namespace RSAP.Classes.ViewModels.Legionella
         {
             Actions.AddAction("RemoveItem");
             var subform = (LRASubControlRiskDefectsItem)sender;
-            if (subform == null) return;
+            if (subform == null) { Actions.RemoveAction("RemoveItem"); return; }
 
             var confirm = await MasterScreen.Instance.DisplayAlert("Confirm Delete",
                 "Are you sure you want to remove this Entry?", "Yes", "No", FlowDirection.LeftToRight);
-            if (!confirm) return;
+            if (!confirm) { Actions.RemoveAction("RemoveItem"); return; }
 
             thisControl.StkRiskDefects.Children.Remove(subform);
             // The control is removed before the record. The cast assumes that the item control's

@@ -1,7 +1,8 @@
 /*
  * Keeps the survey and the tabbed page that host the legionella screens, and links them when
  * constructed. Both readonly fields are set before ResetTabs runs, and the change handler is
- * attached after that.
+ * attached after that. ResetTabs fills the tabbed page and LegionellaDataOnPropertyChanged
+ * reacts to the survey's legionella answers; the view model of each tabbed page overrides them.
  */
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
@@ -11,7 +12,7 @@ using Xamarin.Forms;
 
 namespace RSAP.Classes.ViewModels.Legionella
 {
-    public partial class LRATabbedPageViewModelBase : INotifyPropertyChanged
+    public partial class LRATabbedPageViewModelBase : INotifyPropertyChanged, ILRATabbedPage
     {
         public readonly TabbedPage ParentPage;
         public readonly Survey_Class CurrentSurvey;
@@ -25,6 +26,14 @@ namespace RSAP.Classes.ViewModels.Legionella
             // CurrentSurvey and its LegionellaData must be non-null here, or the subscription
             // throws.
             CurrentSurvey.LegionellaData.PropertyChanged += LegionellaDataOnPropertyChanged;
+        }
+
+        public virtual void ResetTabs()
+        {
+        }
+
+        public virtual void LegionellaDataOnPropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
         }
 
         public event PropertyChangedEventHandler PropertyChanged;

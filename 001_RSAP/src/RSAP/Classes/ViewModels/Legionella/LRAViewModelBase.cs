@@ -5,6 +5,9 @@
  * parameterless overload returns without doing anything. After that, each validation checks the
  * section, refreshes the menu, restores the page's base title and shows the issues in the list.
  * Two helpers hide or show views; for views in a grid they also shrink or restore the row.
+ * SelectionChanged (a picker's value to a property) and ValueChangedForVisibility (views shown by
+ * a property's value) do nothing here; the view models of pages with pickers or hidden rows
+ * override them.
  */
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -121,6 +124,14 @@ namespace RSAP.Classes.ViewModels.Legionella
             // The title is reset just before this call, so each run starts from the captured base
             // title.
             CurrentDwellingMenu?.ValidationController.ShowValidation(ValidationSection, PageValidationList, ThisPage, "");
+        }
+
+        public virtual void SelectionChanged(object sender, string dataPoint)
+        {
+        }
+
+        public virtual void ValueChangedForVisibility(string propertyName, Dictionary<View, Grid> controlsList)
+        {
         }
 
         /// <summary>

@@ -14,7 +14,7 @@ namespace RSAP.UI.RdSapPages.Legionella
         public LRAHeaderViewModel HeaderViewModel { get; private set; }
 
         public LRAHeader(Survey_Class currentSurvey)
-            : base(currentSurvey: currentSurvey, itemLevel: -1)
+            : base(currentSurvey: currentSurvey, containerIndex: -1)
         {
             if (HeaderViewModel == null) HeaderViewModel = new LRAHeaderViewModel(survey: currentSurvey);
         }
@@ -34,15 +34,15 @@ namespace RSAP.UI.RdSapPages.Legionella
             HeaderViewModel = new LRAHeaderViewModel(survey: CurrentSurvey);
             this.BindingContext = HeaderViewModel;
 
-            HeaderViewModel.ValidateScreen(page: this, this.Title, MyEnums.ValidationEnums.ValidationItems.LRAHeader, ValidationLRAHeader);
+            HeaderViewModel.ValidateScreen(thisPage: this, this.Title, MyEnums.ValidationEnums.ValidationItems.LRAHeader, ValidationLRAHeader);
         }
 
         protected override void SetupPickers()
         {
             PickerController.SetupPicker(
-                radComboBox: PkrCountry,
-                localPickerData: SurveyPickers.CountryCodes,
-                editedPropertyValue: HeaderViewModel.Country);
+                myPicker: PkrCountry,
+                myItemList: SurveyPickers.CountryCodes,
+                mySelectedItem: HeaderViewModel.Country);
         }
 
         private void PkrCountry_OnSelectedIndexChanged(object sender, EventArgs e)

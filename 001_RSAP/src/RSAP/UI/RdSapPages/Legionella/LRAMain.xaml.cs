@@ -66,72 +66,72 @@ namespace RSAP.UI.RdSapPages.Legionella
         #region Generated picker events
         public void PkrPropertyType_SelectionChanged(object sender, ComboBoxSelectionChangedEventArgs e)
         {
-            GeneralViewModel.SelectionChanged(sender, nameof(Classes.Legionella.Legionella.PropertyType));
+            GeneralViewModel.SelectionChanged(sender, nameof(LRAGeneralViewModel.PropertyType));
         }
         public void PkrSubPropertyType_SelectionChanged(object sender, ComboBoxSelectionChangedEventArgs e)
         {
-            GeneralViewModel.SelectionChanged(sender, nameof(Classes.Legionella.Legionella.SubPropertyType));
+            GeneralViewModel.SelectionChanged(sender, nameof(LRAGeneralViewModel.SubPropertyType));
         }
         public void PkrSusceptiblePerson_SelectionChanged(object sender, ComboBoxSelectionChangedEventArgs e)
         {
-            GeneralViewModel.SelectionChanged(sender, nameof(Classes.Legionella.Legionella.SusceptiblePerson));
+            GeneralViewModel.SelectionChanged(sender, nameof(LRAGeneralViewModel.SusceptiblePerson));
         }
         public void PkrColdWaterSystem_SelectionChanged(object sender, ComboBoxSelectionChangedEventArgs e)
         {
-            GeneralViewModel.SelectionChanged(sender, nameof(Classes.Legionella.Legionella.ColdWaterSystem));
+            GeneralViewModel.SelectionChanged(sender, nameof(LRAGeneralViewModel.ColdWaterSystem));
         }
         public void PkrHotWaterSystem_SelectionChanged(object sender, ComboBoxSelectionChangedEventArgs e)
         {
-            GeneralViewModel.SelectionChanged(sender, nameof(Classes.Legionella.Legionella.HotWaterSystem));
+            GeneralViewModel.SelectionChanged(sender, nameof(LRAGeneralViewModel.HotWaterSystem));
         }
         public void Pkr60Degrees_SelectionChanged(object sender, ComboBoxSelectionChangedEventArgs e)
         {
-            GeneralViewModel.SelectionChanged(sender, nameof(Classes.Legionella.Legionella.SixtyDegrees));
+            GeneralViewModel.SelectionChanged(sender, nameof(LRAGeneralViewModel.SixtyDegrees));
         }
         public void PkrCylinderCalorifier_SelectionChanged(object sender, ComboBoxSelectionChangedEventArgs e)
         {
-            GeneralViewModel.SelectionChanged(sender, nameof(Classes.Legionella.Legionella.CylinderCalorifier));
+            GeneralViewModel.SelectionChanged(sender, nameof(LRAGeneralViewModel.CylinderCalorifier));
         }
         public void PkrShowers_SelectionChanged(object sender, ComboBoxSelectionChangedEventArgs e)
         {
-            GeneralViewModel.SelectionChanged(sender, nameof(Classes.Legionella.Legionella.Showers));
+            GeneralViewModel.SelectionChanged(sender, nameof(LRAGeneralViewModel.Showers));
         }
         public void PkrLittleUsed_SelectionChanged(object sender, ComboBoxSelectionChangedEventArgs e)
         {
-            GeneralViewModel.SelectionChanged(sender, nameof(Classes.Legionella.Legionella.LittleUsed));
+            GeneralViewModel.SelectionChanged(sender, nameof(LRAGeneralViewModel.LittleUsed));
         }
         public void PkrDeadLegs_SelectionChanged(object sender, ComboBoxSelectionChangedEventArgs e)
         {
-            GeneralViewModel.SelectionChanged(sender, nameof(Classes.Legionella.Legionella.DeadLegs));
+            GeneralViewModel.SelectionChanged(sender, nameof(LRAGeneralViewModel.DeadLegs));
         }
         public void PkrOutsideTaps_SelectionChanged(object sender, ComboBoxSelectionChangedEventArgs e)
         {
-            GeneralViewModel.SelectionChanged(sender, nameof(Classes.Legionella.Legionella.OutsideTaps));
+            GeneralViewModel.SelectionChanged(sender, nameof(LRAGeneralViewModel.OutsideTaps));
         }
         public void PkrWhirlpools_SelectionChanged(object sender, ComboBoxSelectionChangedEventArgs e)
         {
-            GeneralViewModel.SelectionChanged(sender, nameof(Classes.Legionella.Legionella.Whirlpools));
+            GeneralViewModel.SelectionChanged(sender, nameof(LRAGeneralViewModel.Whirlpools));
         }
         public void PkrWaterFeatures_SelectionChanged(object sender, ComboBoxSelectionChangedEventArgs e)
         {
-            GeneralViewModel.SelectionChanged(sender, nameof(Classes.Legionella.Legionella.WaterFeatures));
+            GeneralViewModel.SelectionChanged(sender, nameof(LRAGeneralViewModel.WaterFeatures));
         }
         public void PkrAC_SelectionChanged(object sender, ComboBoxSelectionChangedEventArgs e)
         {
-            GeneralViewModel.SelectionChanged(sender, nameof(Classes.Legionella.Legionella.AC));
+            GeneralViewModel.SelectionChanged(sender, nameof(LRAGeneralViewModel.AC));
         }
         public void PkrHumidifiers_SelectionChanged(object sender, ComboBoxSelectionChangedEventArgs e)
         {
-            GeneralViewModel.SelectionChanged(sender, nameof(Classes.Legionella.Legionella.Humidifiers));
+            GeneralViewModel.SelectionChanged(sender, nameof(LRAGeneralViewModel.Humidifiers));
         }
         public void PkrSwimmingPool_SelectionChanged(object sender, ComboBoxSelectionChangedEventArgs e)
         {
-            GeneralViewModel.SelectionChanged(sender, nameof(Classes.Legionella.Legionella.SwimmingPools));
+            GeneralViewModel.SelectionChanged(sender, nameof(LRAGeneralViewModel.SwimmingPools));
         }
         #endregion
         private void PkrCisterns_OnSelectedIndexChanged(object sender, EventArgs e)
         {
-            GeneralViewModel.SelectionChanged(sender, nameof(Classes.Legionella.Legionella.NumberOfCisterns));
+            GeneralViewModel.SelectionChanged(sender, nameof(LRAGeneralViewModel.NumberOfCisterns));
         }
     }
 }

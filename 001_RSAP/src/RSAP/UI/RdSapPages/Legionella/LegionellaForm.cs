@@ -54,7 +54,15 @@ namespace RSAP.UI.RdSapPages.Legionella
 
         #region Methods
 
+        protected virtual void SetupViewModel()
+        {
+        }
+
         protected virtual void SetupViewModel(int containerIndex = 0)
+        {
+        }
+
+        protected virtual void InitializeDerivedComponent()
         {
         }
 

@@ -9,6 +9,21 @@ namespace RSAP.UI.RdSapPages.SubControls.Legionella
 	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class LRASubControlRiskDefectsItem : ContentView
 	{
+		#region Controls
+
+		public Grid MainGrid, GrdItemLine;
+		public BoxView HeaderControl;
+		public Label LblHeader, LabelType, LabelHotOrCold, LabelTemperature, LabelLocation, LabelIntegral, LabelSeperate,
+			LabelDefectRisk, LabelRecommendation, LabelResponsiblePerson, LabelComments, LabelPhoto;
+		public Button BtnButton, BtnRemove;
+		public ImageButton ImgExpand;
+		public StackLayout StkTemperature;
+		public Entry EntryDefectLocation, EntryComments;
+		public RadComboBoxControl PkrType, PkrHotOrCold, PkrIntegralNon, PkrSeperateNon, PkrDefectRisk, PkrRecommendation,
+			PkrResponsiblePerson;
+
+		#endregion
+
 		#region Ctor
 
 		public LRASubControlRiskDefectsItem()

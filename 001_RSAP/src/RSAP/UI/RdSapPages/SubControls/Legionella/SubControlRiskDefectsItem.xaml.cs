@@ -5,12 +5,11 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Telerik.XamarinForms.Input;
 using RSAP.RdSAP;
-using static RSAP.ErrorHandling.ErrorHandlerHelper;
+using Microsoft.AppCenter.Crashes;
 
 
 namespace RSAP.UI.RdSapPages.SubControls.Legionella
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class LRASubControlRiskDefectsItem : ContentView
     {
         public readonly LRASubRiskDefectItemViewModel SubRiskDefectItemViewModel;
@@ -60,7 +59,7 @@ namespace RSAP.UI.RdSapPages.SubControls.Legionella
             }
             catch (Exception ex)
             {
-                HandleException(ex, Log, GetMethodInfo(), Actions.GetLastItem());
+                Crashes.TrackError(ex, new System.Collections.Generic.Dictionary<string, string> { { "Action", Actions.GetLastItem() } });
             }
         }
 
