@@ -2,13 +2,17 @@
  * Stand-in for the report service (IReports, SOAP, at "/" beside the main service, told apart by
  * its SOAP action): Create_SAP_Report writes the SAP worksheet it is sent (each section's boxes)
  * and Create_EPR the EPR figures and measures, each as a plain PDF in the data folder's
- * Documents/, and answers the document's path under the document address.
+ * Documents/, and answers the document's path under the document address. The PDF service
+ * (IPdfService at /PdfService.svc) writes the report it is asked for from the XML it is sent, else
+ * the lodged XML of its RRN or RdSAP ID (every value of the XML, one a line), and links to it.
  */
 using System.Collections;
 using System.ServiceModel;
+using System.Xml.Linq;
 using PdfSharp.Drawing;
 using PdfSharp.Fonts;
 using PdfSharp.Pdf;
+using RSAP.PDFService;
 using RSAP.ReportsService;
 using SoapCore;
 
@@ -19,6 +23,12 @@ namespace RSAP.StubServices
     {
         [OperationContract] string Create_EPR(EPR_Data data, string transactionId, string encript);
         [OperationContract] string Create_SAP_Report(Box2012 worksheet, AdditionalDetails details);
+    }
+
+    [ServiceContract(Name = "IPdfService", Namespace = "http://tempuri.org/")]
+    public interface IPdfServer
+    {
+        [OperationContract] PDFResult PDFDownload1(PDFRequest request);
     }
 
     public class ReportsServer : IReportsServer
@@ -80,6 +90,40 @@ namespace RSAP.StubServices
             foreach (var measure in data.MeasureList ?? new())
                 lines.AddRange(new[] { "" }.Concat(Values(measure)));
             return Save("EPR_Reports", data.RDSAPIDv + (data.Draft ? "-Draft_EPR.pdf" : "-Lodged_EPR.pdf"), "Energy Performance Report", lines);
+        }
+    }
+
+    public class PdfServer : IPdfServer
+    {
+        readonly Store store;
+        readonly IHttpContextAccessor http;
+
+        public PdfServer(Store store, IHttpContextAccessor http) { this.store = store; this.http = http; }
+
+        public static void Map(WebApplication app) =>
+            ((IEndpointRouteBuilder)app).UseSoapEndpoint<IPdfServer>(o => { o.Path = "/PdfService.svc"; o.SoapSerializer = SoapSerializer.DataContractSerializer; });
+
+        public PDFResult PDFDownload1(PDFRequest request)
+        {
+            var s = request?.Selection;
+            var xml = s?.XML;
+            if (string.IsNullOrWhiteSpace(xml))
+                xml = store.All<Lodgement>("Lodgements").FirstOrDefault(l => !string.IsNullOrWhiteSpace(s?.RRN) ? l.RRN == s.RRN : l.RdSapID.ToString() == s?.RdSapID)?.Xml;
+            if (string.IsNullOrWhiteSpace(xml))
+                return new PDFResult { Errors = { new PDFService.Errors { ErrorCode = 404, ErrorText = "No report data was found for " + (s?.RRN ?? s?.RdSapID) } } };
+            var lodged = s.PDFType is AssessmentDataType.Lodged or AssessmentDataType.FULL ? "Lodged" : "Draft";
+            var id = string.IsNullOrWhiteSpace(s.RdSapID) ? s.RRN : s.RdSapID;
+            var (folder, name) = s.Assessment switch
+            {
+                AssessmentAssessmentType.RAR => ("Lodgements/Retrofit", $"{id}-Retrofit-Assessment-{lodged}.pdf"),
+                AssessmentAssessmentType.RCR => ("Lodgements/Retrofit", $"{id}-RCVSR-{lodged}.pdf"),
+                AssessmentAssessmentType.LRA => ("Lodgements/Legionella", $"{id}-LRA-{lodged}.pdf"),
+                var other => (other.ToString(), $"{id}-{other}-{lodged}.pdf"),
+            };
+            var lines = XDocument.Parse(xml).Descendants().Where(e => !e.HasElements && e.Value.Trim() != "").Select(e => e.Name.LocalName + ": " + e.Value.Trim());
+            ReportsServer.WritePdf(store.PathOf(Path.Combine("Documents", folder), name), $"{s.Assessment} report ({lodged})", lines);
+            var r = http.HttpContext.Request;
+            return new PDFResult { PDFCreated = true, PDFLink = $"{r.Scheme}://{r.Host}/{folder}/{name}" };
         }
     }
 }

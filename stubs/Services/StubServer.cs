@@ -35,6 +35,7 @@ namespace RSAP.StubServices
             builder.Services.AddSingleton<ILodgementServer, LodgementServer>();
             builder.Services.AddSingleton<IXMLDownloadServer, LodgementServer>();
             builder.Services.AddSingleton<IReportsServer, ReportsServer>();
+            builder.Services.AddSingleton<IPdfServer, PdfServer>();
 
             var app = builder.Build();
             ((IEndpointRouteBuilder)app).UseSoapEndpoint<IMelnemexServices>(o => { o.Path = "/"; o.SoapSerializer = SoapSerializer.DataContractSerializer; });
@@ -43,6 +44,7 @@ namespace RSAP.StubServices
             CalculationServer.Map(app);
             LodgementServer.Map(app);
             ReportsServer.Map(app);
+            PdfServer.Map(app);
             AddressEndpoints.Map(app, store);
 
             // Share request: recorded in the data folder (the real service e-mails it).

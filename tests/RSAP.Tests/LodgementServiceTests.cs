@@ -100,6 +100,16 @@ namespace RSAP.Tests
                 Assert.Equal(XDocument.Parse(request.XML).Descendants(Ns + "Energy-Rating-Current").Single().Value, doc.Descendants(Ns + "Energy-Rating-Current").Single().Value);
             }
             Assert.False((await Download("0000-0000-0000-0000-0001", 0)).Success);
+
+            // The lodged EPC's PDF, by its RRN.
+            var pdf = GetPdfService.Instance;
+            var made = await Call<PDFService.PDFDownload1CompletedEventArgs>(h => pdf.ServiceClient.PDFDownload1Completed += h, () => pdf.ServiceClient.PDFDownload1Async(new PDFService.PDFRequest
+            {
+                Security = pdf.ServiceSecurity,
+                Selection = new PDFService.SelectionClass { Assessment = PDFService.AssessmentAssessmentType.EPC, PDFType = PDFService.AssessmentDataType.Lodged, Country = PDFService.CountryCountryType.England, RRN = lodged.RRN }
+            }));
+            Assert.True(made.Result.PDFCreated);
+            Assert.Equal("%PDF", System.Text.Encoding.ASCII.GetString(await new System.Net.Http.HttpClient().GetByteArrayAsync(made.Result.PDFLink), 0, 4));
         }
 
         [Fact]

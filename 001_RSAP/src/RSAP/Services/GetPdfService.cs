@@ -58,7 +58,7 @@ namespace RSAP.Services
         {
             get
             {
-                return "https://pdfdownload-live.example/PdfService.svc";
+                return Classes.Globals.ServiceAddress("https://pdfdownload-live.example/PdfService.svc");
             }
         }
 
