@@ -120,7 +120,7 @@ namespace RSAP.UI.RdSapPages
 
             var pdfRequest = new PDFRequest
             {
-                Selection = pdfService.GetPdfSelection(CurrentSurvey.General.Country, PDFService.AssessmentAssessmentType.RCR, CurrentSurvey.Info.Success == 1 ? PDFService.AssessmentDataType.FULL : PDFService.AssessmentDataType.FULL, 1, null, CurrentSurvey.General.RRN, CurrentSurvey.General.RdSapID.ToString()),
+                Selection = pdfService.GetPdfSelection(CurrentSurvey.General.Country, PDFService.AssessmentAssessmentType.LRA, CurrentSurvey.Info.Success == 1 ? PDFService.AssessmentDataType.FULL : PDFService.AssessmentDataType.FULL, 1, null, CurrentSurvey.General.RRN, CurrentSurvey.General.RdSapID.ToString()),
                 Security = pdfService.ServiceSecurity
             };
             pdfService.ServiceClient.PDFDownload1Completed += GotLodgedRCR;
@@ -321,7 +321,7 @@ namespace RSAP.UI.RdSapPages
 
             var pdfRequest = new PDFRequest
             {
-                Selection = pdfService.GetPdfSelection(CurrentSurvey.General.Country, PDFService.AssessmentAssessmentType.RCR, CurrentSurvey.Info.Success == 1 ? PDFService.AssessmentDataType.FULL : PDFService.AssessmentDataType.DRAFT, 1, null, CurrentSurvey.General.RRN, CurrentSurvey.General.RdSapID.ToString()),
+                Selection = pdfService.GetPdfSelection(CurrentSurvey.General.Country, PDFService.AssessmentAssessmentType.LRA, CurrentSurvey.Info.Success == 1 ? PDFService.AssessmentDataType.FULL : PDFService.AssessmentDataType.DRAFT, 1, null, CurrentSurvey.General.RRN, CurrentSurvey.General.RdSapID.ToString()),
                 Security = pdfService.ServiceSecurity
             };
             pdfService.ServiceClient.PDFDownload1Completed += GotDraftRCR;
@@ -398,7 +398,7 @@ namespace RSAP.UI.RdSapPages
             }
             else
             {
-                lodgementRequest = LodgementService.Instance.GetRequest(LodgementSvc.AssessmentAssessmentType.RCR, CurrentSurvey.General.RdSapID);
+                lodgementRequest = LodgementService.Instance.GetRequest(LodgementSvc.AssessmentAssessmentType.LRA, CurrentSurvey.General.RdSapID);
             }
 
             try
