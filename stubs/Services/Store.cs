@@ -45,7 +45,7 @@ namespace RSAP.StubServices
 
         public static string MD5(string value) => Convert.ToHexString(System.Security.Cryptography.MD5.HashData(Encoding.UTF8.GetBytes(value))).ToLowerInvariant();
 
-        List<User> Users() => JsonSerializer.Deserialize<List<User>>(File.ReadAllText(Path.Combine(Root, "users.json")));
+        public List<User> Users() => JsonSerializer.Deserialize<List<User>>(File.ReadAllText(Path.Combine(Root, "users.json")));
 
         public User FindUser(SecurityData s) => Users().FirstOrDefault(u =>
             string.Equals(u.Username, s?.Username, StringComparison.OrdinalIgnoreCase) &&

@@ -36,6 +36,7 @@ namespace RSAP.StubServices
             builder.Services.AddSingleton<IXMLDownloadServer, LodgementServer>();
             builder.Services.AddSingleton<IReportsServer, ReportsServer>();
             builder.Services.AddSingleton<IPdfServer, PdfServer>();
+            builder.Services.AddSingleton<ITrustmarkServer, TrustmarkServer>();
 
             var app = builder.Build();
             ((IEndpointRouteBuilder)app).UseSoapEndpoint<IMelnemexServices>(o => { o.Path = "/"; o.SoapSerializer = SoapSerializer.DataContractSerializer; });
@@ -45,6 +46,7 @@ namespace RSAP.StubServices
             LodgementServer.Map(app);
             ReportsServer.Map(app);
             PdfServer.Map(app);
+            TrustmarkServer.Map(app, store);
             AddressEndpoints.Map(app, store);
 
             // Share request: recorded in the data folder (the real service e-mails it).

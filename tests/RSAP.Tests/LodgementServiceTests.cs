@@ -135,5 +135,20 @@ namespace RSAP.Tests
             var pdf = await new System.Net.Http.HttpClient().GetByteArrayAsync(Classes.Globals.DocumentUrl + e.Result);
             Assert.Equal("%PDF", System.Text.Encoding.ASCII.GetString(pdf, 0, 4));
         }
+    
+        [Fact]
+        public async Task RetrofitReportsAreKeptForARegisteredAssessorOnly()
+        {
+            var c = TrustmarkLodgementService.Instance.ServiceClient;
+            Task<TrustmarkLodgementSvc.CreateLodgementCompletedEventArgs> Send(string assessor) => Call<TrustmarkLodgementSvc.CreateLodgementCompletedEventArgs>(h => c.CreateLodgementCompleted += h,
+                () => c.CreateLodgementAsync(new TrustmarkLodgementSvc.LodgementRequest
+                {
+                    RDSAPID = 5005,
+                    securityobject = new TrustmarkLodgementSvc.SecurityData { AssessorNo = assessor, UserID = 1 },
+                    reports = new[] { new TrustmarkLodgementSvc.Reports { reportType = TrustmarkLodgementSvc.ReportType.RCR, filename = "5005-RCVSR-Lodged.pdf", fileData = new byte[] { 1, 2 } } }
+                }));
+            Assert.True((await Send("MELN000001")).Result.Success);
+            Assert.False((await Send("NOBODY")).Result.Success);
+        }
     }
 }

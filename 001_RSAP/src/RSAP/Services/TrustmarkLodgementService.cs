@@ -28,18 +28,18 @@ namespace RSAP.Services
             {
                 if (Globals.GlobalEnviroment == Globals.Enviroments.Development)
                 {
-                    return "https://tm-lodgeuat.example/RetrifitService.svc";
+                    return Globals.ServiceAddress("https://tm-lodgeuat.example/RetrifitService.svc");
                     
                 }
                 if (Globals.GlobalEnviroment == Globals.Enviroments.UAT)
                 {
-                    return "https://tm-lodgeuat.example/RetrifitService.svc";
+                    return Globals.ServiceAddress("https://tm-lodgeuat.example/RetrifitService.svc");
                 }
                 if (Globals.GlobalEnviroment == Globals.Enviroments.Live)
                 {
-                    return "https://tm-lodge.example/RetrifitService.svc";
+                    return Globals.ServiceAddress("https://tm-lodge.example/RetrifitService.svc");
                 }
-                return "https://tm-lodge.example/RetrifitService.svc";
+                return Globals.ServiceAddress("https://tm-lodge.example/RetrifitService.svc");
             }
         }
 
