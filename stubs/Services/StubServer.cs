@@ -35,6 +35,8 @@ namespace RSAP.StubServices
             builder.Services.AddSingleton<ILodgementServer, LodgementServer>();
             builder.Services.AddSingleton<IXMLDownloadServer, LodgementServer>();
             builder.Services.AddSingleton<IReportsServer, ReportsServer>();
+            builder.Services.AddSingleton<IPdfServer, PdfServer>();
+            builder.Services.AddSingleton<ITrustmarkServer, TrustmarkServer>();
 
             var app = builder.Build();
             ((IEndpointRouteBuilder)app).UseSoapEndpoint<IMelnemexServices>(o => { o.Path = "/"; o.SoapSerializer = SoapSerializer.DataContractSerializer; });
@@ -43,6 +45,8 @@ namespace RSAP.StubServices
             CalculationServer.Map(app);
             LodgementServer.Map(app);
             ReportsServer.Map(app);
+            PdfServer.Map(app);
+            TrustmarkServer.Map(app, store);
             AddressEndpoints.Map(app, store);
 
             // Share request: recorded in the data folder (the real service e-mails it).
