@@ -5,11 +5,9 @@
  * MnuReinstate_OnClicked.
  */
 using Xamarin.Forms;
-using Xamarin.Forms.Xaml;
 
 namespace RSAP.UI.RdSapPages
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class RdReview : TabbedPage
     {
         private DataTemplate CreateReviewItemTemplate()

@@ -8,9 +8,14 @@ using Microsoft.AppCenter.Crashes;
 using static RSAP.Calculation.Other_Classes.MelnemexRdSAP;
 using RSAP.Calculation.RdSAP_Calculation;
 using RSAP.Classes;
+using RSAP.Classes.RdSAPClasses;
+using RSAP.Classes.RdSAPClasses.Interfaces;
+using RSAP.Converters;
 using RSAP.MyEnums;
 using RSAP.RdSAP;
+using RSAP.ReportsService;
 using RSAP.Services;
+using RSAP.UI.RdSapPages.SubPages;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
@@ -26,7 +31,7 @@ namespace RSAP.UI.RdSapPages
         private readonly GetPdfService pdfService;
         private readonly MelnemexService rdsapService;
         private readonly ReportService reportService;
-        private readonly AlveTix alveTix;
+        private readonly Services.AlveTix alveTix;
         private Button BtnCsvExport = new Button {IsVisible = false};
         private Button BtnCsvExport2 = new Button {IsVisible = false};
         private Button BtnCsvExportAppendixQ = new Button {IsVisible = false};
@@ -49,7 +54,7 @@ namespace RSAP.UI.RdSapPages
             pdfService = GetPdfService.Instance;
             rdsapService = MelnemexService.Instance;
             reportService = ReportService.Instance;
-            alveTix = AlveTix.Instance;
+            alveTix = Services.AlveTix.Instance;
             xmlDownloadService = XMLDownload.Instance;
             Actions = new ActionHistory();
 
@@ -404,6 +409,355 @@ namespace RSAP.UI.RdSapPages
             {
                 CurrentSurvey.Addendums.Addendum = true;
             }
+        }
+
+        private bool ScreenBusy
+        {
+            set
+            {
+                Device.BeginInvokeOnMainThread(() =>
+                {
+                    myBusyIndicator.IsVisible = value;
+                    myBusyIndicatorRecs.IsVisible = value;
+                });
+            }
+        }
+
+        private string LoadingMessage
+        {
+            set
+            {
+                Device.BeginInvokeOnMainThread(() =>
+                {
+                    myBusyIndicator.MessageText = value;
+                    myBusyIndicatorRecs.MessageText = value;
+                    ScreenBusy = true;
+                });
+            }
+        }
+
+        private void ProcessError(string errorMessage)
+        {
+            Device.BeginInvokeOnMainThread(() =>
+            {
+                DisplayAlert("An Error Occured", errorMessage, "OK");
+                Actions.ActionsList.Clear();
+                ScreenBusy = false;
+            });
+        }
+
+        /// <summary>
+        /// The band letter shown before a rating.
+        /// </summary>
+        private static string MyRating(double rating)
+        {
+            return Calculation.Calculation_2012.Calc2012.Band(rating) + " ";
+        }
+
+        /// <summary>
+        /// The colour of the energy efficiency band of a SAP rating.
+        /// </summary>
+        private static Color ReturnColour(int rating)
+        {
+            switch (Calculation.Calculation_2012.Calc2012.Band(rating))
+            {
+                case "A": return Color.FromHex("008054");
+                case "B": return Color.FromHex("19B459");
+                case "C": return Color.FromHex("8DCE46");
+                case "D": return Color.FromHex("FFD500");
+                case "E": return Color.FromHex("FCAA65");
+                case "F": return Color.FromHex("EF8023");
+                default: return Color.FromHex("E9153B");
+            }
+        }
+
+        /// <summary>
+        /// The colour of the environmental impact (CO2) band of a rating.
+        /// </summary>
+        private static Color ReturnCO2Colour(int rating)
+        {
+            switch (Calculation.Calculation_2012.Calc2012.Band(rating))
+            {
+                case "A": return Color.FromHex("CFE2F3");
+                case "B": return Color.FromHex("9FC5E8");
+                case "C": return Color.FromHex("6FA8DC");
+                case "D": return Color.FromHex("3D85C6");
+                case "E": return Color.FromHex("0B5394");
+                case "F": return Color.FromHex("073763");
+                default: return Color.FromHex("808080");
+            }
+        }
+
+        /// <summary>
+        /// Shows the survey's cancelled recommendations, each with its Reinstate action.
+        /// </summary>
+        private void BindCancelled()
+        {
+            LstCancelled.ItemTemplate = CreateReviewItemTemplate();
+            LstCancelled.ItemsSource = dwellingMenu.Cancellations.ToList();
+        }
+
+        private void LstRecommendations_OnItemTapped(object sender, ItemTappedEventArgs e)
+        {
+            if (!(e.Item is Recommendation_Details recommendation)) return;
+            Device.BeginInvokeOnMainThread(async () =>
+            {
+                if (await DisplayActionSheet(recommendation.Desc, "Back", null, "Cancel Recommendation") != "Cancel Recommendation") return;
+                dwellingMenu.Cancellations.Add(new CancelledRecommendation {Id = recommendation.ID, Desc = recommendation.Desc});
+                await Task.Run(PerformCalculation);
+            });
+        }
+
+        private void MnuReinstate_OnClicked(object sender, EventArgs e)
+        {
+            if (!((sender as Xamarin.Forms.MenuItem)?.CommandParameter is CancelledRecommendation cancelled)) return;
+            dwellingMenu.Cancellations.Remove(cancelled);
+            Task.Run(PerformCalculation);
+        }
+
+        public void OnResetDeletedRecommendationsClicked(object sender, EventArgs e)
+        {
+            dwellingMenu.Cancellations.Clear();
+            Task.Run(PerformCalculation);
+        }
+
+        private void BtnRatings_OnClicked(object sender, EventArgs e)
+        {
+            Device.BeginInvokeOnMainThread(async () =>
+            {
+                var graph = await alveTix.GetRatingsGraph(CurrentSurvey.General.Country,
+                    Convert.ToInt32(currentResults.SAPRating), Convert.ToInt32(currentResults.PSAPRating));
+                if (graph == null || !graph.Success)
+                {
+                    ProcessError("Unable to get the ratings graph");
+                    return;
+                }
+
+                var ratingsView = new RatingsView(CurrentSurvey);
+                ratingsView.SetImage(graph.Data);
+                await Navigation.PushModalAsync(ratingsView);
+            });
+        }
+
+        private void BtnSurveyNotes_OnClicked(object sender, EventArgs e)
+        {
+            SurveyFunctions.CreateSurveyNotes();
+        }
+
+        private void BtnViewWorkSheet_OnClicked(object sender, EventArgs e)
+        {
+            CreateWorksheet(false);
+        }
+
+        private void BtnViewWorkSheetPrices_OnClicked(object sender, EventArgs e)
+        {
+            CreateWorksheet(true);
+        }
+
+        private void CreateWorksheet(bool pcdfPrices)
+        {
+            if (!SharedFunctions.IsOnline())
+            {
+                ProcessError("Unable to Connect to the Internet");
+                return;
+            }
+
+            LoadingMessage = "Creating Worksheet...";
+            var worksheet = new SAPWorksheetConversion().Convert(currentCalculation.Calculation);
+            var details = new AdditionalDetails
+            {
+                Assessor = new AdditionalDetails.AssessorDetails
+                {
+                    FirstName = MelnemexService.Instance.myUserDetails.Firstname,
+                    LastName = MelnemexService.Instance.myUserDetails.Lastname,
+                    MelnemexNumber = MelnemexService.Instance.myUserDetails.MelnemexNumber
+                },
+                CalculationVersion = AdditionalDetails.CalculationType.SapCalculation,
+                PcdfPrices = pcdfPrices,
+                RdSapid = CurrentSurvey.General.RdSapID.ToString(),
+                SoftwareCalculationEngine = "Xamarin RSAP",
+                CalculationEngine = ""
+            };
+
+            reportService.ServiceClient.Create_SAP_ReportCompleted += GotWorksheet;
+            reportService.ServiceClient.Create_SAP_ReportAsync(worksheet, details);
+        }
+
+        private void GotWorksheet(object sender, Create_SAP_ReportCompletedEventArgs e)
+        {
+            reportService.ServiceClient.Create_SAP_ReportCompleted -= GotWorksheet;
+            Device.BeginInvokeOnMainThread(() =>
+            {
+                ScreenBusy = false;
+                var errormessage = "";
+                if (e.Error != null) errormessage = e.Error.Message;
+                else if (string.IsNullOrWhiteSpace(e.Result)) errormessage = "Nothing Returned";
+                else if (e.Result.Contains("Error Message:")) errormessage = e.Result;
+
+                if (!string.IsNullOrWhiteSpace(errormessage))
+                    ProcessError(errormessage);
+                else
+                    Navigation.PushAsync(new RdPdfViewer(Globals.DocumentUrl + e.Result, false, CurrentSurvey, null, false, "", true));
+            });
+        }
+
+        private async void BtnCsvExport_OnClicked(object sender, EventArgs e)
+        {
+            (await DependencyService.Get<ICsvExport>().ExportCsv(currentCalculation.Calculation, CurrentSurvey, true)).Handle(this);
+        }
+
+        private async void BtnCsvExport2_OnClicked(object sender, EventArgs e)
+        {
+            (await DependencyService.Get<ICsvExport>().ExportCsv(currentCalculation.Calculation, CurrentSurvey, false)).Handle(this);
+        }
+
+        private async void BtnCsvExportAppendixQData_OnClicked(object sender, EventArgs e)
+        {
+            (await DependencyService.Get<ICsvAppendixExport>().ExportCsv(currentCalculation.Calculation, CurrentSurvey)).Handle(this);
+        }
+
+        /// <summary>
+        /// Saves the survey's XML: the lodged XML when it is lodged, else the draft XML the
+        /// calculation service makes after the survey is saved online.
+        /// </summary>
+        private void checkToSaveXML()
+        {
+            if (SurveyFunctions.IsLodged(CurrentSurvey.Info.Success))
+            {
+                Actions.RemoveAction("Draft XML");
+                SaveLodgedXMLLocally();
+            }
+            else
+            {
+                SaveOnline();
+            }
+        }
+
+        /// <summary>
+        /// Takes out of the draft XML the elements that name an IP (address) before it is saved.
+        /// </summary>
+        private void RemoveLandmarkIPsFromXML()
+        {
+            Actions.RemoveAction("Draft XML");
+            var doc = System.Xml.Linq.XDocument.Parse(currentXML);
+            doc.Descendants().Where(el => el.Name.LocalName.Split('-').Contains("IP")).ToList()
+                .ForEach(el => el.Remove());
+            currentXML = doc.Declaration + doc.ToString();
+            SaveXML();
+        }
+
+        private async void SaveXML()
+        {
+            Actions.RemoveAction("Save XML");
+            ScreenBusy = false;
+            (await DependencyService.Get<IFileExport>().ExportXML(System.Text.Encoding.UTF8.GetBytes(currentXML))).Handle(this);
+        }
+
+        private void GetEPC()
+        {
+            Actions.RemoveAction("Get EPC Draft");
+            ScreenBusy = false;
+            var request = LodgementService.Instance.GetRequest(LodgementSvc.AssessmentAssessmentType.EPC, CurrentSurvey.General.RdSapID);
+            request.XML = currentXML;
+            Navigation.PushAsync(new RdPdfViewer("", true, CurrentSurvey, request, true, DraftEpc.GetDraftEpc(currentXML)));
+        }
+
+        private void GetEPR()
+        {
+            CreateEPR();
+        }
+
+        /// <summary>
+        /// The RAR goes with the EPR, so the EPR is made first.
+        /// </summary>
+        private void GetRAR()
+        {
+            CreateEPR();
+        }
+
+        private void CreateEPR()
+        {
+            LoadingMessage = "Creating Report...";
+            var calculation = new Function2012();
+            var values = calculation.CalculateNow(CurrentSurvey, currentCancellations, true);
+            EPR_Data epr = new EprConverter().Convert_ToOnline(CurrentSurvey, calculation, values);
+            epr.Draft = true;
+
+            reportService.ServiceClient.Create_EPRCompleted += GotDraftEPR;
+            reportService.ServiceClient.Create_EPRAsync(epr, reportService.Transaction, reportService.Encript);
+        }
+
+        private void GotDraftEPR(object sender, Create_EPRCompletedEventArgs e)
+        {
+            reportService.ServiceClient.Create_EPRCompleted -= GotDraftEPR;
+            Device.BeginInvokeOnMainThread(() => { ProcessDraftEPR(e); });
+        }
+
+        private void ProcessDraftEPR(Create_EPRCompletedEventArgs e)
+        {
+            string errormessage = "";
+            if (e.Error != null) errormessage = e.Error.Message;
+            else if (string.IsNullOrWhiteSpace(e.Result)) errormessage = "Nothing Returned";
+
+            if (!string.IsNullOrWhiteSpace(errormessage))
+            {
+                ProcessError(errormessage);
+                return;
+            }
+
+            if (Actions.ActionsList.Contains("Get RAR Draft"))
+            {
+                var request = new PDFService.PDFRequest
+                {
+                    Selection = pdfService.GetPdfSelection(CurrentSurvey.General.Country, PDFService.AssessmentAssessmentType.RAR,
+                        PDFService.AssessmentDataType.Draft, 1, currentXML, CurrentSurvey.General.RRN,
+                        CurrentSurvey.General.RdSapID.ToString(), e.Result),
+                    Security = pdfService.ServiceSecurity
+                };
+                pdfService.ServiceClient.PDFDownload1Completed += GotDraftRAR;
+                pdfService.ServiceClient.PDFDownload1Async(request);
+                return;
+            }
+
+            Actions.RemoveAction("Get EPR Draft");
+            ScreenBusy = false;
+            OpenDraft(Globals.DocumentUrl + e.Result, LodgementSvc.AssessmentAssessmentType.EPR);
+        }
+
+        private void GotDraftRAR(object sender, PDFService.PDFDownload1CompletedEventArgs e)
+        {
+            pdfService.ServiceClient.PDFDownload1Completed -= GotDraftRAR;
+            Device.BeginInvokeOnMainThread(() => { ProcessDraftRAR(e); });
+        }
+
+        private void ProcessDraftRAR(PDFService.PDFDownload1CompletedEventArgs e)
+        {
+            string errormessage = "";
+            if (e.Error != null) errormessage = e.Error.Message;
+            else if (e.Result == null) errormessage = "Nothing Returned";
+            else if (e.Result.Errors.Count > 0)
+                foreach (var error in e.Result.Errors) errormessage += error.ErrorText + Environment.NewLine;
+            else if (!e.Result.PDFCreated || string.IsNullOrEmpty(e.Result.PDFLink)) errormessage = "Unknown Error Occured";
+
+            if (!string.IsNullOrWhiteSpace(errormessage))
+            {
+                ProcessError(errormessage);
+                return;
+            }
+
+            Actions.RemoveAction("Get RAR Draft");
+            ScreenBusy = false;
+            OpenDraft(e.Result.PDFLink, LodgementSvc.AssessmentAssessmentType.RAR);
+        }
+
+        /// <summary>
+        /// Opens a draft report with the request that lodges it (with the draft XML).
+        /// </summary>
+        private void OpenDraft(string url, LodgementSvc.AssessmentAssessmentType type)
+        {
+            var request = LodgementService.Instance.GetRequest(type, CurrentSurvey.General.RdSapID);
+            request.XML = currentXML;
+            Navigation.PushAsync(new RdPdfViewer(url, !SurveyFunctions.IsLodged(CurrentSurvey.Info.Success), CurrentSurvey, request));
         }
     }
 }
