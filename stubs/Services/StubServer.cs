@@ -47,6 +47,7 @@ namespace RSAP.StubServices
             ReportsServer.Map(app);
             PdfServer.Map(app);
             TrustmarkServer.Map(app, store);
+            RatingsGraph.Map(app);
             AddressEndpoints.Map(app, store);
 
             // Share request: recorded in the data folder (the real service e-mails it).

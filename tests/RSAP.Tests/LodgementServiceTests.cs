@@ -150,5 +150,13 @@ namespace RSAP.Tests
             Assert.True((await Send("MELN000001")).Result.Success);
             Assert.False((await Send("NOBODY")).Result.Success);
         }
+    
+        [Fact]
+        public async Task RatingsGraphIsAPng()
+        {
+            var graph = await Services.AlveTix.Instance.GetRatingsGraph(1, 54, 81);
+            Assert.True(graph.Success);
+            Assert.Equal("PNG", System.Text.Encoding.ASCII.GetString(System.Convert.FromBase64String(graph.Data), 1, 3));
+        }
     }
 }

@@ -6,6 +6,7 @@
 using System;
 using System.Threading.Tasks;
 using AlveTix;
+using RSAP.RdSAP;
 using RSAP.Classes;
 
 namespace RSAP.PCDFData

@@ -7,6 +7,7 @@ using System.Net.Http;
 using RSAP.Classes;
 using System.ServiceModel;
 using AlveTix;
+using SecurityData = RSAP.RdSAP.SecurityData;
 using RSAP.Services;
 
 namespace RSAP.Services
@@ -33,17 +34,17 @@ namespace RSAP.Services
                 if (Globals.GlobalEnviroment == Globals.Enviroments.Development)
 
                 {
-                    return "https://devws2.example/_vti_bin/WCF/Melnemex_DevServices/Melnemex_Services.svc";
+                    return Globals.ServiceAddress("https://devws2.example/_vti_bin/WCF/Melnemex_DevServices/Melnemex_Services.svc");
                 }
                 if (Globals.GlobalEnviroment == Globals.Enviroments.UAT)
                 {
-                    return "http://rsap-uat.example/_vti_bin/WCF/Melnemex_LiveServices/Melnemex_Services.svc";
+                    return Globals.ServiceAddress("http://rsap-uat.example/_vti_bin/WCF/Melnemex_LiveServices/Melnemex_Services.svc");
                 }
                 if (Globals.GlobalEnviroment == Globals.Enviroments.Live)
                 {
-                    return "http://RSAPService-Live.example/";
+                    return Globals.ServiceAddress("http://RSAPService-Live.example/");
                 }
-                return "http://devws2.example/_vti_bin/WCF/Melnemex_DevServices/Melnemex_Services.svc";
+                return Globals.ServiceAddress("http://devws2.example/_vti_bin/WCF/Melnemex_DevServices/Melnemex_Services.svc");
             }
         }
 
@@ -88,7 +89,7 @@ namespace RSAP.Services
 
         public async Task<ImageResult> GetRatingsGraph(int country, int current, int potential)
         {
-            var urlToPost = "http://rsapservice-live.example/Ratings/api/ratings";
+            var urlToPost = Globals.ServiceAddress("http://rsapservice-live.example/Ratings/api/ratings");
             var countryText = "";
             if (country.Equals(1) || country.Equals(2)) countryText = "England & Wales";
             if (country.Equals(3)) countryText = "Scotland";
