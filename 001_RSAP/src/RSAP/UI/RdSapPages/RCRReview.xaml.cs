@@ -171,7 +171,7 @@ namespace RSAP.UI.RdSapPages
                 }
                 LodgementRequest lodgementRequest = new LodgementRequest()
                 {
-                    securityobject = new SecurityData()
+                    securityobject = new TrustmarkLodgementSvc.SecurityData()
                     {
                         AssessorNo = MelnemexService.Instance.myUserDetails.MelnemexNumber,
                         TransactionID = "<TRANSACTION_ID>",

@@ -26,7 +26,7 @@ namespace RSAP.UI.RdSapPages
         private readonly GetPdfService pdfService;
         private readonly MelnemexService rdsapService;
         private readonly ReportService reportService;
-        private readonly AlveTix alveTix;
+        private readonly Services.AlveTix alveTix;
         private Button BtnCsvExport = new Button {IsVisible = false};
         private Button BtnCsvExport2 = new Button {IsVisible = false};
         private Button BtnCsvExportAppendixQ = new Button {IsVisible = false};
@@ -49,7 +49,7 @@ namespace RSAP.UI.RdSapPages
             pdfService = GetPdfService.Instance;
             rdsapService = MelnemexService.Instance;
             reportService = ReportService.Instance;
-            alveTix = AlveTix.Instance;
+            alveTix = Services.AlveTix.Instance;
             xmlDownloadService = XMLDownload.Instance;
             Actions = new ActionHistory();
 
