@@ -70,8 +70,8 @@ namespace RSAP.UI.RdSapPages
         {
             // Only Listed or Historic shows the tab, which is then validated so its state is
             // current once visible.
-            if (CurrentSurvey.RetrofitData.HeritageType == (int)RetrofitEnums.HeritageBuilding.Listed ||
-                CurrentSurvey.RetrofitData.HeritageType == (int)RetrofitEnums.HeritageBuilding.Historic)
+            if (CurrentSurvey.RetrofitData.HeritageType == (int)RetrofitEnums.HeritageType.Protected ||
+                CurrentSurvey.RetrofitData.HeritageType == (int)RetrofitEnums.HeritageType.Traditional_Build__OB__Pre_1919_or_Solid_Wall_CB_)
             {
                 Children.Add(HistoricSignificance);
                 HistoricSignificance.ValidateScreen();

@@ -36,7 +36,7 @@ namespace RSAP.UI.RdSapPages.SubControls
 
         private void PkrYesNo_OnSelectedIndexChanged(object sender, EventArgs e)
         {
-            if (((Telerik.XamarinForms.Input.RadComboBoxControl)sender).SelectedIndex == -1) return;
+            if (((RadComboBoxControl)sender).SelectedIndex == -1) return;
             Actions.AddAction(MethodBase.GetCurrentMethod().Name);
             CurrentSurvey.RetrofitData.HistoricalSignificance.SubstantialChanges = PickerController.GetSelectedEnumValue(PkrYesNo, StandardPickers.YesNo);
             Actions.RemoveAction(MethodBase.GetCurrentMethod().Name);

@@ -27,7 +27,7 @@ namespace RSAP.UI.RdSapPages.SubControls
 
         private void PkrExternalYesNo_OnSelectedIndexChanged(object sender, EventArgs e)
         {
-            if (((Telerik.XamarinForms.Input.RadComboBoxControl)sender).SelectedIndex == -1) return;
+            if (((RadComboBoxControl)sender).SelectedIndex == -1) return;
 
             Actions.AddAction("PkrExternalYesNo_OnSelectedIndexChanged");
 
@@ -39,7 +39,7 @@ namespace RSAP.UI.RdSapPages.SubControls
 
         private void PkrGroundFloorYesNo_OnSelectedIndexChanged(object sender, EventArgs e)
         {
-            if (((Telerik.XamarinForms.Input.RadComboBoxControl)sender).SelectedIndex == -1) return;
+            if (((RadComboBoxControl)sender).SelectedIndex == -1) return;
 
             Actions.AddAction("PkrGroundFloorYesNo_OnSelectedIndexChanged");
 

@@ -26,7 +26,7 @@ namespace RSAP.UI.RdSapPages.SubControls
 
         private void PkrOriginalYesNo_OnSelectedIndexChanged(object sender, System.EventArgs e)
         {
-            if (((Telerik.XamarinForms.Input.RadComboBoxControl)sender).SelectedIndex == -1) return;
+            if (((RadComboBoxControl)sender).SelectedIndex == -1) return;
             Actions.AddAction("PkrOriginalYesNo_OnSelectedIndexChanged");
             CurrentSurvey.RetrofitData.HistoricalSignificance.WindowsOriginalPattern =
                 Pickers.PickerController.GetSelectedEnumValue(PkrOriginalYesNo,
@@ -36,7 +36,7 @@ namespace RSAP.UI.RdSapPages.SubControls
 
         private void PkrHistoricGlassYesNo_OnSelectedIndexChanged(object sender, System.EventArgs e)
         {
-            if (((Telerik.XamarinForms.Input.RadComboBoxControl)sender).SelectedIndex == -1) return;
+            if (((RadComboBoxControl)sender).SelectedIndex == -1) return;
             Actions.AddAction("PkrHistoricGlassYesNo_OnSelectedIndexChanged");
             CurrentSurvey.RetrofitData.HistoricalSignificance.WindowsHistoricalGlass =
                 Pickers.PickerController.GetSelectedEnumValue(PkrHistoricGlassYesNo,

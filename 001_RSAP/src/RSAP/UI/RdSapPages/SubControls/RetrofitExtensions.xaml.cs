@@ -1,4 +1,5 @@
 using System;
+using RSAP.MyEnums;
 using RSAP.Pickers;
 using Xamarin.Forms.Xaml;
 

@@ -24,14 +24,14 @@ namespace RSAP.UI.RdSapPages.SubControls
 
          if (e.PropertyName == "AllWetRoomsHaveExtractor")
          {
-            EntryWetWoutExtraction.IsVisible = LblWetWoutExtraction.IsVisible = isVisible = CurrentSurvey.RetrofitData.Ventilation.AllWetRoomsHaveExtractor == (int)WorkingExtractionFans.Some;
-            GrdExtractors.IsVisible = !(CurrentSurvey.RetrofitData.Ventilation.AllWetRoomsHaveExtractor == (int)WorkingExtractionFans.None);
+            EntryWetWoutExtraction.IsVisible = LblWetWoutExtraction.IsVisible = isVisible = CurrentSurvey.RetrofitData.Ventilation.AllWetRoomsHaveExtractor == (int)WorkingExtractionFans.No;
+            GrdExtractors.IsVisible = !(CurrentSurvey.RetrofitData.Ventilation.AllWetRoomsHaveExtractor == (int)WorkingExtractionFans.No_extraction_fans);
             GrdControls.RowDefinitions[Xamarin.Forms.Grid.GetRow(GrdExtractors)].Height = GrdExtractors.IsVisible ? Xamarin.Forms.GridLength.Auto : 0;
             GrdExtractors.RowDefinitions[Xamarin.Forms.Grid.GetRow(EntryWetWoutExtraction)].Height = EntryWetWoutExtraction.IsVisible ? Xamarin.Forms.GridLength.Auto : 0;
          }
          if (e.PropertyName == "AnyDirtyorBlockedFans")
          {
-            EntryDirtyBlocked.IsVisible = lblDirtyorBlockedFansLocation.IsVisible = isVisible = CurrentSurvey.RetrofitData.Ventilation.AnyDirtyorBlockedFans == (int)YesNoEnum.Yes;
+            EntryDirtyBlocked.IsVisible = lblDirtyorBlockedFansLocation.IsVisible = isVisible = CurrentSurvey.RetrofitData.Ventilation.AnyDirtyorBlockedFans == (int)StandardEnums.YesNo.Yes;
             GrdExtractors.RowDefinitions[Xamarin.Forms.Grid.GetRow(EntryDirtyBlocked)].Height = EntryDirtyBlocked.IsVisible ? Xamarin.Forms.GridLength.Auto : 0;
          }
       }

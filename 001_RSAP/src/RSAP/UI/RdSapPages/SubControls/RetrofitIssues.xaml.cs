@@ -2,6 +2,7 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using RSAP.Classes;
 using RSAP.Pickers;
+using RSAP.RdSAP;
 using static RSAP.RdSAP.Survey_Class;
 using static RSAP.RdSAP.Survey_Class.Retrofit;
 using RSAP.UI.RdSapPages.SubControls;
@@ -18,12 +19,12 @@ namespace RSAP.UI.RdSapPages.SubControls
         {
             CurrentSurvey.RetrofitData.PropertyChanged += RetrofitDataOnPropertyChanged;
 
-            RetrofitDataOnPropertyChanged(null, new PropertyChangedEventArgs(nameof(RetrofitData.AnyIssues)));
+            RetrofitDataOnPropertyChanged(null, new PropertyChangedEventArgs(nameof(CurrentSurvey.RetrofitData.AnyIssues)));
         }
 
         private void RetrofitDataOnPropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            if (e.PropertyName == nameof(RetrofitData.AnyIssues))
+            if (e.PropertyName == nameof(CurrentSurvey.RetrofitData.AnyIssues))
             {
                 LblIssuesInternalExternal.IsVisible = PkrIssuesInternalExternal.IsVisible = CurrentSurvey.RetrofitData.AnyIssues == 1;
                 GrdControls.RowDefinitions[Grid.GetRow(LblIssuesInternalExternal)].Height =
@@ -44,7 +45,7 @@ namespace RSAP.UI.RdSapPages.SubControls
                 }
             }
 
-            if (e.PropertyName == nameof(RetrofitData.IssueLocation))
+            if (e.PropertyName == nameof(CurrentSurvey.RetrofitData.IssueLocation))
             {
                 if (CurrentSurvey.RetrofitData.IssueLocation == 1)
                     RemoveIssues(true);

@@ -14,11 +14,11 @@ namespace RSAP.UI.RdSapPages.SubControls {
         public PhotoControl photoControl;
         public RetrofitSiteConstraints(Survey_Class currentSurvey, GridLength columnWidth) : base(currentSurvey, columnWidth) {
             CurrentSurvey.RetrofitData.PropertyChanged += RetrofitDataOnPropertyChanged;
-            RetrofitDataOnPropertyChanged(null, new PropertyChangedEventArgs(nameof(RetrofitData.SiteConstraints)));
+            RetrofitDataOnPropertyChanged(null, new PropertyChangedEventArgs(nameof(CurrentSurvey.RetrofitData.SiteConstraints)));
         }
 
         private void RetrofitDataOnPropertyChanged(object sender, PropertyChangedEventArgs e) {
-            if (e.PropertyName == nameof(RetrofitData.SiteConstraints)) {
+            if (e.PropertyName == nameof(CurrentSurvey.RetrofitData.SiteConstraints)) {
                 bool showConstraintPhoto = CurrentSurvey.RetrofitData.SiteConstraints == 1;
 
                 LblSiteConstraintWarning.IsVisible = LblSpecifyConstraint.IsVisible = LblSiteRestrictionPhotos.IsVisible = EntrySpecifyRestrictions.IsVisible = photoControl.IsVisible = showConstraintPhoto;

@@ -9,7 +9,6 @@ using Xamarin.Forms.Xaml;
 namespace RSAP.UI.RdSapPages.SubControls
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
-    [XamlFilePath("UI\\RdSapPages\\RetroFit\\SubControls\\Ventilation\\RetrofitVentilation.xaml")]
 	public partial class RetrofitVentilation : RetrofitSubControl
     {
         private PhotoControl photoControl { get; set; }

@@ -16,12 +16,12 @@ namespace RSAP.UI.RdSapPages.SubControls.Retrofit.Ventilation
     public partial class WetRoomSubform : ContentView
     {
         public WetRoomVolumesClass WetRoom { get; set; }
-        public RdSAP_Survey CurrentSurvey { get; set; }
+        public RdSAP.Survey_Class CurrentSurvey { get; set; }
 
         public RadComboBoxControl GetPkrWetRoomType => PkrWetRoomType;
 
         public event EventHandler RemoveMe;
-        public WetRoomSubform(RdSAP_Survey currentSurvey, WetRoomVolumesClass wetroomData)
+        public WetRoomSubform(RdSAP.Survey_Class currentSurvey, WetRoomVolumesClass wetroomData)
         {
             Actions = new ActionHistory();
 
@@ -36,8 +36,8 @@ namespace RSAP.UI.RdSapPages.SubControls.Retrofit.Ventilation
             Actions.AddAction();
 
             BindingContext = this;
-            OnPropertyChanged(nameof(FloorArea));
-            OnPropertyChanged(nameof(AverageWallHeight));
+            OnPropertyChanged(nameof(WetRoom.FloorArea));
+            OnPropertyChanged(nameof(WetRoom.AverageWallHeight));
 
             SetupPickers();
             
@@ -78,7 +78,7 @@ namespace RSAP.UI.RdSapPages.SubControls.Retrofit.Ventilation
                 return;
 
             Actions.AddAction();
-            WetRoom.WetRoomType = PickerController.GetSelectedEnumValue<WetRoomTypes>(PkrWetRoomType, RetrofitPickers.WetRoomTypes);
+            WetRoom.WetRoomType = PickerController.GetSelectedEnumValue(PkrWetRoomType, RetrofitPickers.WetRoomTypes);
             Actions.RemoveAction();
         }
 
