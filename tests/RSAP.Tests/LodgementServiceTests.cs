@@ -8,6 +8,7 @@ using System.Xml.Linq;
 using RSAP.Calculation.RdSAP_Calculation;
 using RSAP.CalculationService;
 using RSAP.LodgementSvc;
+using RSAP.ReportsService;
 using RSAP.XMLDownloadSvc;
 using RSAP.Services;
 using Xunit;
@@ -99,6 +100,16 @@ namespace RSAP.Tests
                 Assert.Equal(XDocument.Parse(request.XML).Descendants(Ns + "Energy-Rating-Current").Single().Value, doc.Descendants(Ns + "Energy-Rating-Current").Single().Value);
             }
             Assert.False((await Download("0000-0000-0000-0000-0001", 0)).Success);
+
+            // The lodged EPC's PDF, by its RRN.
+            var pdf = GetPdfService.Instance;
+            var made = await Call<PDFService.PDFDownload1CompletedEventArgs>(h => pdf.ServiceClient.PDFDownload1Completed += h, () => pdf.ServiceClient.PDFDownload1Async(new PDFService.PDFRequest
+            {
+                Security = pdf.ServiceSecurity,
+                Selection = new PDFService.SelectionClass { Assessment = PDFService.AssessmentAssessmentType.EPC, PDFType = PDFService.AssessmentDataType.Lodged, Country = PDFService.CountryCountryType.England, RRN = lodged.RRN }
+            }));
+            Assert.True(made.Result.PDFCreated);
+            Assert.Equal("%PDF", System.Text.Encoding.ASCII.GetString(await new System.Net.Http.HttpClient().GetByteArrayAsync(made.Result.PDFLink), 0, 4));
         }
 
         [Fact]
@@ -109,6 +120,20 @@ namespace RSAP.Tests
             var refused = await Lodge(request);
             Assert.Null(refused.RRN);
             Assert.NotEmpty(refused.Errors);
+        }
+    
+        [Fact]
+        public async Task SapWorksheetComesBackAsPdf()
+        {
+            var calculation = new Function2012();
+            calculation.CalculateNow(Survey(5004));
+            var worksheet = new Classes.RdSAPClasses.SAPWorksheetConversion().Convert(calculation.Calculation);
+            var details = new AdditionalDetails { RdSapid = "5004", CalculationVersion = AdditionalDetails.CalculationType.SapCalculation, Assessor = new AdditionalDetails.AssessorDetails { MelnemexNumber = "TEST000001" } };
+            var c = ReportService.Instance.ServiceClient;
+            var e = await Call<Create_SAP_ReportCompletedEventArgs>(h => c.Create_SAP_ReportCompleted += h, () => c.Create_SAP_ReportAsync(worksheet, details));
+            Assert.DoesNotContain("Error Message:", e.Result);
+            var pdf = await new System.Net.Http.HttpClient().GetByteArrayAsync(Classes.Globals.DocumentUrl + e.Result);
+            Assert.Equal("%PDF", System.Text.Encoding.ASCII.GetString(pdf, 0, 4));
         }
     }
 }
