@@ -1,0 +1,81 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Threading.Tasks;
+using RSAP.Calculation.RdSAP_Calculation;
+using RSAP.Classes;
+using RSAP.Converters;
+using RSAP.RdSAP;
+using RSAP.ReportsService;
+using RSAP.Services;
+using Xunit;
+
+namespace RSAP.Tests
+{
+    // Survey import and conversion, on the small files under Data/: an .sts2 survey file, RdSAP
+    // lodgement XML (a house with an extension, a flat) and a truncated XML.
+    [Collection("LocalData")]
+    public class ImportTests
+    {
+        static ImportTests()
+        {
+            FormsHost.Platform.Init();
+            Environment.SetEnvironmentVariable("RSAP_DATA_DIR", Path.Combine(Path.GetTempPath(), "rsap-import-" + Guid.NewGuid()));
+            // an import runs for the signed-in assessor
+            MelnemexService.Instance.myUserDetails ??= new LogonClass { ID = 7, MelnemexNumber = "MEL000007" };
+        }
+
+        static string Data(string name, [CallerFilePath] string source = "") =>
+            File.ReadAllText(Path.Combine(Path.GetDirectoryName(source), "Data", name));
+
+        [Fact]
+        public async Task Sts2FileBecomesANewSurveyWithItsExtensionsAndStoreys()
+        {
+            var done = new TaskCompletionSource<Survey_Class>(TaskCreationOptions.RunContinuationsAsynchronously);
+            EventHandler completed = (sender, e) => done.TrySetResult(sender as Survey_Class);
+            sts2ToSurvey.SurveyCompleted += completed;
+            try
+            {
+                sts2ToSurvey.ConvertToSurvey(Data("house.sts2"));
+                Assert.Same(done.Task, await Task.WhenAny(done.Task, Task.Delay(TimeSpan.FromSeconds(60))));
+            }
+            finally
+            {
+                sts2ToSurvey.SurveyCompleted -= completed;
+            }
+
+            Survey_Class survey = await done.Task;
+            Assert.Equal("4 Elm Close", survey.General.AddressLine1);
+            Assert.Equal(4, survey.Age.MHabRooms);
+            Assert.Equal(2, survey.Extensions.Count);
+            Assert.Equal(new[] { 38.5, 38.5 }, survey.Extensions[0].Storey.Select(s => s.Area));
+            Assert.Equal(2.3, survey.Extensions[0].Storey[1].Height);
+            Assert.Equal(10, survey.Extensions[1].PropAge);
+            Assert.Equal(9.5, Assert.Single(survey.Extensions[1].Storey).Perimeter);
+        }
+
+        [Fact]
+        public void EprOfACalculatedHouseCarriesItsRatingsFloorAreaAndMeasures()
+        {
+            Survey_Class survey = RatingTests.UninsulatedSemi();
+            var calc = new Function2012();
+            var values = calc.CalculateNow(survey, new List<string>(), true);
+
+            EPR_Data epr = new EprConverter().Convert_ToOnline(survey, calc, values);
+
+            Assert.Equal(85, epr.TotalFloorAreaV, 3);
+            Assert.Equal(Math.Round(values.SAPRating), epr.SAPRating);
+            Assert.True(epr.SAPPotential > epr.SAPRating);
+            Assert.True(epr.PenergyUseV > 0);
+            Assert.Equal(MelnemexService.Instance.myUserDetails.MelnemexNumber, epr.AssessorsAccreditationNoV);
+            Assert.True(epr.Draft);
+            Assert.Equal(values.Recommendations.Count, epr.MeasureList.Count);
+            // a measure without an in-use factor counts at 0.95, and the carbon saving is summed in tonnes
+            Assert.All(epr.MeasureList, m => Assert.True(m.IUFv > 0));
+            Assert.Equal(-values.Recommendations.Sum(r => (int)r.Recommendation.CO2Change) / 1000.0, epr.CO2AmountV, 6);
+            Assert.True(epr.CO2AmountV > 0);
+        }
+    }
+}
