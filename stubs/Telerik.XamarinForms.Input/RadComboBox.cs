@@ -50,6 +50,7 @@ namespace Telerik.XamarinForms.Input
         public static readonly BindableProperty DropDownHeightProperty = BindableProperty.Create(nameof(DropDownHeight), typeof(double), typeof(RadComboBox), 0d);
         public static readonly BindableProperty DropDownButtonStyleProperty = BindableProperty.Create(nameof(DropDownButtonStyle), typeof(Style), typeof(RadComboBox), null);
         public static readonly BindableProperty ClearButtonStyleProperty = BindableProperty.Create(nameof(ClearButtonStyle), typeof(Style), typeof(RadComboBox), null);
+        public static readonly BindableProperty IsDropDownClosedOnSelectionProperty = BindableProperty.Create(nameof(IsDropDownClosedOnSelection), typeof(bool), typeof(RadComboBox), true);
 
         private bool _syncing;
 
@@ -64,6 +65,7 @@ namespace Telerik.XamarinForms.Input
         public IEnumerable ItemsSource { get => (IEnumerable)GetValue(ItemsSourceProperty); set => SetValue(ItemsSourceProperty, value); }
         public object SelectedItem { get => GetValue(SelectedItemProperty); set => SetValue(SelectedItemProperty, value); }
         public int SelectedIndex { get => (int)GetValue(SelectedIndexProperty); set => SetValue(SelectedIndexProperty, value); }
+        public bool IsDropDownClosedOnSelection { get => (bool)GetValue(IsDropDownClosedOnSelectionProperty); set => SetValue(IsDropDownClosedOnSelectionProperty, value); }
         public ObservableCollection<object> SelectedItems { get; }
         public ComboBoxSelectionMode SelectionMode { get => (ComboBoxSelectionMode)GetValue(SelectionModeProperty); set => SetValue(SelectionModeProperty, value); }
         public string DisplayMemberPath { get => (string)GetValue(DisplayMemberPathProperty); set => SetValue(DisplayMemberPathProperty, value); }

@@ -4,6 +4,7 @@
  * notes report, shown in the PDF viewer). They join the build with the calculation service client
  * and with the screens.
  */
+using RSAP.Classes;
 using RSAP.RdSAP;
 using RSAP.Services;
 using System;

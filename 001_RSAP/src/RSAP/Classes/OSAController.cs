@@ -133,7 +133,7 @@ namespace RSAP.Classes
                     case ReportFormat.Viewable:
                         GetOsaReport(e, OSAInfo, Format);
                         break;
-                    case ReportFormat.Other:
+                    case ReportFormat.Directory:
                         DependencyService.Get<IOSAController>()
                             .GetOsaComplete(e, OSAInfo);
                         break;

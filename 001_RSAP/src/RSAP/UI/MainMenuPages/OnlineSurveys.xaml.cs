@@ -5,6 +5,7 @@ using System.Threading.Tasks;
 using RSAP.Classes;
 using RSAP.MyEnums;
 using RSAP.PDFService;
+using AssessmentDataType = RSAP.PDFService.AssessmentDataType;
 using RSAP.RdSAP;
 using RSAP.Services;
 using RSAP.UI.RdSapPages.SubPages;
