@@ -56,6 +56,33 @@ namespace RSAP.Tests
             Assert.Equal(9.5, Assert.Single(survey.Extensions[1].Storey).Perimeter);
         }
 
+        static Survey_Class ImportXml(string name) =>
+            SurveyFunctions.SurveyVerifier(XMLToSurvey.ConvertToSurvey(Data(name), "Import - " + name, SurveyFunctions.SurveyConstructor()));
+
+        [Fact]
+        public void LodgedXmlOfAHouseBecomesASurveyWithItsExtensionAndHeating()
+        {
+            Survey_Class survey = ImportXml("house-extension.xml");
+            Assert.Equal("0123-4567-8901-2345-6789", survey.General.RRN);
+            Assert.Equal("Midlands", survey.General.Region);
+            Assert.Equal("12 Oak Road", survey.General.AddressLine1);
+            Assert.Equal(2, survey.Extensions.Count);
+            Assert.Equal(new[] { 40.25, 40.25 }, survey.Extensions[0].Storey.Select(s => s.Area));
+            Assert.Equal(10, survey.Extensions[1].PropAge);
+            Assert.Equal(102, survey.MainHeating[0].SAPCode);
+        }
+
+        [Fact]
+        public void LodgedXmlOfAFlatCarriesItsFlatDetailsAndStorageHeaters()
+        {
+            Survey_Class survey = ImportXml("flat.xml");
+            Assert.Equal(3, survey.Flat_Maisonette.Level);
+            Assert.Equal(5, survey.Flat_Maisonette.FlatLocation);
+            Assert.Equal(3, survey.Flat_Maisonette.HeatLossCorridor);
+            Assert.Equal(6.5, survey.Flat_Maisonette.UnHeatedCorridorLength);
+            Assert.Equal(3, Assert.Single(survey.MainHeating[0].StorageHeaters).Number_Of_Heaters);
+        }
+
         [Fact]
         public void EprOfACalculatedHouseCarriesItsRatingsFloorAreaAndMeasures()
         {
