@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.IO;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using System.Runtime.Serialization;
 using System.Threading.Tasks;
 using System.Xml.Linq;
@@ -157,6 +158,21 @@ namespace RSAP.Tests
             var graph = await Services.AlveTix.Instance.GetRatingsGraph(1, 54, 81);
             Assert.True(graph.Success);
             Assert.Equal("PNG", System.Text.Encoding.ASCII.GetString(System.Convert.FromBase64String(graph.Data), 1, 3));
+        }
+
+        static string Data(string name, [CallerFilePath] string source = "") =>
+            File.ReadAllText(Path.Combine(Path.GetDirectoryName(source), "Data", name));
+
+        [Fact]
+        public async Task DraftEpcOfLodgedXmlCarriesItsAddressAndRatingsGraph()
+        {
+            string html = Classes.RdSAPClasses.DraftEpc.GetDraftEpc(Data("house-extension.xml"));
+            Assert.Contains("12 Oak Road, York, YO1 2AB", html);
+            Assert.DoesNotContain("##", html);
+            Assert.Contains("base64, " + (await Services.AlveTix.Instance.GetRatingsGraph(1, 61, 80)).Data + "\"", html);
+
+            // a truncated file leaves the page with its placeholders
+            Assert.Contains("###Address###", Classes.RdSAPClasses.DraftEpc.GetDraftEpc(Data("malformed.xml")));
         }
     }
 }
