@@ -1,0 +1,74 @@
+using System;
+using System.Linq;
+using System.Threading;
+using RSAP.Classes;
+using RSAP.UI;
+using Xamarin.Forms;
+using Xunit;
+
+namespace RSAP.Tests
+{
+    // The app from its start, as the host stand-in shows it: log in offline or online, then work on a survey.
+    [Collection("Local server")]
+    public class AppTests
+    {
+        static AppTests()
+        {
+            FormsHost.Platform.Init();
+            if (Environment.GetEnvironmentVariable("RSAP_DATA_DIR") == null)
+                Environment.SetEnvironmentVariable("RSAP_DATA_DIR", System.IO.Path.Combine(System.IO.Path.GetTempPath(), "rsap-app-" + Guid.NewGuid()));
+        }
+
+        static T Find<T>(Page page, string name) where T : Element => (T)page.FindByName(name);
+
+        // Waits (up to 10 s) for the page to change.
+        static void Until(Func<bool> done)
+        {
+            for (var i = 0; i < 200 && !done(); i++)
+                Thread.Sleep(50);
+            Assert.True(done());
+        }
+
+        // Starts the app with an offline user stored (assessor / password) and returns its login page.
+        static Login Start()
+        {
+            var data = LocalData.Instance;
+            data.LoadSettings();
+            data.LocalSettings.Username = data.LocalSettings.Password = "";
+            data.LocalSettings.LocalUsers.RemoveAll(u => u.Username == "offline");
+            data.LocalSettings.LocalUsers.Add(new LocalUser { UserID = 77, Username = "offline", Password = SharedFunctions.MD5("password") });
+            data.SaveSettings();
+            var app = new App();
+            FormsHost.Platform.Show(app);
+            app.SendStart();
+            return (Login)app.MainPage;
+        }
+
+        static void LogIn(Login login, string user, string password, string button)
+        {
+            Find<Entry>(login, "txtUsername").Text = user;
+            Find<Entry>(login, "txtPassword").Text = password;
+            Find<Button>(login, button).SendClicked();
+        }
+
+        [Fact]
+        public void OfflineLoginReachesTheMasterScreen()
+        {
+            var login = Start();
+            LogIn(login, "offline", "password", "OfflineButton");
+            Until(() => login.Navigation.ModalStack.LastOrDefault() is MasterScreen);
+            Assert.True(Globals.IsOffline);
+        }
+
+        [Fact]
+        public void WrongOfflinePasswordShowsIncorrectUsernameOrPassword()
+        {
+            var login = Start();
+            LogIn(login, "offline", "wrong", "OfflineButton");
+            var error = Find<Label>(login, "lblError");
+            Assert.True(error.IsVisible);
+            Assert.Equal("Incorrect Username or Password", error.Text);
+            Assert.Empty(login.Navigation.ModalStack);
+        }
+    }
+}
