@@ -70,5 +70,22 @@ namespace RSAP.Tests
             Assert.Equal("Incorrect Username or Password", error.Text);
             Assert.Empty(login.Navigation.ModalStack);
         }
+
+        [Fact]
+        public void OnlineLoginThenANewSurveyIsSavedOnline()
+        {
+            var login = Start();
+            LogIn(login, "assessor", "Password1", "LoginButton");
+            Until(() => login.Navigation.ModalStack.LastOrDefault() is MasterScreen);
+            Assert.False(Globals.IsOffline);
+
+            var master = MasterScreen.Instance;
+            typeof(MasterScreen).GetMethod("GeneralMenuItemClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(master, new object[] { new RSAP.UI.Controls.MenuItem { MyActionType = RSAP.UI.Controls.MenuItem.ActionType.GenNew } });
+            var popup = Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack.Last();
+            ((Syncfusion.XForms.Buttons.SfRadioButton)popup.FindByName("EPC")).IsChecked = true;
+            ((Button)popup.FindByName("BeginSelectedSurvey")).SendClicked();
+            Until(() => master.GetCurrentSurvey()?.General.RdSapID > 0);
+        }
     }
 }
