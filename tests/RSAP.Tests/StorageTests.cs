@@ -105,6 +105,7 @@ namespace RSAP.Tests
         {
             var data = LocalData.Instance;
             data.LocalSettings.RememberMe = true;
+            data.LocalSettings.LocalUsers.RemoveAll(u => u.Username == "assessor");
             data.LocalSettings.LocalUsers.Add(new LocalUser { UserID = 42, Username = "assessor", Password = SharedFunctions.MD5("password") });
             data.LocalUserDetails.UserData = new LogonClass { ID = 42, Firstname = "Ann", MelnemexNumber = "MEL000042" };
             Assert.True(data.SaveSettings().Success);
