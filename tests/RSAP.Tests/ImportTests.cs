@@ -84,6 +84,24 @@ namespace RSAP.Tests
         }
 
         [Fact]
+        public void V17ConverterReadsALodgedHouseThroughTheSchemaClasses()
+        {
+            var cert = (EnergyPerformanceCertificate)new System.Xml.Serialization.XmlSerializer(typeof(EnergyPerformanceCertificate))
+                .Deserialize(new StringReader(Data("house-extension.xml")));
+
+            // the converter asks the signed-in user which survey type to import as
+            LocalData.Instance.CurrentLocalUser ??= new LocalUser();
+            LocalData.Instance.CurrentLocalUser.UserPermissions ??= new LocalUserPermissions();
+
+            Survey_Class survey = new CalculationTesting.Converters.V17ToSurvey().ConvertToSurvey(cert);
+
+            Assert.Equal("Midlands", survey.General.Region);
+            Assert.Equal(2, survey.General.RPD);
+            Assert.Equal(1, survey.General.FirePlacesCount);
+            Assert.False(survey.OtherDetails.MechanicalVentilation);
+        }
+
+        [Fact]
         public void EprOfACalculatedHouseCarriesItsRatingsFloorAreaAndMeasures()
         {
             Survey_Class survey = RatingTests.UninsulatedSemi();

@@ -297,6 +297,10 @@ namespace RSAP.Services.Schema {
     public enum VentilationTypeCode {
         
         /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("0")]
+        Item0,
+        
+        /// <remarks/>
         [System.Xml.Serialization.XmlEnumAttribute("1")]
         Item1,
         
