@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Threading;
 using RSAP.Classes;
+using RSAP.RdSAP;
 using RSAP.UI;
 using Xamarin.Forms;
 using Xunit;
@@ -86,6 +87,28 @@ namespace RSAP.Tests
             ((Syncfusion.XForms.Buttons.SfRadioButton)popup.FindByName("EPC")).IsChecked = true;
             ((Button)popup.FindByName("BeginSelectedSurvey")).SendClicked();
             Until(() => master.GetCurrentSurvey()?.General.RdSapID > 0);
+        }
+
+        [Fact]
+        public void ReviewOfAFilledSurveyShowsItsSapRating()
+        {
+            var login = Start();
+            LogIn(login, "offline", "password", "OfflineButton");
+            Until(() => login.Navigation.ModalStack.LastOrDefault() is MasterScreen);
+            var master = MasterScreen.Instance;
+            var survey = RatingTests.UninsulatedSemi();
+            survey.Extensions[0].Identifier = "Main Building";
+            survey.Addendums = new Survey_Class.Addendums_Class { AddendumList = new System.Collections.ObjectModel.ObservableCollection<int>() };
+            master.OpenSurvey(survey);
+            Until(() => master.GetDwellingMenu(survey) != null);
+            var expected = new RSAP.Calculation.RdSAP_Calculation.Function2012().CalculateNow(RatingTests.UninsulatedSemi(), new System.Collections.Generic.List<string>(), true).SAPRating;
+
+            var review = new RSAP.UI.RdSapPages.RdReview(survey);
+            ((System.Threading.Tasks.Task)typeof(RSAP.UI.RdSapPages.RdReview).GetMethod("PerformCalculation", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(review, null)).Wait(10000);
+            var label = Find<Label>(review, "LblCurrSap");
+            Until(() => !string.IsNullOrEmpty(label.Text));
+            Assert.EndsWith(expected.ToString(), label.Text);
         }
     }
 }
