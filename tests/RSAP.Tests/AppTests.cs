@@ -20,10 +20,10 @@ namespace RSAP.Tests
                 Environment.SetEnvironmentVariable("RSAP_DATA_DIR", System.IO.Path.Combine(System.IO.Path.GetTempPath(), "rsap-app-" + Guid.NewGuid()));
         }
 
-        static T Find<T>(Page page, string name) where T : Element => (T)page.FindByName(name);
+        internal static T Find<T>(Page page, string name) where T : Element => (T)page.FindByName(name);
 
         // Waits (up to 10 s) for the page to change.
-        static void Until(Func<bool> done)
+        internal static void Until(Func<bool> done)
         {
             for (var i = 0; i < 200 && !done(); i++)
                 Thread.Sleep(50);
@@ -31,7 +31,7 @@ namespace RSAP.Tests
         }
 
         // Starts the app with an offline user stored (assessor / password) and returns its login page.
-        static Login Start()
+        internal static Login Start()
         {
             var data = LocalData.Instance;
             data.LoadSettings();
@@ -45,7 +45,7 @@ namespace RSAP.Tests
             return (Login)app.MainPage;
         }
 
-        static void LogIn(Login login, string user, string password, string button)
+        internal static void LogIn(Login login, string user, string password, string button)
         {
             Find<Entry>(login, "txtUsername").Text = user;
             Find<Entry>(login, "txtPassword").Text = password;
