@@ -38,6 +38,7 @@ namespace FormsHost
         private static readonly List<(string Kind, Element Element, string Name, string Text)> Controls = new List<(string, Element, string, string)>();
         private static readonly MethodInfo CellTapped = typeof(Cell).GetMethod("OnTapped", BindingFlags.Instance | BindingFlags.NonPublic);
         private static string _printed;
+        private static List<Page> _appeared = new List<Page>();
 
         private static void Main() => Run(() => (Application)Activator.CreateInstance(System.Type.GetType("RSAP.App, RSAP", true)));
 
@@ -300,6 +301,7 @@ namespace FormsHost
             if (page != null)
             {
                 Platform.Show(page);
+                Appear(main?.Navigation.ModalStack.LastOrDefault() ?? main);
                 Show(screen, page);
             }
             var text = screen.ToString();
@@ -308,6 +310,18 @@ namespace FormsHost
             _printed = text;
             Console.Write(text + "> ");
             return true;
+        }
+
+        /// <summary>As a renderer does: the pages now on screen get Appearing, those that left it Disappearing.</summary>
+        private static void Appear(Page page)
+        {
+            var shown = new List<Page>();
+            for (var p = page; p != null; p = (p as FlyoutPage)?.Detail ?? (p as NavigationPage)?.CurrentPage ?? (p as TabbedPage)?.CurrentPage)
+                shown.Add(p);
+            foreach (var gone in _appeared.Except(shown))
+                gone.SendDisappearing();
+            _appeared = shown;
+            shown.ForEach(p => p.SendAppearing());
         }
 
         private static void Show(StringBuilder screen, Page page)

@@ -80,7 +80,7 @@ namespace RSAP.UI.RdSapPages.SubPages
                 //  displays the pdf for a non-lodged epc
                 //  replaces http: with https: in the url
 
-                url = url.Replace("http:", "https:");
+                url = Secure(url);
                 LnkUrl.Url = url;
 
                 switch (Device.RuntimePlatform)
@@ -183,6 +183,14 @@ namespace RSAP.UI.RdSapPages.SubPages
             this.BtnAccept.IsVisible = forLodgement;
 
             this.mylodgementRequest = lodgementRequest;
+        }
+
+        /// <summary>
+        ///  replaces http: with https: in a document url; a server given by the address setting (RSAP_SERVICE_URL) keeps its own scheme
+        /// </summary>
+        private static string Secure(string url)
+        {
+            return string.IsNullOrWhiteSpace(Environment.GetEnvironmentVariable("RSAP_SERVICE_URL")) ? url.Replace("http:", "https:") : url;
         }
 
         private TrustmarkLodgementSvc.Reports CreateNotesReportForOSA(string url, TrustmarkLodgementSvc.ReportType reportType)
@@ -480,7 +488,7 @@ namespace RSAP.UI.RdSapPages.SubPages
                 {
                     //  replaces http: with https: in the url
 
-                    document = document.Replace("http:", "https:");
+                    document = Secure(document);
 
                     //  if an RAR, requests the lodged RAR document, which is saved once it is created
                     if(CurrentSurvey.Info.SurveyType == 3)
@@ -585,7 +593,7 @@ namespace RSAP.UI.RdSapPages.SubPages
 
                //  replaces http: with https: in the url
 
-               url = url.Replace("http:", "https:");
+               url = Secure(url);
 
 
                //  displays the pdf for rar
@@ -632,7 +640,7 @@ namespace RSAP.UI.RdSapPages.SubPages
                 {
                     //  replaces http: with https: in the url
 
-                    Url = Url.Replace("http:", "https:");
+                    Url = Secure(Url);
                     this.OSAReports["Notes"] = Url;
                 }
             }
