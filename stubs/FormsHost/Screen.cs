@@ -48,6 +48,7 @@ namespace FormsHost
             Platform.AnswerAlert = args => Ui.Run(() => Alert(args));
             Platform.AnswerActionSheet = args => Ui.Run(() => Ask("[" + args.Title + "]", args.Buttons.Append(args.Destruction).Append(args.Cancel).Where(b => b != null).ToArray()) ?? args.Cancel);
             Platform.AskFilePath = () => Ui.Run(() => Read("File to pick (path, empty to cancel)"));
+            HostMedia.AskFilePath = prompt => Ui.Run(() => Read(prompt + " (file path, empty for none)"));
             Platform.Notify = text => Console.WriteLine("* " + text);
             new Thread(() =>
             {
@@ -261,7 +262,10 @@ namespace FormsHost
                 index = n - 1;
             if (index < 0 || index >= items.Count)
                 throw new InvalidOperationException("No item " + value);
+            var touched = element is Picker || element is RadComboBox ? (IElementController)element : null; // a drop-down takes focus while open
+            touched?.SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, true);
             select(index);
+            touched?.SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, false);
         }
 
         private static void Toggle(Element element)

@@ -4,7 +4,8 @@
  * and Create_EPR the EPR figures and measures, each as a plain PDF in the data folder's
  * Documents/, and answers the document's path under the document address. The PDF service
  * (IPdfService at /PdfService.svc) writes the report it is asked for from the XML it is sent, else
- * the lodged XML of its RRN or RdSAP ID (every value of the XML, one a line), and links to it.
+ * the lodged XML of its RRN or RdSAP ID, else the survey saved under that RdSAP ID (every value of
+ * the XML, one a line), and links to it.
  */
 using System.Collections;
 using System.ServiceModel;
@@ -109,6 +110,9 @@ namespace RSAP.StubServices
             var xml = s?.XML;
             if (string.IsNullOrWhiteSpace(xml))
                 xml = store.All<Lodgement>("Lodgements").FirstOrDefault(l => !string.IsNullOrWhiteSpace(s?.RRN) ? l.RRN == s.RRN : l.RdSapID.ToString() == s?.RdSapID)?.Xml;
+            var survey = store.PathOf("Surveys", s?.RdSapID + ".xml"); // RCVSR sends no XML and lodges none: its report is the survey the app saved
+            if (string.IsNullOrWhiteSpace(xml) && File.Exists(survey))
+                xml = File.ReadAllText(survey);
             if (string.IsNullOrWhiteSpace(xml))
                 return new PDFResult { Errors = { new PDFService.Errors { ErrorCode = 404, ErrorText = "No report data was found for " + (s?.RRN ?? s?.RdSapID) } } };
             var lodged = s.PDFType is AssessmentDataType.Lodged or AssessmentDataType.FULL ? "Lodged" : "Draft";
@@ -123,7 +127,7 @@ namespace RSAP.StubServices
             var lines = XDocument.Parse(xml).Descendants().Where(e => !e.HasElements && e.Value.Trim() != "").Select(e => e.Name.LocalName + ": " + e.Value.Trim());
             ReportsServer.WritePdf(store.PathOf(Path.Combine("Documents", folder), name), $"{s.Assessment} report ({lodged})", lines);
             var r = http.HttpContext.Request;
-            return new PDFResult { PDFCreated = true, PDFLink = $"{r.Scheme}://{r.Host}/{folder}/{name}" };
+            return new PDFResult { PDFCreated = true, PDFLink = $"{r.Scheme.ToUpperInvariant()}://{r.Host}/{folder}/{name}" }; // in capitals: the app turns "http:" into "https:", which this local server does not speak
         }
     }
 }

@@ -95,6 +95,7 @@ namespace RSAP
                     }
                 case (SurveyType.RCVSR):
                     {
+                        AddAge(constructedSurvey);
                         AddRetrofit(constructedSurvey);
                         break;
                     }
