@@ -127,7 +127,7 @@ namespace RSAP.StubServices
             var lines = XDocument.Parse(xml).Descendants().Where(e => !e.HasElements && e.Value.Trim() != "").Select(e => e.Name.LocalName + ": " + e.Value.Trim());
             ReportsServer.WritePdf(store.PathOf(Path.Combine("Documents", folder), name), $"{s.Assessment} report ({lodged})", lines);
             var r = http.HttpContext.Request;
-            return new PDFResult { PDFCreated = true, PDFLink = $"{r.Scheme.ToUpperInvariant()}://{r.Host}/{folder}/{name}" }; // in capitals: the app turns "http:" into "https:", which this local server does not speak
+            return new PDFResult { PDFCreated = true, PDFLink = $"{r.Scheme}://{r.Host}/{folder}/{name}" };
         }
     }
 }

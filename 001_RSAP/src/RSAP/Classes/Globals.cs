@@ -48,6 +48,14 @@ namespace RSAP.Classes
             return baseUrl.TrimEnd('/') + new System.Uri(address).PathAndQuery;
         }
 
+        /// <summary>
+        ///  replaces http: with https: in a document url; a server given by the address setting (RSAP_SERVICE_URL) keeps its own scheme
+        /// </summary>
+        public static string SecureUrl(string url)
+        {
+            return string.IsNullOrWhiteSpace(System.Environment.GetEnvironmentVariable("RSAP_SERVICE_URL")) ? url.Replace("http:", "https:") : url;
+        }
+
         public const string RSAP_CALC_VERSION = "2.2.0.1";
         public const string OA_CALC_VERSION = "2.1.0.0";
         public const bool ISBETA = false;

@@ -121,7 +121,7 @@ namespace RSAP.UI.RdSapPages
 
                 if (!string.IsNullOrEmpty(url))
                 {
-                    url = url.Replace("http:", "https:");
+                    url = Globals.SecureUrl(url);
                     OSAReports["RCR"] = url;
                     Device.BeginInvokeOnMainThread(() =>
                     {
@@ -406,7 +406,7 @@ namespace RSAP.UI.RdSapPages
                 var url = e.Result.PDFLink;
                 if (string.IsNullOrEmpty(url)) return;
                 {
-                    url = url.Replace("http:", "https:");
+                    url = Globals.SecureUrl(url);
                     LnkUrl.Url = url;
                     switch (Device.RuntimePlatform)
                     {

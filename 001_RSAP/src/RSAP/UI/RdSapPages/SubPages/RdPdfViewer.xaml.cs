@@ -80,7 +80,7 @@ namespace RSAP.UI.RdSapPages.SubPages
                 //  displays the pdf for a non-lodged epc
                 //  replaces http: with https: in the url
 
-                url = Secure(url);
+                url = Globals.SecureUrl(url);
                 LnkUrl.Url = url;
 
                 switch (Device.RuntimePlatform)
@@ -183,14 +183,6 @@ namespace RSAP.UI.RdSapPages.SubPages
             this.BtnAccept.IsVisible = forLodgement;
 
             this.mylodgementRequest = lodgementRequest;
-        }
-
-        /// <summary>
-        ///  replaces http: with https: in a document url; a server given by the address setting (RSAP_SERVICE_URL) keeps its own scheme
-        /// </summary>
-        private static string Secure(string url)
-        {
-            return string.IsNullOrWhiteSpace(Environment.GetEnvironmentVariable("RSAP_SERVICE_URL")) ? url.Replace("http:", "https:") : url;
         }
 
         private TrustmarkLodgementSvc.Reports CreateNotesReportForOSA(string url, TrustmarkLodgementSvc.ReportType reportType)
@@ -488,7 +480,7 @@ namespace RSAP.UI.RdSapPages.SubPages
                 {
                     //  replaces http: with https: in the url
 
-                    document = Secure(document);
+                    document = Globals.SecureUrl(document);
 
                     //  if an RAR, requests the lodged RAR document, which is saved once it is created
                     if(CurrentSurvey.Info.SurveyType == 3)
@@ -593,7 +585,7 @@ namespace RSAP.UI.RdSapPages.SubPages
 
                //  replaces http: with https: in the url
 
-               url = Secure(url);
+               url = Globals.SecureUrl(url);
 
 
                //  displays the pdf for rar
@@ -640,7 +632,7 @@ namespace RSAP.UI.RdSapPages.SubPages
                 {
                     //  replaces http: with https: in the url
 
-                    Url = Secure(Url);
+                    Url = Globals.SecureUrl(Url);
                     this.OSAReports["Notes"] = Url;
                 }
             }
