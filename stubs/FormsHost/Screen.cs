@@ -38,6 +38,7 @@ namespace FormsHost
         private static readonly List<(string Kind, Element Element, string Name, string Text)> Controls = new List<(string, Element, string, string)>();
         private static readonly MethodInfo CellTapped = typeof(Cell).GetMethod("OnTapped", BindingFlags.Instance | BindingFlags.NonPublic);
         private static string _printed;
+        private static Page _appeared;
 
         private static void Main() => Run(() => (Application)Activator.CreateInstance(System.Type.GetType("RSAP.App, RSAP", true)));
 
@@ -300,6 +301,7 @@ namespace FormsHost
             if (page != null)
             {
                 Platform.Show(page);
+                Appear(page);
                 Show(screen, page);
             }
             var text = screen.ToString();
@@ -308,6 +310,17 @@ namespace FormsHost
             _printed = text;
             Console.Write(text + "> ");
             return true;
+        }
+
+        /// <summary>As a renderer does, the page now on the screen appears and the one it replaced disappears.</summary>
+        private static void Appear(Page page)
+        {
+            while (page is FlyoutPage || page is NavigationPage)
+                page = page is FlyoutPage flyout ? flyout.Detail : ((NavigationPage)page).CurrentPage;
+            if (page == _appeared || page == null)
+                return;
+            _appeared?.SendDisappearing();
+            (_appeared = page).SendAppearing();
         }
 
         private static void Show(StringBuilder screen, Page page)

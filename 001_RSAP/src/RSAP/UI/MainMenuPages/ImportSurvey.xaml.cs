@@ -223,7 +223,7 @@ namespace RSAP.UI.MainMenuPages
 
         private void Sts2ToSurvey_SurveyCompleted(object sender, EventArgs e)
         {
-            MasterScreen.Instance.OpenSurvey(sender as Survey_Class);
+            MasterScreen.Instance.OpenSurvey(SurveyFunctions.SurveyVerifier(sender as Survey_Class));
         }
     }
 }
