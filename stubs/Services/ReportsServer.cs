@@ -109,6 +109,10 @@ namespace RSAP.StubServices
             var xml = s?.XML;
             if (string.IsNullOrWhiteSpace(xml))
                 xml = store.All<Lodgement>("Lodgements").FirstOrDefault(l => !string.IsNullOrWhiteSpace(s?.RRN) ? l.RRN == s.RRN : l.RdSapID.ToString() == s?.RdSapID)?.Xml;
+            // An LRA is lodged without XML: its report is drawn from the survey as last saved (address and legionella data).
+            var saved = store.PathOf("Surveys", s?.RdSapID + ".xml");
+            if (string.IsNullOrWhiteSpace(xml) && s?.Assessment == AssessmentAssessmentType.LRA && File.Exists(saved) && new FileInfo(saved).Length > 0)
+                xml = new XElement("LRA", XDocument.Load(saved).Root.Elements().Where(e => e.Name.LocalName is "General" or "LegionellaData")).ToString();
             if (string.IsNullOrWhiteSpace(xml))
                 return new PDFResult { Errors = { new PDFService.Errors { ErrorCode = 404, ErrorText = "No report data was found for " + (s?.RRN ?? s?.RdSapID) } } };
             var lodged = s.PDFType is AssessmentDataType.Lodged or AssessmentDataType.FULL ? "Lodged" : "Draft";

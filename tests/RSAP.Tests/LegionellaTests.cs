@@ -8,7 +8,8 @@ using RSAP.RdSAP;
 using RSAP.UI;
 using RSAP.UI.MainMenuPages;
 using RSAP.UI.RdSapPages.Legionella;
-using RSAP.UI.RdSapPages.SubPages;
+using RSAP.UI.RdSapPages;
+using RSAP.UI.RdSapPages.SubControls.Legionella;
 using Xamarin.Forms;
 using Xunit;
 using static RSAP.MyEnums.ValidationEnums;
@@ -50,8 +51,10 @@ namespace RSAP.Tests
             box.SelectedItem = ((System.Collections.IEnumerable)box.ItemsSource).Cast<RSAP.Pickers.PickerObjectItem>().First(i => i.Description == item);
         }
 
+        static ValidationFlag Flag(Survey_Class survey, ValidationFlags flag) => MasterScreen.Instance.GetDwellingMenu(survey).ValidationController.GetFlag(flag);
+
         [Fact]
-        public void ImportedLraOpensItsSectionsAndACisternDefectShowsInValidation()
+        public void ImportedLraOpensItsSectionsAndACisternDefectShowsInValidationAndReview()
         {
             var survey = ImportLra();
             Assert.Equal(2, survey.Info.SurveyType);
@@ -60,16 +63,69 @@ namespace RSAP.Tests
             var general = new LRAMain(survey);
             Pick(general, "PkrCisterns", "1");
             Pick(general, "PkrShowers", "Yes");
-            Assert.Equal(1, survey.LegionellaData.NumberOfCisterns);
+            Assert.Equal(1, survey.LegionellaData.HasShowers);
             Assert.Single(survey.LegionellaData.ColdWaterCisterns);
 
             var cold = new LRAColdWaterCistern(survey);
             FormsHost.Platform.Show(cold);
             cold.SendAppearing();
-            var cistern = (LRASubColdWaterCistern)cold.Children[0];
-            Pick(cistern, "PkCisternHasDefects", "Yes");
-            Assert.Equal(1, survey.LegionellaData.ColdWaterCisterns[0].HasDefects);
-            Assert.Equal(2, cold.Children.Count);
+            Pick(cold.Children[0], "PkCisternHasDefects", "Yes");
+            var defects = Assert.IsType<LRASubControlColdWaterDefectsPage>(cold.Children[1]);
+            defects.FindByName<Grid>("GrdMain").Children.OfType<LRASubControlRiskDefect>().Single().AddNewDoc.SendClicked();
+            Assert.Single(survey.LegionellaData.ColdWaterCisterns[0].ColdWaterDefects);
+
+            Assert.Equal(ValidationFlag.Red, Flag(survey, ValidationFlags.LRAStoredColdWater));
+            var review = new LRAReview(survey);
+            var shown = AppTests.Find<RSAP.UI.Controls.ValidationList>(review, "ValidationReview");
+            Assert.Contains(shown.Children, v => ((RSAP.UI.Controls.ValidationItem)v).MyHeaderLabel == "Missing Item 1: Defect Risk");
+        }
+
+        // Answers every question of an LRA with nothing stored but one outlet reading.
+        static void Complete(Survey_Class.Legionella lra)
+        {
+            lra.PeopleSusceptible = lra.ColdWaterSystem = lra.HotWaterSystem = 1;
+            lra.HotWaterStorage.HasStorage = lra.HasShowers = lra.HasLittleUsedOutlets = lra.HasDeadLegs = lra.HasOutsideTaps = lra.HasWhirlpool = 2;
+            lra.HasWaterFeature = lra.HasAC = lra.HasSprays = lra.HasPool = lra.HasCorrodedOutlets = lra.HasDefects = 2;
+            lra.NumberOfCisterns = 0;
+            lra.HotWaterStorage.OutletTemperatures.Add(new Survey_Class.LegionellaOutletTemperaturesClass { LineId = 1, OutletLocation = "Kitchen", OutletType = 1, HotOrCold = 1, Temperature = 55 });
+            lra.HasGivenAdvice = 1;
+            lra.AssessorSignature = "iVBORw0KGgo=";
+        }
+
+        [Fact]
+        public void ReviewDraftsAndLodgesTheLraAgainstTheServer()
+        {
+            var survey = ImportLra();
+            Complete(survey.LegionellaData);
+            var review = new LRAReview(survey);
+            FormsHost.Platform.Show(review);
+            foreach (var e in MasterScreen.Instance.GetDwellingMenu(survey).ValidationController.GetErrors(ValidationItems.LRA)) System.IO.File.AppendAllText("/tmp/h29-dbg.txt", "DBG " + e.ValidationText + "\n");
+            FormsHost.Platform.AnswerAlert = a => { System.IO.File.AppendAllText("/tmp/h29-dbg.txt", "DBG alert " + a.Title + " " + a.Message + "\n"); return true; };
+            AppTests.Find<Button>(review, "BtnGetDraft").SendClicked();
+            var link = AppTests.Find<LinkLabel>(review, "LnkUrl");
+            AppTests.Until(() => link.IsVisible);
+            Assert.EndsWith("/Lodgements/Legionella/" + survey.General.RdSapID + "-LRA-Draft.pdf", link.Url);
+
+            AppTests.Find<Switch>(review, "SwtSite").IsToggled = true;
+            AppTests.Find<Switch>(review, "SwtLodge").IsToggled = true;
+            AppTests.Find<Button>(review, "BtnAccept").SendClicked();
+            AppTests.Until(() => survey.Info.Success == 1);
+            AppTests.Until(() => AppTests.Find<Button>(review, "BtnGetDraft").Text == "Get Lodged Report");
+        }
+
+        [Fact]
+        public void StoredHotWaterBelow60DegreesRaisesAnAmberFlag()
+        {
+            var survey = ImportLra();
+            Complete(survey.LegionellaData);
+            survey.LegionellaData.HotWaterStorage.HasStorage = 1;
+            survey.LegionellaData.HotWaterStorage.HasDefects = 2;
+            var page = new LRAStoredHotWater(survey);
+            page.HotWaterViewModel.CylinderLocation = "Airing cupboard";
+            page.HotWaterViewModel.StoredWaterTemp = 55;
+            Assert.Equal(ValidationFlag.Amber, Flag(survey, ValidationFlags.LRAStoredHotWater));
+            page.HotWaterViewModel.StoredWaterTemp = 60;
+            Assert.Equal(ValidationFlag.Green, Flag(survey, ValidationFlags.LRAStoredHotWater));
         }
     }
 }

@@ -28,18 +28,10 @@ namespace RSAP.Classes
             {
                 case SurveyType.RAR: _validator = new RARValidation(survey); break;
                 case SurveyType.RCVSR: _validator = new RCRValidation(survey); break;
-                case SurveyType.LRA: _validator = new NoValidation(survey); break;
+                case SurveyType.LRA: _validator = new LRAValidation(survey); break;
                 default: _validator = new EPCValidation(survey); break;
             }
             _validationFlags = _validator.SetValidationFlags();
-        }
-
-        /// <summary>
-        /// No validator is written for the Legionella sections, so they raise no errors.
-        /// </summary>
-        private class NoValidation : SurveyValidation
-        {
-            public NoValidation(Survey_Class survey) : base(survey) { }
         }
 
         public void ValidateSurvey() => _validator.ValidateSurvey(_validationItems, _validationFlags);

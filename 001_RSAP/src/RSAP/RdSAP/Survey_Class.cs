@@ -439,6 +439,10 @@ namespace RSAP.RdSAP
 
         public class LegionellaHotWaterClass : ModelBase
         {
+            string _location;
+            public string Location { get => _location; set => Set(ref _location, value); }
+            int _temperature;
+            public int Temperature { get => _temperature; set => Set(ref _temperature, value); }
             int _hasDefects;
             public int HasDefects { get => _hasDefects; set => Set(ref _hasDefects, value); }
             int _hasStorage;

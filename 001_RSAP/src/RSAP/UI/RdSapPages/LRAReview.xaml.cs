@@ -301,6 +301,8 @@ namespace RSAP.UI.RdSapPages
             }
             else
             {
+                if (e.Result.NewSurvey > 0)
+                    CurrentSurvey.General.RdSapID = e.Result.NewSurvey;
                 ValidateAndGetReport();
             }
         }
@@ -308,7 +310,7 @@ namespace RSAP.UI.RdSapPages
         private void ValidateAndGetReport()
         {
             ValidateScreen();
-            var errors = dwellingMenu.ValidationController.GetErrors(ValidationEnums.ValidationItems.RCR);
+            var errors = dwellingMenu.ValidationController.GetErrors(ValidationEnums.ValidationItems.LRA);
             if (errors.Any(k => k.ValidationSeverity == UI.Controls.MenuItem.ValidationFlag.Red))
             {
                 Device.BeginInvokeOnMainThread(() => DisplayAlert("", "Validation failed please complete and save the survey before producing a report", "OK"));

@@ -1,5 +1,6 @@
 /*
- * View model of the stored hot water page: whether stored hot water defects are recorded. When
+ * View model of the stored hot water page: the cylinder's location and stored water temperature,
+ * and whether stored hot water defects are recorded. When
  * they are, the page shows the hot water risk and defect control in the row below the question;
  * when they are not, the control is taken off the page (the recorded defects stay on the survey).
  */
@@ -22,6 +23,26 @@ namespace RSAP.Classes.ViewModels.Legionella
             set
             {
                 CurrentSurvey.LegionellaData.HotWaterStorage.HasDefects = value;
+                OnPropertyChanged();
+            }
+        }
+
+        public string CylinderLocation
+        {
+            get => CurrentSurvey.LegionellaData.HotWaterStorage.Location;
+            set
+            {
+                CurrentSurvey.LegionellaData.HotWaterStorage.Location = value;
+                OnPropertyChanged();
+            }
+        }
+
+        public int StoredWaterTemp
+        {
+            get => CurrentSurvey.LegionellaData.HotWaterStorage.Temperature;
+            set
+            {
+                CurrentSurvey.LegionellaData.HotWaterStorage.Temperature = value;
                 OnPropertyChanged();
             }
         }
