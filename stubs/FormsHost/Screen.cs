@@ -38,7 +38,7 @@ namespace FormsHost
         private static readonly List<(string Kind, Element Element, string Name, string Text)> Controls = new List<(string, Element, string, string)>();
         private static readonly MethodInfo CellTapped = typeof(Cell).GetMethod("OnTapped", BindingFlags.Instance | BindingFlags.NonPublic);
         private static string _printed;
-        private static Page _appeared;
+        private static List<Page> _appeared = new List<Page>();
 
         private static void Main() => Run(() => (Application)Activator.CreateInstance(System.Type.GetType("RSAP.App, RSAP", true)));
 
@@ -49,6 +49,7 @@ namespace FormsHost
             Platform.AnswerAlert = args => Ui.Run(() => Alert(args));
             Platform.AnswerActionSheet = args => Ui.Run(() => Ask("[" + args.Title + "]", args.Buttons.Append(args.Destruction).Append(args.Cancel).Where(b => b != null).ToArray()) ?? args.Cancel);
             Platform.AskFilePath = () => Ui.Run(() => Read("File to pick (path, empty to cancel)"));
+            HostMedia.AskFilePath = prompt => Ui.Run(() => Read(prompt + " (file path, empty for none)"));
             Platform.Notify = text => Console.WriteLine("* " + text);
             new Thread(() =>
             {
@@ -262,7 +263,10 @@ namespace FormsHost
                 index = n - 1;
             if (index < 0 || index >= items.Count)
                 throw new InvalidOperationException("No item " + value);
+            var touched = element is Picker || element is RadComboBox ? (IElementController)element : null; // a drop-down takes focus while open
+            touched?.SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, true);
             select(index);
+            touched?.SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, false);
         }
 
         private static void Toggle(Element element)
@@ -301,7 +305,7 @@ namespace FormsHost
             if (page != null)
             {
                 Platform.Show(page);
-                Appear(page);
+                Appear(main?.Navigation.ModalStack.LastOrDefault() ?? main);
                 Show(screen, page);
             }
             var text = screen.ToString();
@@ -312,15 +316,16 @@ namespace FormsHost
             return true;
         }
 
-        /// <summary>As a renderer does, the page now on the screen appears and the one it replaced disappears.</summary>
+        /// <summary>As a renderer does: the pages now on screen get Appearing, those that left it Disappearing.</summary>
         private static void Appear(Page page)
         {
-            while (page is FlyoutPage || page is NavigationPage)
-                page = page is FlyoutPage flyout ? flyout.Detail : ((NavigationPage)page).CurrentPage;
-            if (page == _appeared || page == null)
-                return;
-            _appeared?.SendDisappearing();
-            (_appeared = page).SendAppearing();
+            var shown = new List<Page>();
+            for (var p = page; p != null; p = (p as FlyoutPage)?.Detail ?? (p as NavigationPage)?.CurrentPage ?? (p as TabbedPage)?.CurrentPage)
+                shown.Add(p);
+            foreach (var gone in _appeared.Except(shown))
+                gone.SendDisappearing();
+            _appeared = shown;
+            shown.ForEach(p => p.SendAppearing());
         }
 
         private static void Show(StringBuilder screen, Page page)
