@@ -99,8 +99,6 @@ namespace RSAP.Tests
             Complete(survey.LegionellaData);
             var review = new LRAReview(survey);
             FormsHost.Platform.Show(review);
-            foreach (var e in MasterScreen.Instance.GetDwellingMenu(survey).ValidationController.GetErrors(ValidationItems.LRA)) System.IO.File.AppendAllText("/tmp/h29-dbg.txt", "DBG " + e.ValidationText + "\n");
-            FormsHost.Platform.AnswerAlert = a => { System.IO.File.AppendAllText("/tmp/h29-dbg.txt", "DBG alert " + a.Title + " " + a.Message + "\n"); return true; };
             AppTests.Find<Button>(review, "BtnGetDraft").SendClicked();
             var link = AppTests.Find<LinkLabel>(review, "LnkUrl");
             AppTests.Until(() => link.IsVisible);
