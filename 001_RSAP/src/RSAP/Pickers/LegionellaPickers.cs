@@ -168,6 +168,14 @@ namespace RSAP.Pickers
 	}
 	public class LegionellaColdWaterCisternPickers
 	{
+		public static List<PickerObjectItem> CisternInUse
+		{
+			get
+			{
+				List<PickerObjectItem> pickerItems = PickerFromEnum(typeof(MyEnums.StandardEnums.YesNo));
+				return pickerItems;
+			}
+		}
 		public static List<PickerObjectItem> IsAccessible
 		{
 			get

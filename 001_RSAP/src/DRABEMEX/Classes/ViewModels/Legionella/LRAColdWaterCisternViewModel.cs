@@ -225,6 +225,10 @@ namespace RSAP.Classes.ViewModels.Legionella
 
             switch (dataPoint)
             {
+                case nameof(CisternIsInUse):
+                    if (CisternIsInUse != PickerController.GetSelectedEnumValue(pickerBase, LegionellaColdWaterCisternPickers.CisternInUse))
+                        CisternIsInUse = PickerController.GetSelectedEnumValue(pickerBase, LegionellaColdWaterCisternPickers.CisternInUse);
+                    break;
                 case nameof(IsCisternAccessible):
                     if (IsCisternAccessible != PickerController.GetSelectedEnumValue(pickerBase, LegionellaColdWaterCisternPickers.IsAccessible))
                         IsCisternAccessible = PickerController.GetSelectedEnumValue(pickerBase, LegionellaColdWaterCisternPickers.IsAccessible);
