@@ -135,7 +135,7 @@ namespace RSAP.UI.RdSapPages
                 var url = e.Result.PDFLink;
                 if (!String.IsNullOrEmpty(url))
                 {
-                    url = url.Replace("http:", "https:");
+                    url = Globals.SecureUrl(url);
                     OSAReports["LRA"] = url;
 
                     Device.BeginInvokeOnMainThread(() =>
@@ -438,7 +438,7 @@ namespace RSAP.UI.RdSapPages
             var url = e.Result.PDFLink;
             if (!String.IsNullOrEmpty(url))
             {
-                url = url.Replace("http:", "https:");
+                url = Globals.SecureUrl(url);
                 LnkUrl.Url = url;
 
                 switch (Device.RuntimePlatform)
