@@ -80,12 +80,15 @@ namespace RSAP.Tests
         public void ANewUploadToastReplacesTheScheduledOne()
         {
             var notification = DependencyService.Get<INotification>();
+            var notifier = ToastNotificationManager.CreateToastNotifier();
+            foreach (var earlier in notifier.GetScheduledToastNotifications()) // the app tests' toasts
+                notifier.RemoveFromSchedule(earlier);
 
             notification.Show("Upload", "Uploading survey 7", 2);
             notification.Show("Upload", "Upload complete", 2);
             notification.Show("Download", "Downloading survey 8", 1);
 
-            var texts = ToastNotificationManager.CreateToastNotifier().GetScheduledToastNotifications().Select(t => t.Content.InnerText).ToList();
+            var texts = notifier.GetScheduledToastNotifications().Select(t => t.Content.InnerText).ToList();
             Assert.Single(texts, t => t.Contains("Upload complete"));
             Assert.DoesNotContain(texts, t => t.Contains("Uploading survey 7"));
         }
