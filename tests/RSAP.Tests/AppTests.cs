@@ -90,6 +90,46 @@ namespace RSAP.Tests
         }
 
         [Fact]
+                // The stored offline user gets the create permission the way an online login stores it.
+        public void FillingTheDimensionsOfANewEpcTurnsItsAgeFlagFromRedToAmber()
+        {
+            var login = Start();
+            LocalData.Instance.LocalSettings.LocalUsers.First(u => u.Username == "offline").UserPermissions = new LocalUserPermissions { Can_Create = true, Has_EPC = true };
+            LocalData.Instance.SaveSettings();
+            LogIn(login, "offline", "password", "OfflineButton");
+            Until(() => login.Navigation.ModalStack.LastOrDefault() is MasterScreen);
+            var master = MasterScreen.Instance;
+            typeof(MasterScreen).GetMethod("GeneralMenuItemClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(master, new object[] { new RSAP.UI.Controls.MenuItem { MyActionType = RSAP.UI.Controls.MenuItem.ActionType.GenNew } });
+            var popup = Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack.Last();
+            ((Syncfusion.XForms.Buttons.SfRadioButton)popup.FindByName("EPC")).IsChecked = true;
+            ((Button)popup.FindByName("BeginSelectedSurvey")).SendClicked();
+            Until(() => master.GetNavigation().CurrentPage is RSAP.UI.RdSapPages.RdPropertyDetails);
+
+            var menu = (Grid)master.GetDwellingMenu(master.GetCurrentSurvey()).FindByName("GrdRdSapSurvey");
+            var item = menu.Children.OfType<RSAP.UI.Controls.MenuItem>().First(i => i.MyActionType == RSAP.UI.Controls.MenuItem.ActionType.RsapAgeDimensions);
+            string Flag() => (((Image)item.FindByName("ImgImage3")).Source as FileImageSource)?.File;
+            Until(() => Flag() == "Images/Dwelling_Red.png");
+            ((Button)item.FindByName("BtnButton")).SendClicked();
+            Until(() => master.GetNavigation().CurrentPage is RSAP.UI.RdSapPages.RdAgeDimensions);
+            var page = (TabbedPage)master.GetNavigation().CurrentPage;
+            Find<Picker>(page, "PkrDimType").SelectedIndex = 1;
+            Find<Picker>(page, "PkrConservType").SelectedIndex = 1;
+            var main = page.Children.OfType<RSAP.UI.RdSapPages.SubPages.RdSubDimensions>().First();
+            T Field<T>(string name) => (T)main.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(main);
+            Field<Picker>("PkrStoreys").SelectedIndex = 0;
+            Assert.Equal("Images/Dwelling_Red.png", Flag());
+            var storey = Field<StackLayout>("StkStoreys").Children.OfType<RSAP.UI.RdSapPages.SubControls.RdSubDimensionsRow>().First();
+            foreach (var (entry, text) in new[] { (storey.AreaEntry, "50"), (storey.HeightEntry, "2.5"), (storey.PerimeterEntry, "30") })
+            {
+                ((IElementController)entry).SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, true);
+                entry.Text = text;
+                ((IElementController)entry).SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, false);
+            }
+            Until(() => Flag() == "Images/Dwelling_Orange.png");
+        }
+
+        [Fact]
         public void ReviewOfAFilledSurveyShowsItsSapRating()
         {
             var login = Start();

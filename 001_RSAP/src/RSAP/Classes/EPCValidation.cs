@@ -1069,7 +1069,7 @@ namespace RSAP.Classes
                 if (Calculation.Functions.IsLodged(_currentSurvey.Info.Success) == false && _currentSurvey.Info.InspectionDate >= referenceDate && _currentSurvey.General.Transaction != 10)
                     if (totalPartyWallArea.Equals(0))
                     {
-                        GetValidationItemParent(validationItems, ValidationParents.DimParts)["Main Building"].Add(new ValidationItemClass() { ValidationText = " Please Enter a Party Wall Length", ObjectName = _currentSurvey.Extensions[0].Identifier });
+                        GetValidationItemParent(validationItems, ValidationParents.DimParts)[_currentSurvey.Extensions[0].Identifier].Add(new ValidationItemClass() { ValidationText = " Please Enter a Party Wall Length", ObjectName = _currentSurvey.Extensions[0].Identifier });
                     }
             }
             return numberErrorsPossible;
