@@ -239,10 +239,10 @@ namespace RSAP.StubServices
                 .Select(f => { f.FileBytes = null; return f; }));
         }
 
-        // The data folder's pcdf.dat, when its $Version differs from the caller's.
+        // The data folder's pcdf.dat, when its $Version differs from the caller's. No user check: the
+        // app's caller (AlveTix) sends only its transaction id and key, no user.
         public PCDF_Return Get_PCDF(string CurrentVersion, DateTime FileDate, SecurityData SecurityData)
         {
-            Auth(SecurityData);
             var path = store.PathOf("", "pcdf.dat");
             if (!File.Exists(path)) return new PCDF_Return { Message = "No PCDF update was found." };
             var lines = File.ReadAllLines(path).Select(l => l.Trim()).ToList();
