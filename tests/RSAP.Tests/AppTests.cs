@@ -129,6 +129,37 @@ namespace RSAP.Tests
             Until(() => Flag() == "Images/Dwelling_Orange.png");
         }
 
+        // A lodged EPC's RRN, typed as the register writes it, brings its XML in as a new survey.
+        [Fact]
+        public async System.Threading.Tasks.Task ImportByRrnOpensTheLodgedXmlAsASurvey()
+        {
+            var lodge = RSAP.Services.LodgementService.Instance;
+            var request = lodge.GetRequest(RSAP.LodgementSvc.AssessmentAssessmentType.EPC, 7001);
+            static string Here([System.Runtime.CompilerServices.CallerFilePath] string file = "") => file;
+            request.XML = System.IO.File.ReadAllText(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Here()), "Data", "house-extension.xml"));
+            var rrn = (await MainServiceTests.Call<RSAP.LodgementSvc.MelnemexLodgeCompletedEventArgs>(h => lodge.ServiceClient.MelnemexLodgeCompleted += h, () => lodge.ServiceClient.MelnemexLodgeAsync(request))).Result.RRN;
+
+            var login = Start();
+            LogIn(login, "assessor", "Password1", "LoginButton");
+            Until(() => login.Navigation.ModalStack.LastOrDefault() is MasterScreen);
+            var master = MasterScreen.Instance;
+            typeof(MasterScreen).GetMethod("GeneralMenuItemClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(master, new object[] { new RSAP.UI.Controls.MenuItem { MyActionType = RSAP.UI.Controls.MenuItem.ActionType.GenImport } });
+            Until(() => master.GetNavigation().CurrentPage is RSAP.UI.MainMenuPages.ImportSurvey);
+            var page = master.GetNavigation().CurrentPage;
+            Find<Entry>(page, "TxtRRN").Text = rrn;
+            Find<Picker>(page, "PkrCountry").SelectedItem = "England";
+            Find<Picker>(page, "PkrType").SelectedItem = "EPC";
+            var popups = Rg.Plugins.Popup.Services.PopupNavigation.Instance;
+            var before = popups.PopupStack.LastOrDefault();
+            Find<Button>(page, "BtnImport").SendClicked();
+            Until(() => popups.PopupStack.LastOrDefault() is RSAP.UI.Controls.NewSurveySelection shown && shown != before);
+            var popup = popups.PopupStack.Last();
+            ((Syncfusion.XForms.Buttons.SfRadioButton)popup.FindByName("EPC")).IsChecked = true;
+            ((Button)popup.FindByName("BeginSelectedSurvey")).SendClicked();
+            Until(() => LocalData.Instance.LocalUserDetails.ActiveSession.OpenSurveys.Any(v => v.General.CustomerReference1 == "Import - " + rrn));
+        }
+
         [Fact]
         public void ReviewOfAFilledSurveyShowsItsSapRating()
         {
@@ -149,6 +180,10 @@ namespace RSAP.Tests
             var label = Find<Label>(review, "LblCurrSap");
             Until(() => !string.IsNullOrEmpty(label.Text));
             Assert.EndsWith(expected.ToString(), label.Text);
+
+            // The next login restores the reviewed survey, whose parts the calculation renumbered, with its menu.
+            MasterScreen.ResetMaster();
+            Assert.NotNull(MasterScreen.Instance.GetDwellingMenu(survey));
         }
     }
 }
