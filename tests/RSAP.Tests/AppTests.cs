@@ -22,17 +22,40 @@ namespace RSAP.Tests
 
         internal static T Find<T>(Page page, string name) where T : Element => (T)page.FindByName(name);
 
+        // The test's thread is the app's UI thread: what follows an await comes back to it and runs while the test waits.
+        private sealed class UiThread : SynchronizationContext
+        {
+            private readonly System.Collections.Concurrent.ConcurrentQueue<Action> _work = new System.Collections.Concurrent.ConcurrentQueue<Action>();
+
+            public override void Post(SendOrPostCallback d, object state) => _work.Enqueue(() => d(state));
+
+            public override SynchronizationContext CreateCopy() => this;
+
+            public void Run()
+            {
+                while (_work.TryDequeue(out var work))
+                    work();
+            }
+        }
+
         // Waits (up to 10 s) for the page to change.
         internal static void Until(Func<bool> done)
         {
-            for (var i = 0; i < 200 && !done(); i++)
+            for (var i = 0; i < 200 && !Ran(done); i++)
                 Thread.Sleep(50);
-            Assert.True(done());
+            Assert.True(Ran(done));
+        }
+
+        private static bool Ran(Func<bool> done)
+        {
+            (SynchronizationContext.Current as UiThread)?.Run();
+            return done();
         }
 
         // Starts the app with an offline user stored (assessor / password) and returns its login page.
         internal static Login Start()
         {
+            SynchronizationContext.SetSynchronizationContext(new UiThread());
             var data = LocalData.Instance;
             data.LoadSettings();
             data.LocalSettings.Username = data.LocalSettings.Password = "";
@@ -175,8 +198,9 @@ namespace RSAP.Tests
             var expected = new RSAP.Calculation.RdSAP_Calculation.Function2012().CalculateNow(RatingTests.UninsulatedSemi(), new System.Collections.Generic.List<string>(), true).SAPRating;
 
             var review = new RSAP.UI.RdSapPages.RdReview(survey);
-            ((System.Threading.Tasks.Task)typeof(RSAP.UI.RdSapPages.RdReview).GetMethod("PerformCalculation", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Invoke(review, null)).Wait(10000);
+            var calculation = (System.Threading.Tasks.Task)typeof(RSAP.UI.RdSapPages.RdReview).GetMethod("PerformCalculation", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(review, null);
+            Until(() => calculation.IsCompleted);
             var label = Find<Label>(review, "LblCurrSap");
             Until(() => !string.IsNullOrEmpty(label.Text));
             Assert.EndsWith(expected.ToString(), label.Text);

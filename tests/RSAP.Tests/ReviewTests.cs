@@ -79,7 +79,8 @@ namespace RSAP.Tests
             var survey = Filled();
             var review = OpenReview("offline", "password", "OfflineButton", survey);
             var calculate = typeof(RdReview).GetMethod("PerformCalculation", BindingFlags.Instance | BindingFlags.NonPublic);
-            ((System.Threading.Tasks.Task)calculate.Invoke(review, null)).Wait(10000);
+            var calculation = (System.Threading.Tasks.Task)calculate.Invoke(review, null);
+            Until(() => calculation.IsCompleted);
             var potential = Find<Label>(review, "LblPotenSap");
             Until(() => !string.IsNullOrEmpty(potential.Text));
             var before = potential.Text;
