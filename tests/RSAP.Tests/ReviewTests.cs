@@ -18,7 +18,7 @@ namespace RSAP.Tests
     public class ReviewTests
     {
         // A semi-detached house filled as the review's validation asks.
-        static Survey_Class Filled()
+        internal static Survey_Class Filled()
         {
             var s = RatingTests.UninsulatedSemi();
             s.Extensions[0].Identifier = "Main Building";
@@ -34,11 +34,21 @@ namespace RSAP.Tests
         }
 
         // Logs in and opens the survey (owned by the user) and its review from its survey menu.
-        static RdReview OpenReview(string user, string password, string button, Survey_Class survey)
+        internal static RdReview OpenReview(string user, string password, string button, Survey_Class survey)
+        {
+            SignIn(user, password, button);
+            return OpenReview(survey);
+        }
+
+        internal static void SignIn(string user, string password, string button)
         {
             var login = Start();
             LogIn(login, user, password, button);
             Until(() => login.Navigation.ModalStack.LastOrDefault() is MasterScreen);
+        }
+
+        internal static RdReview OpenReview(Survey_Class survey)
+        {
             var master = MasterScreen.Instance;
             survey.Info.UserID = LocalData.Instance.CurrentLocalUser.UserID;
             master.OpenSurvey(survey);
