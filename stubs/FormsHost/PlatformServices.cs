@@ -1,6 +1,7 @@
 // Stand-in for the platform services a Xamarin.Forms platform provides (Device.PlatformServices):
-// work meant for the main thread runs at once, timers use System.Threading.Timer, and the
-// platform reports itself as UWP on a desktop, the head this app has.
+// work meant for the main thread runs at once, timers use System.Threading.Timer and tick on the
+// UI thread that started them, and the platform reports itself as UWP on a desktop, the head this
+// app has.
 using System;
 using System.IO;
 using System.Net.Http;
@@ -71,13 +72,22 @@ namespace FormsHost
         public void StartTimer(TimeSpan interval, Func<bool> callback)
         {
             // One tick at a time: the timer is set again only after the callback asks for more.
+            // As on a device, the callback runs on the UI thread (the one that started the timer).
+            var ui = SynchronizationContext.Current;
             Timer timer = null;
-            timer = new Timer(_ =>
+            SendOrPostCallback tick = _ =>
             {
                 if (callback())
                     timer.Change(interval, Timeout.InfiniteTimeSpan);
                 else
                     timer.Dispose();
+            };
+            timer = new Timer(_ =>
+            {
+                if (ui != null)
+                    ui.Post(tick, null);
+                else
+                    tick(null);
             }, null, Timeout.InfiniteTimeSpan, Timeout.InfiniteTimeSpan);
             timer.Change(interval, Timeout.InfiniteTimeSpan);
         }

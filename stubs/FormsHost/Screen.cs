@@ -203,6 +203,9 @@ namespace FormsHost
                     case Cell cell when cell.Parent is ListView list:
                         list.NotifyRowTapped(((ITemplatedItemsView<Cell>)list).TemplatedItems.IndexOf(cell), cell);
                         return;
+                    case ViewCell cell when cell.View?.GestureRecognizers.OfType<TapGestureRecognizer>().Any() == true:
+                        Tap(cell.View);
+                        return;
                     case Cell cell:
                         CellTapped.Invoke(cell, null);
                         return;
