@@ -68,6 +68,18 @@ namespace RSAP.Tests
             return (Login)app.MainPage;
         }
 
+        // New Survey from the menu: the survey type chosen in its popup, then begun.
+        internal static MasterScreen BeginNewSurvey(string type)
+        {
+            var master = MasterScreen.Instance;
+            typeof(MasterScreen).GetMethod("GeneralMenuItemClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(master, new object[] { new RSAP.UI.Controls.MenuItem { MyActionType = RSAP.UI.Controls.MenuItem.ActionType.GenNew } });
+            var popup = Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack.Last();
+            ((Syncfusion.XForms.Buttons.SfRadioButton)popup.FindByName(type)).IsChecked = true;
+            ((Button)popup.FindByName("BeginSelectedSurvey")).SendClicked();
+            return master;
+        }
+
         internal static void LogIn(Login login, string user, string password, string button)
         {
             Find<Entry>(login, "txtUsername").Text = user;
@@ -103,17 +115,12 @@ namespace RSAP.Tests
             Until(() => login.Navigation.ModalStack.LastOrDefault() is MasterScreen);
             Assert.False(Globals.IsOffline);
 
-            var master = MasterScreen.Instance;
-            typeof(MasterScreen).GetMethod("GeneralMenuItemClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Invoke(master, new object[] { new RSAP.UI.Controls.MenuItem { MyActionType = RSAP.UI.Controls.MenuItem.ActionType.GenNew } });
-            var popup = Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack.Last();
-            ((Syncfusion.XForms.Buttons.SfRadioButton)popup.FindByName("EPC")).IsChecked = true;
-            ((Button)popup.FindByName("BeginSelectedSurvey")).SendClicked();
+            var master = BeginNewSurvey("EPC");
             Until(() => master.GetCurrentSurvey()?.General.RdSapID > 0);
         }
 
+        // The stored offline user gets the create permission the way an online login stores it.
         [Fact]
-                // The stored offline user gets the create permission the way an online login stores it.
         public void FillingTheDimensionsOfANewEpcTurnsItsAgeFlagFromRedToAmber()
         {
             var login = Start();
@@ -121,12 +128,7 @@ namespace RSAP.Tests
             LocalData.Instance.SaveSettings();
             LogIn(login, "offline", "password", "OfflineButton");
             Until(() => login.Navigation.ModalStack.LastOrDefault() is MasterScreen);
-            var master = MasterScreen.Instance;
-            typeof(MasterScreen).GetMethod("GeneralMenuItemClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Invoke(master, new object[] { new RSAP.UI.Controls.MenuItem { MyActionType = RSAP.UI.Controls.MenuItem.ActionType.GenNew } });
-            var popup = Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack.Last();
-            ((Syncfusion.XForms.Buttons.SfRadioButton)popup.FindByName("EPC")).IsChecked = true;
-            ((Button)popup.FindByName("BeginSelectedSurvey")).SendClicked();
+            var master = BeginNewSurvey("EPC");
             Until(() => master.GetNavigation().CurrentPage is RSAP.UI.RdSapPages.RdPropertyDetails);
 
             var menu = (Grid)master.GetDwellingMenu(master.GetCurrentSurvey()).FindByName("GrdRdSapSurvey");

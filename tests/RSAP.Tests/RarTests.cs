@@ -26,18 +26,8 @@ namespace RSAP.Tests
             var survey = SurveyFunctions.CopySurvey(epc);
             survey.Info.SurveyType = (int)SurveyType.RAR;
             SurveyFunctions.ProcessCopyCompatibility(survey, SurveyType.EPC);
-            var r = survey.RetrofitData;
-            r.TrustmarkLicenseNumber = "TM0001";
-            r.RiskPathway = r.IsHighRise = r.SurveyWeather = r.AnyIssues = 2;
-            r.HeritageType = 3;
-            r.PlanningInfoSource.Add(1);
-            var v = r.Ventilation;
-            (v.NumberOfBedrooms, v.NumberOfOccupants, v.TotalFloorArea) = (3, 2, 80);
-            (v.AllRoomsOpenableWindows, v.SufficientUndercuts, v.AllWetRoomsHaveExtractor, v.VentilationMouldOrCondensation) = (1, 1, 3, 1);
-            v.WetRoomVolumes.Add(new Survey_Class.Retrofit.VentilationClass.WetRoomVolumesClass { WetRoomType = 2, Description = "Bathroom", FloorArea = 4.5m, AverageWallHeight = 2.4m });
-            survey.Info.GUID ??= System.Guid.NewGuid().ToString();
-            LocalData.Instance.LocalUserDetails.DeviceImages.Add(new LocalPictures { SurveyGUID = survey.Info.GUID,
-                Pictures = { new Picture { ImageName = "Internal Photos" }, new Picture { ImageName = "External Photos" } } });
+            survey.RetrofitData.TrustmarkLicenseNumber = "TM0001";
+            RetrofitTests.FillReport(survey);
 
             var review = ReviewTests.OpenReview(survey);
             var nav = MasterScreen.Instance.GetNavigation();

@@ -22,12 +22,7 @@ namespace RSAP.Tests
             var login = AppTests.Start();
             AppTests.LogIn(login, "assessor", "Password1", "LoginButton");
             AppTests.Until(() => login.Navigation.ModalStack.LastOrDefault() is MasterScreen);
-            var master = MasterScreen.Instance;
-            typeof(MasterScreen).GetMethod("GeneralMenuItemClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Invoke(master, new object[] { new MenuItem { MyActionType = MenuItem.ActionType.GenNew } });
-            var popup = Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack.Last();
-            ((Syncfusion.XForms.Buttons.SfRadioButton)popup.FindByName("RCROnly")).IsChecked = true;
-            ((Button)popup.FindByName("BeginSelectedSurvey")).SendClicked();
+            var master = AppTests.BeginNewSurvey("RCROnly");
             AppTests.Until(() => master.GetCurrentSurvey()?.General.RdSapID > 0);
             var survey = master.GetCurrentSurvey();
             var validation = master.GetDwellingMenu(survey).ValidationController;
@@ -44,17 +39,7 @@ namespace RSAP.Tests
             Assert.Equal(MenuItem.ValidationFlag.Green, validation.GetFlag(ValidationFlags.RCRHeader));
 
             // The report's required answers, a wet room, and the two mandatory photo sets.
-            var r = survey.RetrofitData;
-            r.RiskPathway = r.IsHighRise = r.SurveyWeather = r.AnyIssues = 2;
-            r.HeritageType = 3;
-            r.PlanningInfoSource.Add(1);
-            var v = r.Ventilation;
-            (v.NumberOfBedrooms, v.NumberOfOccupants, v.TotalFloorArea) = (3, 2, 80);
-            (v.AllRoomsOpenableWindows, v.SufficientUndercuts, v.AllWetRoomsHaveExtractor, v.VentilationMouldOrCondensation) = (1, 1, 3, 1);
-            v.WetRoomVolumes.Add(new Survey_Class.Retrofit.VentilationClass.WetRoomVolumesClass { WetRoomType = 2, Description = "Bathroom", FloorArea = 4.5m, AverageWallHeight = 2.4m });
-            survey.Info.GUID ??= System.Guid.NewGuid().ToString();
-            LocalData.Instance.LocalUserDetails.DeviceImages.Add(new LocalPictures { SurveyGUID = survey.Info.GUID, RDSAPID = survey.General.RdSapID,
-                Pictures = { new Picture { ImageName = "Internal Photos" }, new Picture { ImageName = "External Photos" } } });
+            FillReport(survey);
             validation.ValidateSurvey();
             Assert.Equal(MenuItem.ValidationFlag.Green, validation.GetFlag(ValidationFlags.RCRSurvey));
 
@@ -67,6 +52,22 @@ namespace RSAP.Tests
             Assert.True(AppTests.Find<Grid>(review, "GrdLodgementObjects").IsVisible);
             var pdf = new HttpClient().GetStringAsync(link.Url).Result;
             Assert.StartsWith("%PDF", pdf);
+        }
+
+        // The report's required answers, a wet room, and the two mandatory photo sets.
+        internal static void FillReport(Survey_Class survey)
+        {
+            var r = survey.RetrofitData;
+            r.RiskPathway = r.IsHighRise = r.SurveyWeather = r.AnyIssues = 2;
+            r.HeritageType = 3;
+            r.PlanningInfoSource.Add(1);
+            var v = r.Ventilation;
+            (v.NumberOfBedrooms, v.NumberOfOccupants, v.TotalFloorArea) = (3, 2, 80);
+            (v.AllRoomsOpenableWindows, v.SufficientUndercuts, v.AllWetRoomsHaveExtractor, v.VentilationMouldOrCondensation) = (1, 1, 3, 1);
+            v.WetRoomVolumes.Add(new Survey_Class.Retrofit.VentilationClass.WetRoomVolumesClass { WetRoomType = 2, Description = "Bathroom", FloorArea = 4.5m, AverageWallHeight = 2.4m });
+            survey.Info.GUID ??= System.Guid.NewGuid().ToString();
+            LocalData.Instance.LocalUserDetails.DeviceImages.Add(new LocalPictures { SurveyGUID = survey.Info.GUID, RDSAPID = survey.General.RdSapID,
+                Pictures = { new Picture { ImageName = "Internal Photos" }, new Picture { ImageName = "External Photos" } } });
         }
     }
 }
