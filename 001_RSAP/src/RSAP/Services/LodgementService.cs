@@ -13,7 +13,7 @@ namespace RSAP.Services
 {
     class LodgementService
     {
-        public LodgementClient ServiceClient = new LodgementClient(GetSecurityBinding(), new EndpointAddress(EndpointUrl));
+        public LodgementClient ServiceClient = new LodgementClient(GetSecurityBinding(EndpointUrl), new EndpointAddress(EndpointUrl));
         public SecurityClass ServiceSecurity = new SecurityClass { Transaction = "TRANSACTION_ID_PLACEHOLDER", Encryption = "ENCRYPT_KEY_PLACEHOLDER" };
 
         private static LodgementService _instance;
@@ -47,7 +47,10 @@ namespace RSAP.Services
             };
         }
 
-        private static BasicHttpBinding GetSecurityBinding()
+        /// <summary>
+        /// The binding of the lodgement and XML download services: transport security for an https address.
+        /// </summary>
+        internal static BasicHttpBinding GetSecurityBinding(string endpointUrl)
         {
             var result = new BasicHttpBinding(BasicHttpSecurityMode.None)
             {
@@ -71,7 +74,7 @@ namespace RSAP.Services
                     MaxNameTableCharCount = int.MaxValue
                 }
             };
-            if (EndpointUrl.ToLower().Contains("https://"))
+            if (endpointUrl.ToLower().Contains("https://"))
                 result.Security.Mode = BasicHttpSecurityMode.Transport;
             else result.Security.Mode = BasicHttpSecurityMode.None;
             result.Security.Transport.ClientCredentialType = HttpClientCredentialType.None;

@@ -5,7 +5,6 @@
  */
 using System;
 using System.ServiceModel;
-using System.Text;
 using RSAP.Classes;
 using RSAP.MyEnums;
 using RSAP.XMLDownloadSvc;
@@ -14,7 +13,7 @@ namespace RSAP.Services
 {
     class XMLDownload
     {
-        public XMLDownloadClient ServiceClient = new XMLDownloadClient(GetSecurityBinding(), new EndpointAddress(EndpointUrl));
+        public XMLDownloadClient ServiceClient = new XMLDownloadClient(LodgementService.GetSecurityBinding(EndpointUrl), new EndpointAddress(EndpointUrl));
         public SecurityClass ServiceSecurity = new SecurityClass { Transaction = "TRANSACTION_ID_PLACEHOLDER", Encryption = "ENCRYPT_KEY_PLACEHOLDER" };
 
         private static XMLDownload _instance;
@@ -54,37 +53,6 @@ namespace RSAP.Services
                 MelnemexUID = MelnemexService.Instance.ServiceSecurity?.Username,
                 MelnemexPWD = MelnemexService.Instance.ServiceSecurity?.Password
             };
-        }
-
-        private static BasicHttpBinding GetSecurityBinding()
-        {
-            var result = new BasicHttpBinding(BasicHttpSecurityMode.None)
-            {
-                Name = "SecurityBypass",
-                CloseTimeout = TimeSpan.FromMinutes(2),
-                OpenTimeout = TimeSpan.FromMinutes(2),
-                ReceiveTimeout = TimeSpan.FromMinutes(2),
-                SendTimeout = TimeSpan.FromMinutes(2),
-                AllowCookies = false,
-                MaxBufferSize = int.MaxValue,
-                MaxReceivedMessageSize = 2147483647,
-                MaxBufferPoolSize = 2147483647,
-                TextEncoding = Encoding.UTF8,
-                TransferMode = TransferMode.Buffered,
-                ReaderQuotas =
-                {
-                    MaxDepth = int.MaxValue,
-                    MaxStringContentLength = int.MaxValue,
-                    MaxArrayLength = int.MaxValue,
-                    MaxBytesPerRead = int.MaxValue,
-                    MaxNameTableCharCount = int.MaxValue
-                }
-            };
-            if (EndpointUrl.ToLower().Contains("https://"))
-                result.Security.Mode = BasicHttpSecurityMode.Transport;
-            else result.Security.Mode = BasicHttpSecurityMode.None;
-            result.Security.Transport.ClientCredentialType = HttpClientCredentialType.None;
-            return result;
         }
     }
 }
