@@ -211,5 +211,43 @@ namespace RSAP.Tests
             MasterScreen.ResetMaster();
             Assert.NotNull(MasterScreen.Instance.GetDwellingMenu(survey));
         }
+
+        // Water Systems of a new EPC with a PCDF regular boiler: a storage WWHRS and the PCDF FGHRS are kept, and the page opens again.
+        [Fact]
+        public void AWwhrsTypeAndAPcdfFghrsAreKeptAndTheWaterPageOpensAgain()
+        {
+            var login = Start();
+            LocalData.Instance.LocalSettings.LocalUsers.First(u => u.Username == "offline").UserPermissions = new LocalUserPermissions { Can_Create = true, Has_EPC = true };
+            LocalData.Instance.SaveSettings();
+            LogIn(login, "offline", "password", "OfflineButton");
+            Until(() => login.Navigation.ModalStack.LastOrDefault() is MasterScreen);
+            var master = BeginNewSurvey("EPC");
+            Until(() => master.GetNavigation().CurrentPage is RSAP.UI.RdSapPages.RdPropertyDetails);
+            var survey = master.GetCurrentSurvey();
+            survey.MainHeating[0].DataSource = 1;
+            survey.MainHeating[0].BoilerCode = 10001;
+            RSAP.UI.RdSapPages.RdWater OpenWater()
+            {
+                var before = master.GetNavigation().CurrentPage;
+                var menu = (Grid)master.GetDwellingMenu(survey).FindByName("GrdRdSapSurvey");
+                ((Button)menu.Children.OfType<RSAP.UI.Controls.MenuItem>().First(i => i.MyActionType == RSAP.UI.Controls.MenuItem.ActionType.RsapWater).FindByName("BtnButton")).SendClicked();
+                Until(() => master.GetNavigation().CurrentPage is RSAP.UI.RdSapPages.RdWater shown && shown != before);
+                return (RSAP.UI.RdSapPages.RdWater)master.GetNavigation().CurrentPage;
+            }
+
+            var water = OpenWater();
+            var fghr = Find<ContentPage>(water, "RdFghr");
+            Assert.True(Find<Switch>(fghr, "SwtfghrsPresent").IsEnabled);
+            Find<Switch>(fghr, "SwtfghrsPresent").IsToggled = true;
+            Find<Picker>(fghr, "PkrFuel").SelectedItem = "Mains gas";
+            var wwhr = Find<ContentPage>(water, "RdWwhr");
+            Find<Switch>(wwhr, "SwtWwhrsPresent").IsToggled = true;
+            Find<Picker>(wwhr, "PkrSystemType").SelectedItem = "Storage";
+            Assert.Equal((600001, 700002), (survey.MainHeating[0].FGHRSIndexNum, survey.WaterHeating.WWHRS.System[0].IndexNum));
+
+            water = OpenWater();
+            Assert.Equal("Storage", Find<Picker>(Find<ContentPage>(water, "RdWwhr"), "PkrSystemType").SelectedItem);
+            Assert.Equal((600001, 700002), (survey.MainHeating[0].FGHRSIndexNum, survey.WaterHeating.WWHRS.System[0].IndexNum));
+        }
     }
 }

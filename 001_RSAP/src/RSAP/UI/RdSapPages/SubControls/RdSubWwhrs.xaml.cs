@@ -59,8 +59,8 @@ namespace RSAP.UI.RdSapPages.SubControls
         public void SetupControl(System_Class mySystem, int systemNo, int myType)
         {
             Actions.AddAction("SetupControl");
-            SystemType = myType;
             MySystem = MyViewModel.SetupModel(mySystem);
+            SystemType = myType;
 
             if (MySystem.IndexNum != 0)
                 PopulateFilled();

@@ -163,6 +163,8 @@ namespace RSAP.UI.RdSapPages.SubPages
             string modelSelect = PkrModel.SelectedIndex == -1 ? "-" : PkrModel.Items[PkrModel.SelectedIndex];
             string qualifierSelect = PkrQualifier.SelectedIndex == -1 ? "-" : PkrQualifier.Items[PkrQualifier.SelectedIndex];
 
+            if (qualifierSelect == "-") qualifierSelect = "";
+
             FGHRS fghr = PCDF.Instance.FGHRSs.Where(b => b.ApplicableFuel.Equals(SelectedFuel) && b.Brand.Equals(brandSelect) && b.Model.Equals(modelSelect) && b.Model_Qualifier.Equals(qualifierSelect)).FirstOrDefault();
             if (fghr != null)
             {

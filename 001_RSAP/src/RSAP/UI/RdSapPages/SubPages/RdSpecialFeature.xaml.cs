@@ -113,10 +113,12 @@ namespace RSAP.UI.RdSapPages.SubPages
         {
             var emissionsSaved = 0.0;
             var energyUsed = 0.0;
+            var energySaved = 0.0;
             try
             {
                 emissionsSaved = Convert.ToDouble(TxtEmissionsSaved.Text);
                 energyUsed = Convert.ToDouble(TxtEnergyUsed.Text);
+                energySaved = Convert.ToDouble(TxtEnergySaved.Text);
             }
             catch (Exception ex)
             {
@@ -129,7 +131,7 @@ namespace RSAP.UI.RdSapPages.SubPages
                 Swtengysavef.IsToggled = false;
                 EmissionsSavingFeature();
             }
-            else if (Math.Abs(emissionsSaved) < 0.00001 && energyUsed > 0)
+            else if (Math.Abs(emissionsSaved) < 0.00001 && (energySaved > 0 || energyUsed > 0))
             {
                 resetonload = true;
                 var currentFuelSaved = Special.Special.EnergySavedFuel;

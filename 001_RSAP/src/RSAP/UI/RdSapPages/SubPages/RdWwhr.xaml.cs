@@ -39,10 +39,10 @@ namespace RSAP.UI.RdSapPages.SubPages
         {
             Actions.AddAction("SetupScreen");
             WWHRS = MyViewModel.SetupModel(myWWHRS);
-            PopulatePickers();
-            this.BindingContext = MyViewModel;
             RdSubWwhrs1.SetupControl(WWHRS.System[0], 1, WWHRS.WWHRSType);
             RdSubWwhrs2.SetupControl(WWHRS.System[1], 2, WWHRS.WWHRSType);
+            PopulatePickers();
+            this.BindingContext = MyViewModel;
             RdSubWwhrs1.Validate += ValidateScreen;
             RdSubWwhrs2.Validate += ValidateScreen;
             CurrentDwellingMenu = myDwellingMenu;
