@@ -249,5 +249,43 @@ namespace RSAP.Tests
             Assert.Equal("Storage", Find<Picker>(Find<ContentPage>(water, "RdWwhr"), "PkrSystemType").SelectedItem);
             Assert.Equal((600001, 700002), (survey.MainHeating[0].FGHRSIndexNum, survey.WaterHeating.WWHRS.System[0].IndexNum));
         }
+
+        // Doors & Windows, glazed area much more than typical: a window of "Double, known data" takes its U-value, g-value and data source.
+        [Fact]
+        public void AWindowOfDoubleKnownDataTakesItsUValueGValueAndDataSource()
+        {
+            var login = Start();
+            LocalData.Instance.LocalSettings.LocalUsers.First(u => u.Username == "offline").UserPermissions = new LocalUserPermissions { Can_Create = true, Has_EPC = true };
+            LocalData.Instance.SaveSettings();
+            LogIn(login, "offline", "password", "OfflineButton");
+            Until(() => login.Navigation.ModalStack.LastOrDefault() is MasterScreen);
+            var master = BeginNewSurvey("EPC");
+            Until(() => master.GetNavigation().CurrentPage is RSAP.UI.RdSapPages.RdPropertyDetails);
+            var survey = master.GetCurrentSurvey();
+            var menu = (Grid)master.GetDwellingMenu(survey).FindByName("GrdRdSapSurvey");
+            ((Button)menu.Children.OfType<RSAP.UI.Controls.MenuItem>().First(i => i.MyActionType == RSAP.UI.Controls.MenuItem.ActionType.RsapDoor).FindByName("BtnButton")).SendClicked();
+            Until(() => master.GetNavigation().CurrentPage is RSAP.UI.RdSapPages.RdDoor);
+            var doors = master.GetNavigation().CurrentPage;
+            Find<Picker>(doors, "PkrGlazedArea").SelectedItem = "Much More Than Typical";
+            Find<Button>(doors, "BtnAdd").SendClicked();
+            Until(() => master.GetNavigation().CurrentPage is RSAP.UI.RdSapPages.SubPages.RdSubExtendedWindow);
+            var window = master.GetNavigation().CurrentPage;
+            System.Collections.Generic.List<ValidationItemClass> Errors() => master.GetDwellingMenu(survey).ValidationController.GetErrors(RSAP.MyEnums.ValidationEnums.ValidationItems.Windows);
+            Find<Picker>(window, "PkrExWindowGalzing").SelectedItem = "Double, known data";
+            Assert.Contains(Errors(), e => e.ValidationText == "Missing Window 1 Data Source");
+            foreach (var (entry, text) in new[] { (Find<Entry>(window, "TxtWindowUvalue"), "1.4"), (Find<Entry>(window, "TxtWindowGvalue"), "0.63") })
+            {
+                Assert.True(entry.IsEnabled);
+                ((IElementController)entry).SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, true);
+                entry.Text = text;
+                ((IElementController)entry).SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, false);
+            }
+            Assert.True(Find<Picker>(window, "PkrExDataSource").IsEnabled);
+            Find<Picker>(window, "PkrExDataSource").SelectedItem = "BFRC";
+
+            var added = survey.Openings.ExtendedWindows.Single();
+            Assert.Equal((1.4, 0.63, 2), (added.WindowsUValue, added.WindowSolarTransmittance, added.WindowDataSource));
+            Assert.DoesNotContain(Errors(), e => e.ValidationText.Contains("Value") || e.ValidationText.Contains("Data Source"));
+        }
     }
 }

@@ -12,10 +12,10 @@ namespace RSAP.MyEnums
             Single_glazing  = 5,
             Double_known_data = 7,
             Triple_known_data = 8,
-            SingleWithTimber = 9,
-            SingleWithMetal = 10,
-            TwoPanesWiderAirGap = 11,
-            SecondarySealWindowUnit = 12,
+            SingleWithTimber = Double_known_data,
+            SingleWithMetal = Triple_known_data,
+            TwoPanesWiderAirGap = Double_glazing_installed_before_2002,
+            SecondarySealWindowUnit = Double_Glazed_UnknownDate,
         }
         public enum GlazingGap {NotApplicable = 0 , _6mm = 1 , _12mm = 2 , _16mm =3}
         public enum WindowType { Window = 0, Roof_Window= 1, PivotalWindow = 2 }
