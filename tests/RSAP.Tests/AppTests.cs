@@ -154,6 +154,38 @@ namespace RSAP.Tests
             Until(() => Flag() == "Images/Dwelling_Orange.png");
         }
 
+        // A retrofit survey copied from the toolbar menu as an EPC opens at its property details with the EPC sections.
+        [Fact]
+        public void RetrofitSurveyCopiedAsEpcOpensWithItsEpcSections()
+        {
+            var login = Start();
+            LogIn(login, "assessor", "Password1", "LoginButton");
+            Until(() => login.Navigation.ModalStack.LastOrDefault() is MasterScreen);
+            var master = BeginNewSurvey("RCROnly");
+            Until(() => master.GetCurrentSurvey()?.General.RdSapID > 0);
+            var retrofit = master.GetCurrentSurvey();
+            var answer = FormsHost.Platform.AnswerActionSheet;
+            FormsHost.Platform.AnswerActionSheet = args => "Copy Survey";
+            try
+            {
+                FormsHost.Platform.Show(master);
+                ((IMenuItemController)master.ToolbarItems.Single(t => t.Text == "Menu")).Activate();
+                Until(() => Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack.LastOrDefault() is RSAP.UI.Controls.NewSurveySelection);
+            }
+            finally
+            {
+                FormsHost.Platform.AnswerActionSheet = answer;
+            }
+            var popup = Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack.Last();
+            ((Syncfusion.XForms.Buttons.SfRadioButton)popup.FindByName("EPC")).IsChecked = true;
+            ((Button)popup.FindByName("BeginSelectedSurvey")).SendClicked();
+            Until(() => master.GetCurrentSurvey() != retrofit && master.GetNavigation().CurrentPage is RSAP.UI.RdSapPages.RdPropertyDetails);
+            var copy = master.GetCurrentSurvey();
+            Assert.Equal(0, copy.Info.SurveyType);
+            Assert.NotNull(copy.OtherDetails);
+            Assert.Equal(2, copy.MainHeating.Count);
+        }
+
         // A lodged EPC's RRN, typed as the register writes it, brings its XML in as a new survey.
         [Fact]
         public async System.Threading.Tasks.Task ImportByRrnOpensTheLodgedXmlAsASurvey()

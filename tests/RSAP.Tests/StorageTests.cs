@@ -80,6 +80,14 @@ namespace RSAP.Tests
             loaded.General.AddressLine1 = "3 Mill Lane";
             Assert.Equal("Different", session.SyncedStatus(loaded, true));
             Assert.Equal("Not Saved", session.SyncedStatus(loaded, false));
+
+            // Deleted from Local Surveys, it stays deleted when the user's local data is loaded again.
+            Assert.True(LocalData.Instance.SaveLocalUserDetails().Success);
+            var list = (Xamarin.Forms.ITemplatedItemsView<Xamarin.Forms.Cell>)new RSAP.UI.MainMenuPages.LocalSurveys().FindByName("ItemsListView");
+            var row = list.TemplatedItems.First(c => ((RSAP.UI.MainMenuPages.LocalSurveyList.Item)c.BindingContext).GUID == survey.Info.GUID);
+            ((Xamarin.Forms.IMenuItemController)row.ContextActions.Single()).Activate();
+            Assert.True(LocalData.Instance.LoadLocalUserDetails(42).Success);
+            Assert.DoesNotContain(LocalData.Instance.LocalUserDetails.LocalSurveys, l => l.SurveyGUID == survey.Info.GUID);
         }
 
         [Fact]

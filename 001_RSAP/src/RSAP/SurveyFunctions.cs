@@ -379,7 +379,7 @@ namespace RSAP
         /// type differs from previousSurveyType; the same type returns at once. Unguarded calls
         /// replace sections outright, while guarded calls build sections only when they are
         /// missing. For example, a target of EPC gets fresh empty retrofit and legionella sections,
-        /// and keeps its EPC sections if EpcQuestions is already set. Any other type throws
+        /// and keeps its EPC sections if OtherDetails is already set. Any other type throws
         /// ArgumentOutOfRangeException.
         /// </summary>
         internal static void ProcessCopyCompatibility(Survey_Class newSurvey, SurveyType previousSurveyType)
@@ -396,7 +396,7 @@ namespace RSAP
                     {
                         AddRetrofit(newSurvey);
                         AddLegionella(newSurvey);
-                        if (newSurvey.EpcQuestions == null)
+                        if (newSurvey.OtherDetails == null)
                             AddEPCR(newSurvey);
                         break;
                     }
@@ -411,7 +411,7 @@ namespace RSAP
                 case SurveyType.RAR:
                     {
                         AddLegionella(newSurvey);
-                        if (newSurvey.EpcQuestions == null)
+                        if (newSurvey.OtherDetails == null)
                             AddEPCR(newSurvey);
                         if (newSurvey.RetrofitData == null)
                             AddRetrofit(newSurvey);

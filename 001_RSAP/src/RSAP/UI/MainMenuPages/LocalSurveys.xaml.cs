@@ -71,6 +71,7 @@ namespace RSAP.UI.MainMenuPages
             {
                 mySurveyList.Items.Remove((LocalSurveyList.Item)mi.BindingContext);
                 mySurveyList.RefreshDataCommand.Execute(null);
+                LocalData.Instance.SaveLocalUserDetails().Handle(this);
             }
         }
     }
