@@ -97,9 +97,20 @@ namespace RSAP.Tests
 
             var recommendations = Find<ListView>(review, "LstRecommendations");
             var answer = FormsHost.Platform.AnswerActionSheet;
-            FormsHost.Platform.AnswerActionSheet = args => "Cancel Recommendation";
+            var nav = MasterScreen.Instance.GetNavigation();
             try
             {
+                // The first recommendation's details: its SAP change, as the rating gave it.
+                FormsHost.Platform.AnswerActionSheet = args => "Details";
+                recommendations.NotifyRowTapped(0, null);
+                Until(() => nav.CurrentPage is RdRecDetails);
+                var sapChange = ((System.Collections.Generic.List<RSAP.Calculation.Other_Classes.MelnemexRdSAP.Recommendation_Details>)recommendations.ItemsSource)[0].Recommendation.SAPChange;
+                Assert.True(sapChange > 0);
+                Assert.Equal(Math.Round(sapChange, 2).ToString(), ((IElementController)nav.CurrentPage).Descendants().OfType<Entry>().ElementAt(3).Text);
+                nav.PopAsync();
+                Until(() => nav.CurrentPage == review);
+
+                FormsHost.Platform.AnswerActionSheet = args => "Cancel Recommendation";
                 recommendations.NotifyRowTapped(0, null);
                 Until(() => potential.Text != before);
             }

@@ -502,7 +502,27 @@ namespace RSAP.UI.RdSapPages
             if (!(e.Item is Recommendation_Details recommendation)) return;
             Device.BeginInvokeOnMainThread(async () =>
             {
-                if (await DisplayActionSheet(recommendation.Desc, "Back", null, "Cancel Recommendation") != "Cancel Recommendation") return;
+                var choice = await DisplayActionSheet(recommendation.Desc, "Back", null, "Cancel Recommendation", "Details");
+                if (choice == "Details")
+                {
+                    // Savings are the measure's changes (after less before) turned round; the carbon saving is over its lifetime and in use.
+                    var measure = recommendation.Recommendation;
+                    await Navigation.PushAsync(new RdRecDetails(new RecDetailsViewModel
+                    {
+                        Item = recommendation.ID,
+                        Description = recommendation.Desc,
+                        ImplementationCost = "£" + measure.GreenDeal.Lower + " - £" + measure.GreenDeal.Higher,
+                        SAPChange = Math.Round(measure.SAPChange, 2),
+                        EnergySaving = Convert.ToInt32(-measure.EnergyChange),
+                        CostSaving = Math.Round(-measure.CostChange, 2),
+                        CO2Savings = Convert.ToInt32(-measure.CO2Change),
+                        CarbonSaving = Math.Round(-measure.CO2Change * measure.GreenDeal.n * measure.InUse, 2),
+                        CO2Tonne = Math.Round(-measure.CO2Change / 1000, 2),
+                        Lifetime = Convert.ToInt32(measure.GreenDeal.n)
+                    }));
+                    return;
+                }
+                if (choice != "Cancel Recommendation") return;
                 dwellingMenu.Cancellations.Add(new CancelledRecommendation {Id = recommendation.ID, Desc = recommendation.Desc});
                 await Task.Run(PerformCalculation);
             });
