@@ -2,7 +2,8 @@
  * Stand-in for the calculation service (ICalculationService1, SOAP, at "/" beside the main service,
  * told apart by its SOAP action): RdSapCalculationForXmlUsingSurvey rates the survey with the app's
  * own Function2012 and writes the RdSAP report XML the draft EPC and the lodgement read (header
- * with RRN, dates, address and assessor; property summary; ratings and costs; improvements; RHI).
+ * with RRN, dates, address and assessor; property summary with the dwelling's features; ratings
+ * and costs; improvements; RHI).
  */
 using System.Collections.ObjectModel;
 using System.Runtime.Serialization;
@@ -57,8 +58,47 @@ namespace RSAP.StubServices
                 new XElement(Ns + "Sequence", i + 1),
                 new XElement(Ns + "Improvement-Type", r.ID),
                 new XElement(Ns + "Improvement-Details", new XElement(Ns + "Improvement-Text", r.Desc)),
-                Money("Typical-Saving", r.Recommendation?.CostChange ?? 0),
-                new XElement(Ns + "Energy-Performance-Rating", Math.Round(r.Recommendation?.SAPChange ?? 0)))));
+                Money("Typical-Saving", 0 - (r.Recommendation?.CostChange ?? 0)),
+                new XElement(Ns + "Energy-Performance-Rating", r.Recommendation?.Energy?.Split(' ').Last() ?? "0"))));
+
+        static XElement Feature(string name, string description, int rating) =>
+            new XElement(Ns + name, new XElement(Ns + "Description", description), new XElement(Ns + "Energy-Efficiency-Rating", rating));
+
+        // A feature's energy efficiency rating, 5 (very good) to 1 (very poor): a figure where lower is better against four rising limits.
+        static int Band(double value, params double[] limits) => 5 - limits.Count(l => value > l);
+
+        static string Text(params string[] parts) => string.Join(", ", parts.Where(t => !string.IsNullOrWhiteSpace(t)));
+
+        // The dwelling's features as an RdSAP report summarises them, from the survey as the calculation read it: walls, roofs
+        // and floors by U-value, windows by their U-value, heating and hot water by the cost of a kWh of heat (fuel price over
+        // the system's efficiency), controls by their SAP Table 4e type and temperature adjustment, lighting by its low energy share.
+        static object[] Features(Survey s, Calculation.Calculation_2012.Calc2012 c, Calculation.SAP2012Classes.Fuel_costs_10a2012 cost)
+        {
+            var d = c.Dwelling;
+            var e = c.Calculation.Energy_Requirements_9a;
+            IEnumerable<XElement> Parts(string name, IEnumerable<Calculation.Opaques> parts, params double[] limits) =>
+                (parts ?? Enumerable.Empty<Calculation.Opaques>()).GroupBy(p => p.EPCDesc ?? p.Name)
+                    .Select(g => Feature(name, g.Key, Band(g.Sum(p => p.Area * p.U_Value) / g.Sum(p => p.Area), limits)));
+            int Controls(int code) { Calculation.Calculation_2012.Tables2012.Control(code, out int type, out double drift); return drift >= 0.6 ? 1 : drift > 0 ? 2 : type + 2; }
+            double[] heat = { 3.5, 4.5, 6.5, 8 };   // pence per kWh of heat
+            var heating = new[] { (h: d.MainHeating, price: cost.Box240P, eff: e.Box206), (h: d.MainHeating2, price: cost.Box241P, eff: e.Box207) }.Take(d.IncludeMainHeating2 ? 2 : 1);
+            var o = s.Openings;
+            var glazing = WindowsPickers.GlazedTypes.FirstOrDefault(i => i.EnumValue > 0 && i.EnumValue == o.WindowMultipleGlazedType)?.Description.ToLower();
+            double light = d.LowEnergyLight;
+            return new object[]
+            {
+                Parts("Wall", d.Walls, 0.3, 0.5, 1.0, 1.7),
+                Parts("Roof", d.Roofs, 0.15, 0.35, 0.6, 1.0),
+                Parts("Floor", d.Floors, 0.3, 0.5, 1.0, 1.7),
+                Feature("Window", o.MultipleGlazedProportion <= 0 || glazing == null ? "Single glazed" : (o.MultipleGlazedProportion >= 100 ? "Full " : o.MultipleGlazedProportion + "% ") + glazing,
+                    Band(c.Calculation.HeatLoss.Box27HL / d.Windows.Sum(w => w.Area * Math.Max(w.Count, 1)), 1.5, 2.2, 3.0, 3.8)),
+                heating.Select(m => Feature("Main-Heating", Text(m.h.MHType, m.h.Emitter?.ToLower(), m.h.Fuel), Band(m.price * 100 / m.eff, heat))),
+                heating.Select(m => Feature("Main-Heating-Controls", m.h.Controls, Controls(m.h.ControlCode))),
+                Feature("Hot-Water", Text(d.Water.System, d.Water.Fuel), Band((cost.Box245 + cost.Box246 + cost.Box247) * 100 / c.Calculation.Water_heating.Box45, 5, 9, 14, 20)),
+                Feature("Lighting", light >= 100 ? "Low energy lighting in all fixed outlets" : light > 0 ? $"Low energy lighting in {Math.Round(light)}% of fixed outlets" : "No low energy lighting", Band(100 - light, 25, 50, 75, 99)),
+                e.Box201 > 0 ? Feature("Secondary-Heating", Text(d.SecHeating.MHType, d.SecHeating.Fuel), Band(cost.Box242P * 100 / e.Box208, heat)) : Feature("Secondary-Heating", "None", 0)
+            };
+        }
 
         internal static XDocument ReportXml(Survey s, string assessorNo, List<string> cancelled)
         {
@@ -91,6 +131,7 @@ namespace RSAP.StubServices
                     new XElement(Ns + "Property-Summary",
                         new XElement(Ns + "Property-Type", Schema(SurveyPickers.BuildingTypes, s.General.PropertyType1)),
                         new XElement(Ns + "Built-Form", Schema(SurveyPickers.PropertyTypes, s.General.PropertyType2)),
+                        Features(s, f.Calculation, now),
                         new XElement(Ns + "Total-Floor-Area", Math.Round(f.Calculation.Calculation.Dimensions.Box4))),
                     new XElement(Ns + "Energy-Use",
                         new XElement(Ns + "Energy-Rating-Current", Math.Round(r.SAPRating)),

@@ -70,6 +70,13 @@ namespace RSAP.Tests
             Until(() => nav.CurrentPage is RdPdfViewer);
             Assert.True(survey.General.RdSapID > 0);
             var viewer = (RdPdfViewer)nav.CurrentPage;
+
+            // The draft states each measure's saving and the dwelling's features with their ratings.
+            var html = ((HtmlWebViewSource)Find<WebView>(viewer, "WebViewerControl").Source).Html;
+            Assert.Matches(@"Loft insulation</p>.*?£ [1-9]", html);
+            Assert.Matches(@"> Wall</p>.*?Cavity wall, as built, no insulation \(assumed\)</p>.*?>★★☆☆☆<", html);
+            Assert.All(new[] { "Roof", "Floor", "Window", "Main Heating", "Main Heating Controls", "Hot Water", "Lighting", "Secondary Heating" }, f => Assert.Contains("> " + f + "</p>", html));
+
             Find<Switch>(viewer, "SwtSite").IsToggled = true;
             Find<Switch>(viewer, "SwtLodge").IsToggled = true;
             Find<Button>(viewer, "BtnAccept").SendClicked();
