@@ -125,6 +125,8 @@ namespace PCLStorage
         public Task<IFile> CreateFileAsync(string desiredName, CreationCollisionOption option, CancellationToken cancellationToken = default)
         {
             var path = Resolve(desiredName, option, File.Exists);
+            if (option == CreationCollisionOption.ReplaceExisting && File.Exists(path))
+                File.Delete(path);
             if (option != CreationCollisionOption.OpenIfExists || !File.Exists(path))
                 File.Create(path).Dispose();
             return Task.FromResult<IFile>(new DiskFile(path));

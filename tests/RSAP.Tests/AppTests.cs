@@ -38,10 +38,10 @@ namespace RSAP.Tests
             }
         }
 
-        // Waits (up to 10 s) for the page to change.
-        internal static void Until(Func<bool> done)
+        // Waits (up to 10 s, or the seconds given) for the page to change.
+        internal static void Until(Func<bool> done, int seconds = 10)
         {
-            for (var i = 0; i < 200 && !Ran(done); i++)
+            for (var i = 0; i < seconds * 20 && !Ran(done); i++)
                 Thread.Sleep(50);
             Assert.True(Ran(done));
         }

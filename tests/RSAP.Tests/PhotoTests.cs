@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Text;
+using System.Threading.Tasks;
 using RSAP.Classes;
 using RSAP.Classes.ExifData;
 using RSAP.PlanUpService;
@@ -12,7 +14,8 @@ using static RSAP.MyEnums.PlanUpEnums;
 namespace RSAP.Tests
 {
     // Photos: the registered resizer on a real JPEG, the EXIF data a photo's stamp and position come
-    // from, and PlanUp's reply when PlanUp is not there.
+    // from, PlanUp's reply when PlanUp is not there, and photos downloaded from the Uploads page.
+    [Collection("Local server")]
     public class PhotoTests
     {
         static PhotoTests() => FormsHost.Platform.Init();
@@ -72,6 +75,44 @@ namespace RSAP.Tests
             }
             Assert.Equal(PlanUpResponses.UnableToConnect, PlanUp.Instance.GetPlanupResponseResult(reply.Result));
             Assert.Null(reply.Data);
+        }
+
+        // Two photos of a survey taken on another device, listed on the Uploads page (auto-processing
+        // off), both arrive in the survey's folder with "Downloads".
+        [Fact]
+        public void DownloadsFromTheUploadsPageBringBothPhotos()
+        {
+            var login = AppTests.Start();
+            LocalData.Instance.LocalSettings.LocalUsers.RemoveAll(u => u.Username == "assessor");
+            LocalData.Instance.LocalSettings.LocalUsers.Add(new LocalUser { Username = "assessor", AutoProcessMedia = false });
+            AppTests.LogIn(login, "assessor", "Password1", "LoginButton");
+            AppTests.Until(() => login.Navigation.ModalStack.LastOrDefault() is RSAP.UI.MasterScreen);
+            var master = AppTests.BeginNewSurvey("EPC");
+            AppTests.Until(() => master.GetCurrentSurvey()?.General.RdSapID > 0);
+            var survey = master.GetCurrentSurvey();
+            var service = RSAP.Services.MelnemexService.Instance;
+            foreach (var name in new[] { "Front", "Rear" })
+                Task.Run(() => MainServiceTests.Call<RSAP.RdSAP.UploadImageCompletedEventArgs>(h => service.ServiceClient.UploadImageCompleted += h,
+                    () => service.ServiceClient.UploadImageAsync(new RSAP.RdSAP.ImageItem { RDSAPID = survey.General.RdSapID, PictureName = name, PictureType = "Property", PictureBytes = Jpeg(1536, 1152) }, service.ServiceSecurity))).Wait();
+            // No download batch is left over from an earlier login in this process.
+            UploadData.Instance.OverrideAutoDownload = false;
+
+            RSAP.UI.MainMenuPages.Uploads OpenUploads()
+            {
+                typeof(RSAP.UI.MasterScreen).GetMethod("GeneralMenuItemClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(master, new object[] { new RSAP.UI.Controls.MenuItem { MyActionType = RSAP.UI.Controls.MenuItem.ActionType.GenSettings } });
+                AppTests.Until(() => master.GetNavigation().CurrentPage is RSAP.UI.MainMenuPages.SettingsScreen);
+                AppTests.Find<Button>(master.GetNavigation().CurrentPage, "BtnViewUploads").SendClicked();
+                AppTests.Until(() => master.GetNavigation().CurrentPage is RSAP.UI.MainMenuPages.Uploads);
+                return (RSAP.UI.MainMenuPages.Uploads)master.GetNavigation().CurrentPage;
+            }
+            OpenUploads();
+            AppTests.Until(() => UploadData.Instance.DownloadList.Count(m => m.RDSAPID == survey.General.RdSapID) == 2);
+            AppTests.Find<Button>(OpenUploads(), "BtnProcessDownloads").SendClicked();
+
+            var folder = Path.Combine(Environment.GetEnvironmentVariable("RSAP_DATA_DIR"), "LocalData", LocalData.Instance.LocalUserDetails.UserID.ToString(), "Surveys", survey.Info.GUID);
+            // The second download's completion waits (10 s a turn) while the first one saves its photo.
+            AppTests.Until(() => File.Exists(Path.Combine(folder, "Front.jpg")) && File.Exists(Path.Combine(folder, "Rear.jpg")), 30);
         }
 
         // Puts an APP1 Exif segment (IFD0 with DateTime and the Exif and GPS pointers) after SOI.

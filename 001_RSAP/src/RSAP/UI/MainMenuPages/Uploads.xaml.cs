@@ -85,7 +85,7 @@ namespace RSAP.UI.MainMenuPages
             if (NextMedia != null)
             {
                 var Media1 = UploadData.Instance.DownloadListClean.Where(b => NextMedia.Identifier.Equals(b.RDSAPID.ToString() + "-" + b.Name ) ).FirstOrDefault();
-                UploadData.Instance.DownloadImages(Media1);
+                System.Threading.Tasks.Task.Run(() => UploadData.Instance.DownloadImages(Media1));
             }
         }
 
@@ -117,7 +117,7 @@ namespace RSAP.UI.MainMenuPages
                 UploadData.Instance.ImagesDownloading.Add(new UploadData.MediaProcessing { Identifier = Media.RDSAPID.ToString() + "-" + Media.Name });
             }
             //force first
-            UploadData.Instance.DownloadImages(UploadData.Instance.DownloadListClean.First());
+            System.Threading.Tasks.Task.Run(() => UploadData.Instance.DownloadImages(UploadData.Instance.DownloadListClean.First()));
         }
     }
 }

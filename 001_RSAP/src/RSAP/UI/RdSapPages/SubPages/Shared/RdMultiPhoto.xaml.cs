@@ -47,14 +47,14 @@ namespace RSAP.UI.RdSapPages.SubPages.Shared
             Name = name;
             ImageDescriptor = filename;
             Title = name;
-            //Setup new ImageHelper
-            imageHelper = new ImageHelper(ImageDescriptor,CurrentSurvey.Info.GUID);            
-            imageHelper.LoadLocalImages();
             SectionPictures = new List<ImageHelper.ImageDetailsAndPicture>();
             PermissionCheck.CheckStoragePermission();
             PermissionCheck.CheckPhotosPermission();
             Update();
             LoadDevicePictures();
+            //Setup new ImageHelper
+            imageHelper = new ImageHelper(ImageDescriptor,CurrentSurvey.Info.GUID);            
+            imageHelper.LoadLocalImages();
             CheckLocalImages();
             AddPhotosToSelectionGrid();
             SetupTimers();           
@@ -195,6 +195,8 @@ namespace RSAP.UI.RdSapPages.SubPages.Shared
                 try
                 {
                     FocusedPictureIndex = index;
+                    CurrentImage.myCaptureTime = SectionPictures[FocusedPictureIndex].picture.DateTaken;
+                    BindingContext = CurrentImage;
                     MyImage.Source = CurrentImage.LoadImageStream();
                     grdMainImage.IsVisible = CurrentImage != null;
                     txtNotes.Text = SectionPictures[FocusedPictureIndex].picture.Notes;
