@@ -3,8 +3,12 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using RSAP.AddressSearchService;
+using RSAP.Classes;
 using RSAP.FloorPlansSvc;
+using RSAP.PlanUpService;
 using RSAP.Services;
+using RSAP.UI;
+using Xamarin.Forms;
 using Xunit;
 
 namespace RSAP.Tests
@@ -100,6 +104,46 @@ namespace RSAP.Tests
             Assert.False(none.Result.Success);
             var refused = await Call<GetDetailsCompletedEventArgs>(h => c.GetDetailsCompleted += h, () => c.GetDetailsAsync(job, new SecurityDetails { Username = "assessor", Password = "x" }));
             Assert.False(refused.Result.Success);
+        }
+
+        // PlanUp's reply reaches the app as an app link (scheme: the app name, then the reply XML
+        // escaped): an OK answer with the floor plan fills the survey, a cancel is reported.
+        [Fact]
+        public void PlanUpReplyLinkFillsTheSurveyAndACancelIsReported()
+        {
+            var login = AppTests.Start();
+            LocalData.Instance.LocalSettings.LocalUsers.First(u => u.Username == "offline").UserPermissions = new LocalUserPermissions { Can_Create = true, Has_EPC = true };
+            AppTests.LogIn(login, "offline", "password", "OfflineButton");
+            AppTests.Until(() => login.Navigation.ModalStack.LastOrDefault() is MasterScreen);
+            var master = AppTests.BeginNewSurvey("EPC");
+            AppTests.Until(() => master.GetNavigation().CurrentPage is RSAP.UI.RdSapPages.RdPropertyDetails);
+            var survey = master.GetCurrentSurvey();
+            // The address, as the address search fills it.
+            survey.General.AddressLine1 = "1 Station Road";
+            survey.General.City = "Sampleby";
+            survey.General.PostCode = "AB1 2CD";
+            var alerts = new List<string>();
+            var answer = FormsHost.Platform.AnswerAlert;
+            FormsHost.Platform.AnswerAlert = args => { alerts.Add(args.Message); return false; };
+            try
+            {
+                var control = AppTests.Find<RSAP.UI.Controls.PlanUpControl>(master.GetNavigation().CurrentPage, "planUpControl");
+                ((ImageButton)control.FindByName("PlanUpLogo")).SendClicked();
+                void Reply(string xml) => Application.Current.SendOnAppLinkRequestReceived(new Uri(PlanUp.GetRSAPNameInPlanUp() + ":" + Uri.EscapeDataString(xml)));
+
+                Reply(ImportTests.Data("planup-ok.xml"));
+                Assert.Equal(6, survey.Age.MHabRooms);
+                Assert.Equal(5, survey.Age.MHeatHabRooms);
+                Assert.Equal(2, survey.Openings.DoorCount);
+                Assert.Equal(75, survey.Openings.MultipleGlazedProportion);
+
+                Reply("<planup><result>CancelledByUser</result><yourid>0</yourid></planup>");
+                AppTests.Until(() => alerts.Any(a => a.Contains("Cancelled By User")));
+            }
+            finally
+            {
+                FormsHost.Platform.AnswerAlert = answer;
+            }
         }
     }
 }

@@ -27,7 +27,7 @@ namespace RSAP.Tests
             MelnemexService.Instance.myUserDetails ??= new LogonClass { ID = 7, MelnemexNumber = "MEL000007" };
         }
 
-        static string Data(string name, [CallerFilePath] string source = "") =>
+        internal static string Data(string name, [CallerFilePath] string source = "") =>
             File.ReadAllText(Path.Combine(Path.GetDirectoryName(source), "Data", name));
 
         [Fact]

@@ -1,7 +1,9 @@
 /*
  * The application: its resources add the keys that the pages use and no theme writes; the theme is
- * applied before the first page, and the log-in page is the first page.
+ * applied before the first page, and the log-in page is the first page. An app link (PlanUp's
+ * reply) goes to PlanUpLink.ReadReply.
  */
+using System;
 using RSAP.Classes;
 using RSAP.UI;
 using Xamarin.Forms;
@@ -19,6 +21,11 @@ namespace RSAP
             // theme stored in the settings.
             MyThemes.Instance.SetTheme((int) MyThemes.MyTheme.Melnemex);
             MainPage = new Login();
+        }
+
+        protected override void OnAppLinkRequestReceived(Uri uri)
+        {
+            PlanUpLink.ReadReply(uri);
         }
     }
 }

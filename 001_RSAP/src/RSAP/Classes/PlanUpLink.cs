@@ -1,9 +1,9 @@
 /*
  * The app's IPlanUp. PlanUp is a separate app (on iOS, where the PlanUp control shows), reached
- * through its URL scheme: a call built by PlanUp.CreateCall opens "planup://<call>", and PlanUp
+ * through its URL scheme: a call built by PlanUp.CreateCall opens "planup:<call>", and PlanUp
  * answers by opening the app's own link (scheme: the app name the call carries) with its reply
- * XML, which ReadReply hands to PlanUp.ProcessPlanUpReply. Where PlanUp is not installed the reply
- * is UnableToConnect.
+ * XML, which the App hands to ReadReply and ReadReply to PlanUp.ProcessPlanUpReply. Where PlanUp
+ * is not installed the reply is UnableToConnect.
  */
 using System;
 using RSAP.PlanUpService;
@@ -30,7 +30,7 @@ namespace RSAP.Classes
                 PlanUp.Instance.ProcessPlanUpReply("<planup><result>" + PlanUpResponses.UnableToConnect + "</result></planup>");
                 return;
             }
-            Device.OpenUri(new Uri(PlanUpScheme + "://" + Uri.EscapeDataString(call)));
+            Device.OpenUri(new Uri(PlanUpScheme + ":" + Uri.EscapeDataString(call)));
         }
 
         /// <summary>
@@ -41,7 +41,7 @@ namespace RSAP.Classes
             string scheme = PlanUp.GetRSAPNameInPlanUp();
             if (link == null || !link.Scheme.Equals(scheme, StringComparison.OrdinalIgnoreCase))
                 return false;
-            PlanUp.Instance.ProcessPlanUpReply(Uri.UnescapeDataString(link.OriginalString.Substring(scheme.Length + 3)));
+            PlanUp.Instance.ProcessPlanUpReply(Uri.UnescapeDataString(link.OriginalString.Substring(scheme.Length + 1).TrimStart('/')));
             return true;
         }
     }
