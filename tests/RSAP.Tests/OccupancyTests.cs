@@ -42,6 +42,26 @@ namespace RSAP.Tests
         }
 
         [Fact]
+        public void HouseholdsOccupantsLivingRoomTemperatureAndHeatingHoursChangeItsBills()
+        {
+            (double heating, double water, double loft) Bills(System.Action<OccupancyClass> change)
+            {
+                var household = Household("A");
+                change(household);
+                var assessment = new OccupancyFunction2012();
+                var result = assessment.CalculateNow(household, false);
+                Assert.True(result.Complete, result.ErrorString);
+                return (assessment.Get_Fuelbill_Heating(), assessment.Get_Fuelbill_HotWater(), result.Improvements.Single().CostChangeOA);
+            }
+            var three = Bills(h => { });
+            Assert.True(Bills(h => h.NoOfOccupants = 5).water > Bills(h => h.NoOfOccupants = 2).water);
+            var warm = Bills(h => { h.LivingTemp = 24; h.LivingTempKnown = true; });
+            Assert.True(warm.heating > three.heating && warm.loft > three.loft);
+            var mornings = Bills(h => h.NormalPattern1 = new OccupancyClass.HeatingPattern { Include = true, TimeOn = 28, TimeOff = 36 });
+            Assert.True(mornings.heating < three.heating && mornings.loft < three.loft);
+        }
+
+        [Fact]
         public void GdipPlanSetsTheMeasuresOptionsAndLeavesOutCancelledOnes()
         {
             var plain = new OccupancyFunction2012().CalculateNow(Household("A"), false).Improvements.Single();

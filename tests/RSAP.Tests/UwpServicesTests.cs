@@ -45,6 +45,12 @@ namespace RSAP.Tests
             Assert.True(e.Box211 > 0 && e.Box219 > 0);
             double electricity = e.Box221 + e.Box231 + e.Box232 + e.Box233 + e.Box234 + e.Box235 + e.Box235a;
             Assert.Equal($"Value,{Math.Round(e.Box211 + e.Box213 + e.Box215, 2)},{Math.Round(e.Box219, 2)},{Math.Round(electricity, 2)}", lines[4]);
+
+            // The EcoSurv CSV: kWh/yr is box 238, the delivered energy of all uses.
+            Assert.True((await DependencyService.Get<ICsvExport>().ExportCsv(calc, survey, true)).Success);
+            double kWh = double.Parse(File.ReadAllLines(Path.Combine(_folder, "RSAP (2).csv"))[4].Split(',')[1]);
+            Assert.NotEqual(0, kWh);
+            Assert.Equal(e.Box211 + e.Box213 + e.Box215 + e.Box219 + electricity, kWh, 0.01);
         }
 
         [Fact]

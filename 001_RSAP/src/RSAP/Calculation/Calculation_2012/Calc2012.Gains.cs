@@ -1,6 +1,7 @@
 /*
  * SAP 2012 worksheet sections 5 and 6: internal gains (Table 5, with lighting and appliances from
- * Appendix L and pumps and fans from Table 5a) and solar gains through windows and roof lights
+ * Appendix L and pumps and fans from Table 5a; an occupancy assessment's household gives its own
+ * cooking and electric shower gains) and solar gains through windows and roof lights
  * (section 6 with the Appendix U solar flux and the Table 6d access factors).
  */
 using System;
@@ -48,10 +49,11 @@ namespace RSAP.Calculation.Calculation_2012
                 g.Box66_m[m] = 60 * n;
                 g.Box67_m[m] = l.ELm[m] * 0.85 * 1000 / (24 * days);
                 g.Box68_m[m] = a.EAm[m] * 1000 / (24 * days);
-                g.Box69_m[m] = 35 + 7 * n;
+                g.Box69_m[m] = Household != null ? Household.Gc_m[m] : 35 + 7 * n;
                 g.Box70_m[m] = m >= 6 && m <= 9 ? 0 : pumps;
                 g.Box71_m[m] = -40 * n;
                 g.Box72_m[m] = 1000 * Calculation.Water_heating.Box65_m[m] / (24 * days);
+                g.Box72a_m[m] = Household != null ? Household.Gshower_m[m] : 0;
                 g.Box73_m[m] = g.Box66_m[m] + g.Box67_m[m] + g.Box68_m[m] + g.Box69_m[m] + g.Box70_m[m] + g.Box71_m[m] + g.Box72_m[m] + g.Box72a_m[m];
             }
         }

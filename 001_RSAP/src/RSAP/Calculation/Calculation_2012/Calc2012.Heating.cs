@@ -3,9 +3,12 @@
  * 9a, 9b and 9c) and the space heating requirement. Box 93b holds the Table 4e temperature
  * adjustment of the main heating controls, box 93a the whole-dwelling temperature with it applied;
  * box 93 and box 93c carry that temperature on as the one the space heating requirement uses.
- * June to September have no space heating requirement.
+ * June to September have no space heating requirement. An occupancy assessment's household gives
+ * its own living room temperature, heating pattern (the normal days' and alternative days' periods)
+ * and unheated rooms in place of the Table 9 ones.
  */
 using System;
+using System.Linq;
 
 namespace RSAP.Calculation.Calculation_2012
 {
@@ -21,7 +24,18 @@ namespace RSAP.Calculation.Calculation_2012
             double r = Tables2012.Responsiveness(main.SAPTableCode, main.Emitter);
             double tfa = Calculation.Dimensions.Box4;
 
-            t.Box85 = 21;
+            var household = Household;
+            double[] weekday = { 7, 8 }, weekend = { 0, 8 };
+            int weekendDays = 2;
+            double[] pattern = household == null ? null : OffPeriods(household.NormalPattern1, household.NormalPattern2, household.NormalPattern3, household.NormalPattern4);
+            if (pattern != null)
+            {
+                weekday = pattern;
+                weekend = OffPeriods(household.AltPattern1, household.AltPattern2, household.AltPattern3, household.AltPattern4) ?? pattern;
+                weekendDays = Math.Min(Math.Max(household.NoofAlternativeDays, 0), 7);
+            }
+
+            t.Box85 = household != null && household.LivingTempKnown ? household.LivingTemp : 21;
             t.Box91 = tfa > 0 && _dwelling.LivingArea > 0 ? Math.Min(_dwelling.LivingArea / tfa, 1) : Math.Min(Math.Max(_dwelling.LivingFraction, 0), 1);
             t.Box93b = adjustment;
             for (int m = 1; m <= 12; m++)
@@ -30,13 +44,13 @@ namespace RSAP.Calculation.Calculation_2012
                 double hlp = Math.Min(Calculation.HeatLoss.Box40_m[m], 6.0);
 
                 t.Box86_m[m] = Utilisation(m, t.Box85);
-                t.Box87_m[m] = PeriodTemperature(m, t.Box85, t.Box86_m[m], r, te, 7, 8, 0, 8);
+                t.Box87_m[m] = PeriodTemperature(m, t.Box85, t.Box86_m[m], r, te, weekday, weekend, weekendDays, Unheated(true));
 
-                t.Box88_m[m] = controlType == 1 ? 21 - 0.5 * hlp : 21 - hlp + hlp * hlp / 12;
+                t.Box88_m[m] = controlType == 1 ? t.Box85 - 0.5 * hlp : t.Box85 - hlp + hlp * hlp / 12;
                 t.Box89_m[m] = Utilisation(m, t.Box88_m[m]);
-                t.Box90_m[m] = controlType == 3
-                    ? PeriodTemperature(m, t.Box88_m[m], t.Box89_m[m], r, te, 9, 8, 9, 8)
-                    : PeriodTemperature(m, t.Box88_m[m], t.Box89_m[m], r, te, 7, 8, 0, 8);
+                t.Box90_m[m] = controlType == 3 && pattern == null
+                    ? PeriodTemperature(m, t.Box88_m[m], t.Box89_m[m], r, te, new double[] { 9, 8 }, new double[] { 9, 8 }, 2, Unheated(false))
+                    : PeriodTemperature(m, t.Box88_m[m], t.Box89_m[m], r, te, weekday, weekend, weekendDays, Unheated(false));
 
                 t.Box92_m[m] = t.Box91 * t.Box87_m[m] + (1 - t.Box91) * t.Box90_m[m];
                 t.Box93a_m[m] = t.Box92_m[m] + t.Box93b;
@@ -90,11 +104,11 @@ namespace RSAP.Calculation.Calculation_2012
         }
 
         /// <summary>
-        /// Table 9c steps 3 to 7: mean temperature of a zone heated to th, over five weekdays with
-        /// off periods of weekday1 and weekday2 hours and two weekend days with off periods of
-        /// weekend1 and weekend2 hours, each reduced as Table 9b gives.
+        /// Table 9c steps 3 to 7: mean temperature of a zone heated to th, over the weekdays with
+        /// off periods of the weekday hours and weekendDays days with off periods of the weekend
+        /// hours, each reduced as Table 9b gives; its unheated fraction of rooms is off all day.
         /// </summary>
-        private double PeriodTemperature(int m, double th, double eta, double r, double te, double weekday1, double weekday2, double weekend1, double weekend2)
+        private double PeriodTemperature(int m, double th, double eta, double r, double te, double[] weekday, double[] weekend, int weekendDays, double unheated)
         {
             double h = Calculation.HeatLoss.Box39_m[m];
             double tau = TimeConstant(m);
@@ -103,9 +117,8 @@ namespace RSAP.Calculation.Calculation_2012
             Func<double, double> u = off => off <= tc
                 ? 0.5 * off * off * (th - tsc) / (24 * tc)
                 : (th - tsc) * (off - 0.5 * tc) / 24;
-            double weekday = th - (u(weekday1) + u(weekday2));
-            double weekend = th - (u(weekend1) + u(weekend2));
-            return (5 * weekday + 2 * weekend) / 7;
+            double heated = ((7 - weekendDays) * (th - weekday.Sum(u)) + weekendDays * (th - weekend.Sum(u))) / 7;
+            return (1 - unheated) * heated + unheated * (th - u(24));
         }
     }
 }

@@ -159,11 +159,11 @@ namespace RSAP.Calculation.Calculation_2012
 
         /// <summary>
         /// Appendix L (L13) electricity for appliances, counted in the bills of an occupancy
-        /// assessment only (0 otherwise).
+        /// assessment only (0 otherwise), with the household's tumble drying and cold appliances.
         /// </summary>
         private double Appliances()
         {
-            return OccupancyEnergy("Appliances");
+            return OccupancyEnergy("Appliances") + (Household != null ? Household.Etd + Household.Ecold : 0);
         }
 
         private static bool NotUsed(string overide)
@@ -580,11 +580,11 @@ namespace RSAP.Calculation.Calculation_2012
             e.Box233_OA = e.Box233;
             e.Box234_OA = e.Box234;
             e.Box235_OA = e.Box235a;
-            e.Box238 = 0;
+            e.Box238 = e.Box211 + e.Box213 + e.Box215 + e.Box219 + e.Box219Imm + e.Box221 + e.Box231 + e.Box232 + e.Box233 + e.Box234 + e.Box235 + e.Box235a;
             e.Box219a = OccupancyEnergy("Eshower_m");
             e.Box232a = Appliances();
             e.Box232b = OccupancyEnergy("Ec_m") + OccupancyEnergy("Er_m");
-            e.Box232c = OccupancyEnergy("Gc_m") + OccupancyEnergy("Gr_m");
+            e.Box232c = Household != null ? Household.Ec2 : OccupancyEnergy("Gc_m") + OccupancyEnergy("Gr_m");
 
             //Fuel uses, split into high and low rate and scaled by the occupancy factors
             int sapCode1 = RoomHeat(Overide(1)) ? 693 : d.MainHeating.SAPTableCode;
@@ -887,7 +887,8 @@ namespace RSAP.Calculation.Calculation_2012
             e.Box334 = 0;
             e.Box333_OA = e.Box333;
             e.Box334_OA = e.Box334;
-            e.Box338 = 0;
+            e.Box338 = e.Box307a + e.Box307b + e.Box307c + e.Box307d + e.Box307e + e.Box309 + e.Box310a + e.Box310b + e.Box310c + e.Box310d + e.Box310e
+                     + e.Box312 + e.Box315 + e.Box331 + e.Box332 + e.Box333 + e.Box334;
             e.Box332a = Appliances();
             e.Box332b = OccupancyEnergy("Ec_m") + OccupancyEnergy("Er_m");
 

@@ -1,6 +1,7 @@
 /*
  * SAP 2012 worksheet section 4: water heating energy requirement. Occupancy and daily volume
- * (Table 1b, 1c), energy content (Table 1d), distribution loss, cylinder storage loss (Tables 2,
+ * (Table 1b, 1c; an occupancy assessment's household gives its own occupants and showers and
+ * baths), energy content (Table 1d), distribution loss, cylinder storage loss (Tables 2,
  * 2a, 2b), primary circuit loss (Table 3, 3a) and combi loss (Table 3a), giving the output from
  * the water heater (box 64) and the gains it makes (box 65), less any solar input (Appendix H,
  * box 63). Water heated at the point of use has no distribution loss; only a cylinder heated
@@ -21,7 +22,9 @@ namespace RSAP.Calculation.Calculation_2012
             double tfa = Calculation.Dimensions.Box4;
 
             w.Box42 = tfa > 13.9 ? 1 + 1.76 * (1 - Math.Exp(-0.000349 * Math.Pow(tfa - 13.9, 2))) + 0.0013 * (tfa - 13.9) : 1;
-            w.Box43 = (25 * w.Box42 + 36) * (_dwelling.LessThan125Litre ? 0.95 : 1);
+            if (Household?.NoOfOccupants > 0)
+                w.Box42 = Household.NoOfOccupants;
+            w.Box43 = (25 * w.Box42 + 36) * (_dwelling.LessThan125Litre ? 0.95 : 1) * ShowersAndBaths(w.Box42);
 
             int system = water.SystemRef;
             bool pointOfUse = system == 907 || system == 909;

@@ -467,6 +467,9 @@ namespace RSAP.Calculation.Occupancy_Calculation
             OccupancyCalc.IsHeatDemand = true;
             OccupancyCalc.OccupancyData = occupancyAssessmentClass;
             OccupancyCalc.OriginalSAPDwelling = OriginalSAPDwelling;
+            OccupancyCalc.MainHeating1 = occupancyAssessmentClass.MainHeating1;
+            OccupancyCalc.MainHeating2 = occupancyAssessmentClass.MainHeating2;
+            OccupancyCalc.SecondaryHeating = occupancyAssessmentClass.SecondaryHeating;
             OccupancyCalc.Dwelling = OccupancySAPDwelling;
         }
 
@@ -531,6 +534,9 @@ namespace RSAP.Calculation.Occupancy_Calculation
             OccupancyImproveCalc.IsHeatDemand = true;
             OccupancyImproveCalc.OccupancyData = occupancyData;
             OccupancyImproveCalc.OriginalSAPDwelling = OriginalSAPDwelling;
+            OccupancyImproveCalc.MainHeating1 = occupancyData.MainHeating1;
+            OccupancyImproveCalc.MainHeating2 = occupancyData.MainHeating2;
+            OccupancyImproveCalc.SecondaryHeating = occupancyData.SecondaryHeating;
             improveSurvey = RSAP.Classes.SharedFunctions.CopyDwelling(occupancySurvey);
             improveSurvey.MainHeating[0].MainHeating = true;
             improveSurvey.MainHeating[1].MainHeating = false;
