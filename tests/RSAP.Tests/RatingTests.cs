@@ -72,6 +72,15 @@ namespace RSAP.Tests
         }
 
         [Fact]
+        public void RecommendationsBeyondLoftAndCavityCarryTheirSavingAndLifetime()
+        {
+            var result = new Function2012().CalculateNow(UninsulatedSemi(), new List<string>(), false);
+            var solar = result.Recommendations.Single(r => r.ID == "N").Recommendation;
+            Assert.True(solar.CostChange < 0);
+            Assert.Equal(25, solar.GreenDeal.n);
+        }
+
+        [Fact]
         public void CancelledRecommendationIsNotApplied()
         {
             var all = new Function2012().CalculateNow(UninsulatedSemi(), new List<string>(), false);
