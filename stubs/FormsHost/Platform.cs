@@ -2,7 +2,9 @@
 // pages and bindings work off-device: Device.PlatformServices, Device.Info, the system resources,
 // and the answers to DisplayAlert / DisplayActionSheet and the Acr dialogs, which reach the user
 // through the hooks below (by default written to the console and answered with the default);
-// the file a page picks is the path the user gives (the platform's IFilePicker).
+// the file a page picks is the path the user gives (the platform's IFilePicker, and Xamarin.Essentials'
+// FilePicker), an e-mail the app composes is shown, and an exception the app leaves unhandled goes
+// to the UWP head's ExceptionHandler, as the head's App subscribes it.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -25,6 +27,7 @@ namespace FormsHost
         // The UWP head's assembly is loaded before anything, as on a device, so that DependencyService's
         // scan of GetAssemblies() finds its [assembly: Dependency] platform services.
         private static readonly Assembly Head = Assembly.Load("RSAP.UWP");
+        private static readonly MethodInfo HeadExceptionHandler = Head.GetType("RSAP.UWP.NativeClasses.ExceptionHandler", true).GetMethod("App_UnhandledException");
 
         /// <summary>Answers DisplayAlert: true for the accept button, false for cancel.</summary>
         public static Func<AlertArguments, bool> AnswerAlert { get; set; } = args =>
@@ -71,6 +74,20 @@ namespace FormsHost
             MessagingCenter.Subscribe<Page, ActionSheetArguments>(Subscriber, Page.ActionSheetSignalName, (page, args) => args.SetResult(AnswerActionSheet(args)));
             UserDialogs.Instance = new HostDialogs();
             DependencyService.RegisterSingleton<IFilePicker>(new HostFilePicker());
+            Xamarin.Essentials.FilePicker.Host = async () => await new HostFilePicker().PickAsync() is PickedFile file ? new Xamarin.Essentials.FileResult(file.FullPath) : null;
+            Xamarin.Essentials.Email.Host = message => Notify("E-mail: " + message.Subject + Environment.NewLine + message.Body?.Trim()
+                + string.Concat(message.Attachments.Select(attachment => Environment.NewLine + "Attached: " + attachment.FullPath)));
+        }
+
+        /// <summary>
+        /// Hands an exception the app left unhandled to the UWP head's handler, as the head's App
+        /// subscribes it to Application.UnhandledException; true when the handler handled it.
+        /// </summary>
+        public static bool Unhandled(Exception exception)
+        {
+            var args = new Windows.UI.Xaml.UnhandledExceptionEventArgs(exception);
+            HeadExceptionHandler.Invoke(null, new object[] { Application.Current, args });
+            return args.Handled;
         }
 
         /// <summary>

@@ -2,8 +2,10 @@
 // platform stand-in (Platform), creates and starts the application, and shows it as a text-mode
 // screen: the current page (the top of a navigation, tabbed or modal stack, a flyout's detail and
 // menu, the open popup) with each visible control and its text or value, numbered. Typed commands
-// tap, type, pick and toggle as a user's touch would; alerts, action sheets and file picks ask on
-// the console. Work the app sends back to the UI (what follows an await) runs on this one thread.
+// tap, type, pick and toggle as a user's touch would (not on a disabled control; type on a
+// signature pad draws a stroke); alerts, action sheets and file picks ask on the console. Work the
+// app sends back to the UI (what follows an await) runs on this one thread; what it leaves
+// unhandled goes to the head's handler (Platform.Unhandled).
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -14,6 +16,7 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using Rg.Plugins.Popup.Services;
+using SignaturePad.Forms;
 using Syncfusion.XForms.TabView;
 using Telerik.XamarinForms.Input;
 using Xamarin.Forms;
@@ -25,7 +28,7 @@ namespace FormsHost
     {
         private const string Help = @"Commands (a control is its number, its name or its text):
   tap <control>            tap a button, toolbar/menu item, list item or tappable control
-  type <control> <text>    type into an entry or editor (a date as yyyy-mm-dd)
+  type <control> <text>    type into an entry or editor (a date as yyyy-mm-dd); on a signature pad, draw a stroke
   enter <control>          press Return in an entry
   pick <control> [<item>]  pick an item (number or text) of a picker, combo box or tabs; without an item, list them
   toggle <control>         toggle a switch, check box or radio button
@@ -92,9 +95,14 @@ namespace FormsHost
             {
                 action();
             }
+            catch (Refused e)
+            {
+                Console.WriteLine("! " + e.Message);
+            }
             catch (Exception e)
             {
-                Console.WriteLine("! " + e.GetBaseException().GetType().Name + ": " + e.GetBaseException().Message);
+                if (!Platform.Unhandled(e.GetBaseException()))
+                    Console.WriteLine("! " + e.GetBaseException().GetType().Name + ": " + e.GetBaseException().Message);
             }
         }
 
@@ -180,7 +188,7 @@ namespace FormsHost
                 return Controls[n - 1].Element;
             var found = Controls.Where(c => Same(c.Name, target) || Same(c.Text, target) || Same(c.Kind, target)).ToList();
             if (found.Count == 0)
-                throw new InvalidOperationException("Nothing on the screen is called " + target);
+                throw new Refused("Nothing on the screen is called " + target);
             return found.OrderBy(c => tapping && c.Kind == "Label").First().Element;
         }
 
@@ -214,13 +222,20 @@ namespace FormsHost
                         return;
                 }
             }
-            throw new InvalidOperationException("Nothing there takes a tap");
+            throw new Refused("Nothing there takes a tap");
         }
 
         private static void Type(Element element, string text)
         {
+            Enabled(element);
+            if (element is SignaturePadView pad)
+            {
+                // A finger's stroke across the pad: a zigzag, longer the longer the text.
+                pad.Strokes = pad.Strokes.Append(Enumerable.Range(0, text.Length + 2).Select(i => new Point(i * 10, i % 2 * 20)));
+                return;
+            }
             if (!(element is InputView) && !(element is DatePicker))
-                throw new InvalidOperationException("Not a text field");
+                throw new Refused("Not a text field");
             var controller = (IElementController)element;
             controller.SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, true);
             if (element is DatePicker date)
@@ -253,7 +268,7 @@ namespace FormsHost
                     select = i => tabbed.CurrentPage = tabbed.Children[i];
                     break;
                 default:
-                    throw new InvalidOperationException("Nothing to pick there");
+                    throw new Refused("Nothing to pick there");
             }
             if (value == "")
             {
@@ -265,7 +280,8 @@ namespace FormsHost
             if (index < 0 && int.TryParse(value, out var n))
                 index = n - 1;
             if (index < 0 || index >= items.Count)
-                throw new InvalidOperationException("No item " + value);
+                throw new Refused("No item " + value);
+            Enabled(element);
             var touched = element is Picker || element is RadComboBox ? (IElementController)element : null; // a drop-down takes focus while open
             touched?.SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, true);
             select(index);
@@ -274,12 +290,20 @@ namespace FormsHost
 
         private static void Toggle(Element element)
         {
+            Enabled(element);
             if (element is Switch toggle)
                 toggle.IsToggled = !toggle.IsToggled;
             else if (element.GetType().GetProperty("IsChecked") is PropertyInfo isChecked)
                 isChecked.SetValue(element, !(isChecked.GetValue(element) is true));
             else
-                throw new InvalidOperationException("Nothing to toggle there");
+                throw new Refused("Nothing to toggle there");
+        }
+
+        /// <summary>A disabled control takes no input.</summary>
+        private static void Enabled(Element element)
+        {
+            if (element is VisualElement visual && !visual.IsEnabled)
+                throw new Refused((element.StyleId ?? element.GetType().Name) + " is disabled");
         }
 
         private static void Back()
@@ -386,6 +410,9 @@ namespace FormsHost
                 case Switch toggle:
                     Add(screen, "Switch", toggle, toggle.IsToggled ? "on" : "off");
                     break;
+                case SignaturePadView pad:
+                    Add(screen, "SignaturePad", pad, pad.IsBlank ? "blank" : "signed");
+                    break;
                 case View view when view.GetType().GetProperty("IsChecked") is PropertyInfo isChecked:
                     Add(screen, view.GetType().Name, view, (view.GetType().GetProperty("Text")?.GetValue(view) + " " + (isChecked.GetValue(view) is true ? "[x]" : "[ ]")).Trim());
                     break;
@@ -442,6 +469,14 @@ namespace FormsHost
             Controls.Add((kind, element, element.StyleId, text));
             var disabled = element is VisualElement visual && !visual.IsEnabled ? " (disabled)" : "";
             screen.AppendLine($"{Controls.Count,4} {kind}{(element.StyleId != null ? " " + element.StyleId : "")}{(text != null ? ": " + text : "")}{disabled}");
+        }
+
+        /// <summary>The host's own answer to a command it cannot carry out (not the app's error).</summary>
+        private class Refused : Exception
+        {
+            public Refused(string message) : base(message)
+            {
+            }
         }
 
         /// <summary>The UI thread: what is posted to it runs in the host's loop, one at a time.</summary>

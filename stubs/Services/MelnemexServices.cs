@@ -95,8 +95,10 @@ namespace RSAP.StubServices
         public Survey_Class Get_Survey_Details(string RDSAPID, SecurityData SecurityData)
         {
             Auth(SecurityData);
+            // Not found: a survey like any other (header and sections the app reads first), with ErrorsFound set.
             return store.Load<Survey_Class>("Surveys", RDSAPID + ".xml")
-                   ?? new Survey_Class { General = new Survey_Class.General_Class { ErrorsFound = "Survey " + RDSAPID + " not found" } };
+                   ?? new Survey_Class { Info = new Survey_Class.Info_Class(), Age = new Survey_Class.Age_Class(), Extensions = new ObservableCollection<Extension_Class>(),
+                       General = new Survey_Class.General_Class { ErrorsFound = "Survey " + RDSAPID + " not found" } };
         }
 
         public LoadReturn Get_Survey_Details_Notes(string RDSAPID, SecurityData SecurityData)

@@ -89,7 +89,6 @@ namespace RSAP.Tests
             lra.NumberOfCisterns = 0;
             lra.HotWaterStorage.OutletTemperatures.Add(new Survey_Class.LegionellaOutletTemperaturesClass { LineId = 1, OutletLocation = "Kitchen", OutletType = 1, HotOrCold = 1, Temperature = 55 });
             lra.HasGivenAdvice = 1;
-            lra.AssessorSignature = "iVBORw0KGgo=";
         }
 
         [Fact]
@@ -97,6 +96,15 @@ namespace RSAP.Tests
         {
             var survey = ImportLra();
             Complete(survey.LegionellaData);
+            // The assessor signs on the pad that the signature's button opens, and accepts it.
+            var advice = new LRAAdviceandSignatures(survey);
+            FormsHost.Platform.Show(advice);
+            advice.assessorSignature.SendClicked();
+            var pad = (RSAP.UI.Controls.SubControls.SignaturePadPopup)Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack.Last();
+            pad.Signature.Strokes = new[] { new[] { new Point(0, 0), new Point(40, 20) } };
+            AppTests.Find<Button>(pad, "Accept").SendClicked();
+            AppTests.Until(() => !string.IsNullOrEmpty(survey.LegionellaData.AssessorSignature));
+
             var review = new LRAReview(survey);
             FormsHost.Platform.Show(review);
             AppTests.Find<Button>(review, "BtnGetDraft").SendClicked();

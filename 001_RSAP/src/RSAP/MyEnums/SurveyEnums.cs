@@ -67,13 +67,7 @@ namespace RSAP.MyEnums
             End_Terrace = 3,
             Mid_Terrace = 4,
             Enclosed_End_Terrace = 5,
-            Enclosed_Mid_Terrace = 6,
-            // General.PropertyType1 codes, the same numbers as BuildingType
-            House = 1,
-            Bungalow = 2,
-            Flat = 3,
-            Maisonette = 4,
-            ParkHome = 5
+            Enclosed_Mid_Terrace = 6
         }
 
         public enum RelatedPartyDisclosureCode

@@ -1970,7 +1970,7 @@ namespace RSAP.Calculation.RdSAP_Calculation
                         {
                             if (ext.RoofInsulationThickness == 5 | ext.RoofInsulationThickness == 16)
                             {
-                                ext.RoofUValue = AppendixS.Instance.RoofUValue(ext, (SurveyEnums.CountryCode)survey.General.Country, survey.General.PropertyType1 == (int)SurveyEnums.PropertyType.ParkHome);
+                                ext.RoofUValue = AppendixS.Instance.RoofUValue(ext, (SurveyEnums.CountryCode)survey.General.Country, survey.General.PropertyType1 == (int)SurveyEnums.BuildingType.ParkHome);
                                 if (ext.RoofUValue - 0.4 > Tolerance | Math.Abs(ext.RoofUValue - 0.4) < Tolerance)
                                 {
                                     ext.RoofUValueKnown = true;
@@ -3187,11 +3187,11 @@ namespace RSAP.Calculation.RdSAP_Calculation
         /// <param name="survey">The survey being used.</param>
         private void Upgrade_J2(Survey_Class survey)
         {   
-            if (survey.General.PropertyType1 == (int)SurveyEnums.PropertyType.ParkHome) 
+            if (survey.General.PropertyType1 == (int)SurveyEnums.BuildingType.ParkHome) 
                 return;
 
             Heating_Class heating = survey.MainHeating[0];
-            bool SetIt = !(survey.General.PropertyType1 == (int)SurveyEnums.PropertyType.ParkHome);
+            bool SetIt = !(survey.General.PropertyType1 == (int)SurveyEnums.BuildingType.ParkHome);
 
             if (heating.SAPCode >= 151 & heating.SAPCode <= 161 | heating.SAPCode >= 631 & heating.SAPCode <= 636)
             {
@@ -3586,8 +3586,8 @@ namespace RSAP.Calculation.RdSAP_Calculation
         /// <param name="survey">The survey being used.</param>
         private void Upgrade_N(Survey_Class survey)
         {
-            if (survey.General.PropertyType1 == (int)SurveyEnums.PropertyType.House |
-                survey.General.PropertyType1 == (int)SurveyEnums.PropertyType.Bungalow)
+            if (survey.General.PropertyType1 == (int)SurveyEnums.BuildingType.House |
+                survey.General.PropertyType1 == (int)SurveyEnums.BuildingType.Bungalow)
             {
                 if (!(survey.Extensions[0].RoofConstruction == (int)SurveyEnums.RoofType.NoRoof))
                 {
@@ -4118,7 +4118,7 @@ namespace RSAP.Calculation.RdSAP_Calculation
         /// <param name="survey">The survey being used.</param>
         private void Upgrade_Q2(Survey_Class survey)
         {
-            if (survey.General.PropertyType1 == (int)SurveyEnums.PropertyType.ParkHome) return;
+            if (survey.General.PropertyType1 == (int)SurveyEnums.BuildingType.ParkHome) return;
 
             foreach (var item in IncludedCavities)
             {
@@ -4605,8 +4605,8 @@ namespace RSAP.Calculation.RdSAP_Calculation
         /// <param name="survey">The survey being used.</param>
         private void Upgrade_U(Survey_Class survey)
         {
-            if (survey.General.PropertyType1 == (int)SurveyEnums.PropertyType.House |
-                survey.General.PropertyType1 == (int)SurveyEnums.PropertyType.Bungalow)
+            if (survey.General.PropertyType1 == (int)SurveyEnums.BuildingType.House |
+                survey.General.PropertyType1 == (int)SurveyEnums.BuildingType.Bungalow)
             {
                 if (!(survey.Extensions[0].RoofConstruction == (int)SurveyEnums.RoofType.NoRoof))
                 {
@@ -4672,8 +4672,8 @@ namespace RSAP.Calculation.RdSAP_Calculation
         /// <param name="survey">The survey being used.</param>
         private void Upgrade_V2(Survey_Class survey)
         {
-            if (survey.General.PropertyType1 == (int)SurveyEnums.PropertyType.House |
-                survey.General.PropertyType1 == (int)SurveyEnums.PropertyType.Bungalow)
+            if (survey.General.PropertyType1 == (int)SurveyEnums.BuildingType.House |
+                survey.General.PropertyType1 == (int)SurveyEnums.BuildingType.Bungalow)
             {
                 if (survey.Renewable.WindTurbinesTerrainType == (int)SurveyEnums.WindTurbine.Suburban & !survey.Renewable.WindTurbinePresent)
                 {
@@ -4722,7 +4722,7 @@ namespace RSAP.Calculation.RdSAP_Calculation
         /// <param name="survey">The survey being used.</param>
         private void Upgrade_W1(Survey_Class survey)
         {
-            var isParkHome = survey.General.PropertyType1 == (int)SurveyEnums.PropertyType.ParkHome;
+            var isParkHome = survey.General.PropertyType1 == (int)SurveyEnums.BuildingType.ParkHome;
 
             foreach (var ext in survey.Extensions)
             {
@@ -4818,7 +4818,7 @@ namespace RSAP.Calculation.RdSAP_Calculation
         /// <param name="survey">The survey being used.</param>
         private void Upgrade_W2(Survey_Class survey)
         {
-            var isParkHome = survey.General.PropertyType1 == (int)SurveyEnums.PropertyType.ParkHome;
+            var isParkHome = survey.General.PropertyType1 == (int)SurveyEnums.BuildingType.ParkHome;
 
             foreach (var ext in survey.Extensions)
             {
@@ -4909,17 +4909,17 @@ namespace RSAP.Calculation.RdSAP_Calculation
         /// <param name="survey">The survey being used.</param>
         private void Upgrade_X(Survey_Class survey)
         {
-            if (survey.General.PropertyType1 == (int)SurveyEnums.PropertyType.House |
-                survey.General.PropertyType1 == (int)SurveyEnums.PropertyType.Bungalow |
-                survey.General.PropertyType1 == (int)SurveyEnums.PropertyType.ParkHome)
+            if (survey.General.PropertyType1 == (int)SurveyEnums.BuildingType.House |
+                survey.General.PropertyType1 == (int)SurveyEnums.BuildingType.Bungalow |
+                survey.General.PropertyType1 == (int)SurveyEnums.BuildingType.ParkHome)
             {   
                 survey.Openings.InsulatedDoorCount = survey.Openings.DoorCount;
                 survey.Openings.InsulatedUValue = 1.5;
                 Improve.X.Include = true;
             }
             
-            if (survey.General.PropertyType1 == (int)SurveyEnums.PropertyType.Flat |
-                survey.General.PropertyType1 == (int)SurveyEnums.PropertyType.Maisonette)
+            if (survey.General.PropertyType1 == (int)SurveyEnums.BuildingType.Flat |
+                survey.General.PropertyType1 == (int)SurveyEnums.BuildingType.Maisonette)
             {
                 if (survey.Flat_Maisonette.HeatLossCorridor == (int)SurveyEnums.CorridorToDwelling.NoCorridorUnheated)
                 {
@@ -5075,7 +5075,7 @@ namespace RSAP.Calculation.RdSAP_Calculation
         /// <param name="survey">The survey being used.</param>
         private void Upgrade_Z1(Survey_Class survey)
         {
-            if (survey.General.PropertyType1 == (int)SurveyEnums.PropertyType.ParkHome) return;
+            if (survey.General.PropertyType1 == (int)SurveyEnums.BuildingType.ParkHome) return;
 
             Heating_Class heating = survey.MainHeating[0];
             bool NotApplicable = true;
@@ -5164,7 +5164,7 @@ namespace RSAP.Calculation.RdSAP_Calculation
         private void Upgrade_Z2(Survey_Class survey)
         {
             if (!Improve.Z1.NotApplicable) return;
-            if (survey.General.PropertyType1 == (int)SurveyEnums.PropertyType.ParkHome) return;
+            if (survey.General.PropertyType1 == (int)SurveyEnums.BuildingType.ParkHome) return;
             Heating_Class heating = survey.MainHeating[0];
 
             bool NotApplicable = true;
@@ -5252,7 +5252,7 @@ namespace RSAP.Calculation.RdSAP_Calculation
         /// <param name="survey">The survey being used.</param>
         private void Upgrade_Z3(Survey_Class survey)
         {
-            if (survey.General.PropertyType1 == (int)SurveyEnums.PropertyType.ParkHome) return;
+            if (survey.General.PropertyType1 == (int)SurveyEnums.BuildingType.ParkHome) return;
             Heating_Class heating = survey.MainHeating[0];
 
             bool NotApplicable = true;
