@@ -111,12 +111,7 @@ namespace RSAP.Tests
         [Fact]
         public void PlanUpReplyLinkFillsTheSurveyAndACancelIsReported()
         {
-            var login = AppTests.Start();
-            LocalData.Instance.LocalSettings.LocalUsers.First(u => u.Username == "offline").UserPermissions = new LocalUserPermissions { Can_Create = true, Has_EPC = true };
-            AppTests.LogIn(login, "offline", "password", "OfflineButton");
-            AppTests.Until(() => login.Navigation.ModalStack.LastOrDefault() is MasterScreen);
-            var master = AppTests.BeginNewSurvey("EPC");
-            AppTests.Until(() => master.GetNavigation().CurrentPage is RSAP.UI.RdSapPages.RdPropertyDetails);
+            var master = AppTests.NewEpcOffline();
             var survey = master.GetCurrentSurvey();
             // The address, as the address search fills it.
             survey.General.AddressLine1 = "1 Station Road";

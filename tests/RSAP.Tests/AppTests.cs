@@ -80,6 +80,23 @@ namespace RSAP.Tests
             return master;
         }
 
+        // An offline user with the create permission (stored as an online login stores it) begins a new EPC at its property details.
+        internal static MasterScreen NewEpcOffline()
+        {
+            var login = Start();
+            LocalData.Instance.LocalSettings.LocalUsers.First(u => u.Username == "offline").UserPermissions = new LocalUserPermissions { Can_Create = true, Has_EPC = true };
+            LocalData.Instance.SaveSettings();
+            LogIn(login, "offline", "password", "OfflineButton");
+            Until(() => login.Navigation.ModalStack.LastOrDefault() is MasterScreen);
+            var master = BeginNewSurvey("EPC");
+            Until(() => master.GetNavigation().CurrentPage is RSAP.UI.RdSapPages.RdPropertyDetails);
+            return master;
+        }
+
+        // The survey's dwelling menu entry of the given action.
+        internal static RSAP.UI.Controls.MenuItem MenuEntry(MasterScreen master, RSAP.UI.Controls.MenuItem.ActionType action) =>
+            ((Grid)master.GetDwellingMenu(master.GetCurrentSurvey()).FindByName("GrdRdSapSurvey")).Children.OfType<RSAP.UI.Controls.MenuItem>().First(i => i.MyActionType == action);
+
         internal static void LogIn(Login login, string user, string password, string button)
         {
             Find<Entry>(login, "txtUsername").Text = user;
@@ -119,20 +136,13 @@ namespace RSAP.Tests
             Until(() => master.GetCurrentSurvey()?.General.RdSapID > 0);
         }
 
-        // The stored offline user gets the create permission the way an online login stores it.
+        // Filling the dimensions of a new EPC turns its Age & Dimensions flag from red to amber.
         [Fact]
         public void FillingTheDimensionsOfANewEpcTurnsItsAgeFlagFromRedToAmber()
         {
-            var login = Start();
-            LocalData.Instance.LocalSettings.LocalUsers.First(u => u.Username == "offline").UserPermissions = new LocalUserPermissions { Can_Create = true, Has_EPC = true };
-            LocalData.Instance.SaveSettings();
-            LogIn(login, "offline", "password", "OfflineButton");
-            Until(() => login.Navigation.ModalStack.LastOrDefault() is MasterScreen);
-            var master = BeginNewSurvey("EPC");
-            Until(() => master.GetNavigation().CurrentPage is RSAP.UI.RdSapPages.RdPropertyDetails);
+            var master = NewEpcOffline();
 
-            var menu = (Grid)master.GetDwellingMenu(master.GetCurrentSurvey()).FindByName("GrdRdSapSurvey");
-            var item = menu.Children.OfType<RSAP.UI.Controls.MenuItem>().First(i => i.MyActionType == RSAP.UI.Controls.MenuItem.ActionType.RsapAgeDimensions);
+            var item = MenuEntry(master, RSAP.UI.Controls.MenuItem.ActionType.RsapAgeDimensions);
             string Flag() => (((Image)item.FindByName("ImgImage3")).Source as FileImageSource)?.File;
             Until(() => Flag() == "Images/Dwelling_Red.png");
             ((Button)item.FindByName("BtnButton")).SendClicked();
@@ -248,21 +258,14 @@ namespace RSAP.Tests
         [Fact]
         public void AWwhrsTypeAndAPcdfFghrsAreKeptAndTheWaterPageOpensAgain()
         {
-            var login = Start();
-            LocalData.Instance.LocalSettings.LocalUsers.First(u => u.Username == "offline").UserPermissions = new LocalUserPermissions { Can_Create = true, Has_EPC = true };
-            LocalData.Instance.SaveSettings();
-            LogIn(login, "offline", "password", "OfflineButton");
-            Until(() => login.Navigation.ModalStack.LastOrDefault() is MasterScreen);
-            var master = BeginNewSurvey("EPC");
-            Until(() => master.GetNavigation().CurrentPage is RSAP.UI.RdSapPages.RdPropertyDetails);
+            var master = NewEpcOffline();
             var survey = master.GetCurrentSurvey();
             survey.MainHeating[0].DataSource = 1;
             survey.MainHeating[0].BoilerCode = 10001;
             RSAP.UI.RdSapPages.RdWater OpenWater()
             {
                 var before = master.GetNavigation().CurrentPage;
-                var menu = (Grid)master.GetDwellingMenu(survey).FindByName("GrdRdSapSurvey");
-                ((Button)menu.Children.OfType<RSAP.UI.Controls.MenuItem>().First(i => i.MyActionType == RSAP.UI.Controls.MenuItem.ActionType.RsapWater).FindByName("BtnButton")).SendClicked();
+                ((Button)MenuEntry(master, RSAP.UI.Controls.MenuItem.ActionType.RsapWater).FindByName("BtnButton")).SendClicked();
                 Until(() => master.GetNavigation().CurrentPage is RSAP.UI.RdSapPages.RdWater shown && shown != before);
                 return (RSAP.UI.RdSapPages.RdWater)master.GetNavigation().CurrentPage;
             }
@@ -286,16 +289,9 @@ namespace RSAP.Tests
         [Fact]
         public void AWindowOfDoubleKnownDataTakesItsUValueGValueAndDataSource()
         {
-            var login = Start();
-            LocalData.Instance.LocalSettings.LocalUsers.First(u => u.Username == "offline").UserPermissions = new LocalUserPermissions { Can_Create = true, Has_EPC = true };
-            LocalData.Instance.SaveSettings();
-            LogIn(login, "offline", "password", "OfflineButton");
-            Until(() => login.Navigation.ModalStack.LastOrDefault() is MasterScreen);
-            var master = BeginNewSurvey("EPC");
-            Until(() => master.GetNavigation().CurrentPage is RSAP.UI.RdSapPages.RdPropertyDetails);
+            var master = NewEpcOffline();
             var survey = master.GetCurrentSurvey();
-            var menu = (Grid)master.GetDwellingMenu(survey).FindByName("GrdRdSapSurvey");
-            ((Button)menu.Children.OfType<RSAP.UI.Controls.MenuItem>().First(i => i.MyActionType == RSAP.UI.Controls.MenuItem.ActionType.RsapDoor).FindByName("BtnButton")).SendClicked();
+            ((Button)MenuEntry(master, RSAP.UI.Controls.MenuItem.ActionType.RsapDoor).FindByName("BtnButton")).SendClicked();
             Until(() => master.GetNavigation().CurrentPage is RSAP.UI.RdSapPages.RdDoor);
             var doors = master.GetNavigation().CurrentPage;
             Find<Picker>(doors, "PkrGlazedArea").SelectedItem = "Much More Than Typical";
