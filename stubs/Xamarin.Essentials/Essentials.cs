@@ -1,9 +1,8 @@
 // Stand-in for Xamarin.Essentials, whose platform calls throw off-device: only the members the app
 // calls, each handed to the host as Device.OpenUri is. A link opens through Device.OpenUri; an
 // e-mail goes to Email.Host and a file pick to FilePicker.Host (set by the host; no host: nothing is
-// sent, nothing is picked); the clipboard and the preferences are kept in memory; the cache folder
-// is "Cache" in the app's data folder (RSAP_DATA_DIR, else "RSAP" under the local application data
-// folder, as PCLStorage's); the network is the Internet, as Plugin.Connectivity's is connected.
+// sent, nothing is picked); the clipboard is kept in memory; the cache folder is "Cache" in the
+// app's data folder (PCLStorage's local storage).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -91,16 +90,7 @@ namespace Xamarin.Essentials
 
     public static class FileSystem
     {
-        public static string CacheDirectory
-        {
-            get
-            {
-                var data = Environment.GetEnvironmentVariable("RSAP_DATA_DIR");
-                if (string.IsNullOrEmpty(data))
-                    data = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "RSAP");
-                return Directory.CreateDirectory(Path.Combine(data, "Cache")).FullName;
-            }
-        }
+        public static string CacheDirectory => Directory.CreateDirectory(Path.Combine(PCLStorage.FileSystem.Current.LocalStorage.Path, "Cache")).FullName;
     }
 
     public static class DeviceInfo
@@ -110,26 +100,5 @@ namespace Xamarin.Essentials
 
     public class Location
     {
-    }
-
-    public enum NetworkAccess { Unknown, None, Local, ConstrainedInternet, Internet }
-
-    public static class Connectivity
-    {
-        public static NetworkAccess NetworkAccess => NetworkAccess.Internet;
-    }
-
-    public static class Preferences
-    {
-        private static readonly Dictionary<string, string> Values = new Dictionary<string, string>();
-
-        public static string Get(string key, string defaultValue) => Values.TryGetValue(key, out var value) ? value : defaultValue;
-
-        public static void Set(string key, string value) => Values[key] = value;
-    }
-
-    public static class MainThread
-    {
-        public static void BeginInvokeOnMainThread(Action action) => Device.BeginInvokeOnMainThread(action);
     }
 }
