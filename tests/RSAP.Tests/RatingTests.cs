@@ -72,6 +72,15 @@ namespace RSAP.Tests
         }
 
         [Fact]
+        public void TimeAndTemperatureZoneControlRatesAboveProgrammerThermostatAndTrvs()
+        {
+            Survey_Class zoned = UninsulatedSemi();
+            zoned.MainHeating[0].ControlsCode = 2110;
+            Assert.True(new Function2012().CalculateNow(zoned, new List<string>(), false).SAPRating
+                > new Function2012().CalculateNow(UninsulatedSemi(), new List<string>(), false).SAPRating);
+        }
+
+        [Fact]
         public void RecommendationsBeyondLoftAndCavityCarryTheirSavingAndLifetime()
         {
             var result = new Function2012().CalculateNow(UninsulatedSemi(), new List<string>(), false);

@@ -222,7 +222,7 @@ namespace RSAP.Calculation.Calculation_2012
                 case 2103: case 2104: case 2303: case 2304: case 2308: case 2309:
                 case 2203: case 2204: case 2503: case 2504: type = 1; break;
                 case 2201: case 2202: case 2301: case 2302: case 2501: case 2502: type = 1; adjustment = 0.3; break;
-                case 2111: case 2206: case 2312: case 2506: type = 3; break;
+                case 2110: case 2112: case 2207: case 2208: case 2506: type = 3; break;
                 case 2401: type = 3; adjustment = 0.7; break;
                 case 2402: case 2403: type = 3; adjustment = 0.4; break;
                 case 2404: type = 3; break;
