@@ -39,6 +39,11 @@ namespace RSAP.Tests
             Assert.Equal(new[] { "A", "B" }, result.Improvements.Select(m => m.recCode));
             Assert.All(result.Improvements, m => Assert.True(m.CostChangeOA > 0 && m.CO2Change < 0));
             Assert.True(result.ImOACosts < result.OACosts);
+
+            // the all-gas cooker is billed as gas, below the same cooking done by electricity
+            var electric = Household("A", "B");
+            electric.RangeFuel = OccupancyClass.CookingFuel.Electric;
+            Assert.True(result.OACosts < new OccupancyFunction2012().CalculateNow(electric, false).OACosts);
         }
 
         [Fact]

@@ -166,6 +166,22 @@ namespace RSAP.Calculation.Calculation_2012
             return OccupancyEnergy("Appliances") + (Household != null ? Household.Etd + Household.Ecold : 0);
         }
 
+        /// <summary>
+        /// Table 12 code of the fuel the assessment's cooker burns: mains gas, heating oil, house
+        /// coal, or 0 for electricity.
+        /// </summary>
+        private int CookingFuel()
+        {
+            switch (OccupancyData?.CookingFuel)
+            {
+                case Occupancy_Assessment.OccupancyClass.CookingFuel.Gas:
+                case Occupancy_Assessment.OccupancyClass.CookingFuel.Always_Gas: return Table12_2012.MainsGas;
+                case Occupancy_Assessment.OccupancyClass.CookingFuel.Always_Oil: return 4;
+                case Occupancy_Assessment.OccupancyClass.CookingFuel.Always_Solid: return 11;
+            }
+            return 0;
+        }
+
         private static bool NotUsed(string overide)
         {
             return overide == "None";
@@ -584,7 +600,7 @@ namespace RSAP.Calculation.Calculation_2012
             e.Box219a = OccupancyEnergy("Eshower_m");
             e.Box232a = Appliances();
             e.Box232b = OccupancyEnergy("Ec_m") + OccupancyEnergy("Er_m");
-            e.Box232c = Household != null ? Household.Ec2 : OccupancyEnergy("Gc_m") + OccupancyEnergy("Gr_m");
+            e.Box232c = OccupancyEnergy("Ec2");
 
             //Fuel uses, split into high and low rate and scaled by the occupancy factors
             int sapCode1 = RoomHeat(Overide(1)) ? 693 : d.MainHeating.SAPTableCode;
@@ -603,7 +619,7 @@ namespace RSAP.Calculation.Calculation_2012
                 _Pumps[i] = Electric(p[i], i == 0 ? "fans" : "other", 0, "Box231");
             _Lighting = Electric(e.Box232, "other", 0, "Box232");
             _Appliances = Electric(e.Box232a, "other", 0, "Box232a");
-            _Cooking = Electric(e.Box232b, "other", 0, "Box232b");
+            _Cooking = CookingFuel() == 0 ? Electric(e.Box232b, "other", 0, "Box232b") : Fuelled(e.Box232b, CookingFuel(), "other", 0, "Box232b");
             _Shower = Electric(e.Box219a, "other", 0, "Box219a");
             _GasCooking = new Use { kWh = e.Box232c, Code = Table12_2012.MainsGas, High = 1, Factor = Factor("Box232c") };
             _Generated = new Use { kWh = e.Box233 + e.Box234 + e.Box235 + e.Box235a, Code = Table12_2012.Standard, High = 1 };
