@@ -56,7 +56,7 @@ namespace RSAP.Tests
             Assert.Equal(9.5, Assert.Single(survey.Extensions[1].Storey).Perimeter);
         }
 
-        static Survey_Class ImportXml(string name) =>
+        internal static Survey_Class ImportXml(string name) =>
             SurveyFunctions.SurveyVerifier(XMLToSurvey.ConvertToSurvey(Data(name), "Import - " + name, SurveyFunctions.SurveyConstructor()));
 
         [Fact]

@@ -90,6 +90,20 @@ namespace RSAP.Tests
         }
 
         [Fact]
+        public void RecommendationsEnergyChangesAddUpToThePotentialPrimaryEnergy()
+        {
+            // the storage-heated flat, its lighting filled in, tries heat pumps (Z1...) and drops them before the storage heaters (L2)
+            Survey_Class flat = ImportTests.ImportXml("flat.xml");
+            flat.Renewable.FixedLightingOutletsCount = 8;
+            var calc = new Function2012();
+            var result = calc.CalculateNow(flat, new List<string>(), false);
+            double current = calc.CalculationRegional.Calculation.Primary_Energy_13a.Box272;
+            double potential = calc.CalculationImproveRegional.Calculation.Primary_Energy_13a.Box272;
+            Assert.Contains(result.Recommendations, r => r.ID == "L2");
+            Assert.Equal(potential - current, result.Recommendations.Sum(r => r.Recommendation.EnergyChange), tolerance: result.Recommendations.Count);
+        }
+
+        [Fact]
         public void CancelledRecommendationIsNotApplied()
         {
             var all = new Function2012().CalculateNow(UninsulatedSemi(), new List<string>(), false);

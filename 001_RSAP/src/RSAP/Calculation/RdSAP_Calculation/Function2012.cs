@@ -1054,11 +1054,12 @@ namespace RSAP.Calculation.RdSAP_Calculation
         /// Does the Green Deal calculations for a given measure
         /// </summary>
         /// <param name="Measure">Measure being considered.</param>
-        private void Savings(Measure Measure)
+        /// <param name="Kept">False for an alternative that is tried and dropped: the baselines stay.</param>
+        private void Savings(Measure Measure, bool Kept = true)
         {
             try
             {
-                Measure.EnergyChange = EnergySaved(true);
+                Measure.EnergyChange = EnergySaved(Kept);
                 Measure.GreenDeal.MainFuel = ImproveDwelling.MainHeating.Fuel == null ? "" : ImproveDwelling.MainHeating.Fuel;
                 Measure.GreenDeal.AddFuel = ImproveDwelling.MainHeating2.Fuel == null ? "" : ImproveDwelling.MainHeating2.Fuel;
                 Measure.GreenDeal.SecFuel = ImproveDwelling.SecHeating.Fuel == null ? "" : ImproveDwelling.SecHeating.Fuel;
@@ -1093,6 +1094,7 @@ namespace RSAP.Calculation.RdSAP_Calculation
                         Measure.GreenDeal.SecFuel = "Electricity";
                 }
                 Measure.GreenDeal.WaterFuel = ImproveDwelling.Water.Fuel == null ? "" : ImproveDwelling.Water.Fuel;
+                if (!Kept) return;
 
                 MainLast = CalculationImproveRegional.Calculation.Actual_costs_10a.Box240 + StandingCharge(Measure.GreenDeal.MainFuel, ImproveDwelling);
                 AddLast = CalculationImproveRegional.Calculation.Actual_costs_10a.Box241 + StandingCharge(Measure.GreenDeal.AddFuel, ImproveDwelling);
@@ -3172,7 +3174,7 @@ namespace RSAP.Calculation.RdSAP_Calculation
                     Improve.J2.Energy = Energy();
                     Improve.J2.Environ = Environ();
                     Improve.J2.GreenDeal.TickType = TickType.None;
-                    Savings(Improve.J2);
+                    Savings(Improve.J2, false);
                 }
             }
             else
@@ -4107,7 +4109,7 @@ namespace RSAP.Calculation.RdSAP_Calculation
                     Improve.Q2.Energy = Energy();
                     Improve.Q2.Environ = Environ();
                     Improve.Q2.GreenDeal.TickType = TickType.None;
-                    Savings(Improve.Q2);
+                    Savings(Improve.Q2, false);
                 }
             }
         }
@@ -5060,7 +5062,7 @@ namespace RSAP.Calculation.RdSAP_Calculation
                     Improve.Z1.Energy = Energy();
                     Improve.Z1.Environ = Environ();
                     Improve.Z1.GreenDeal.TickType = TickType.None;
-                    Savings(Improve.Z1);
+                    Savings(Improve.Z1, false);
                 }
             }
             else
@@ -5152,7 +5154,7 @@ namespace RSAP.Calculation.RdSAP_Calculation
                     Improve.Z2.Energy = Energy();
                     Improve.Z2.Environ = Environ();
                     Improve.Z2.GreenDeal.TickType = TickType.None;
-                    Savings(Improve.Z2);
+                    Savings(Improve.Z2, false);
                 }
             }
         }
@@ -5236,7 +5238,7 @@ namespace RSAP.Calculation.RdSAP_Calculation
                     Improve.Z3.Energy = Energy();
                     Improve.Z3.Environ = Environ();
                     Improve.Z3.GreenDeal.TickType = TickType.None;
-                    Savings(Improve.Z3);
+                    Savings(Improve.Z3, false);
                 }
             }
             else
