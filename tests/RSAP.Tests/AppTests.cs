@@ -254,6 +254,34 @@ namespace RSAP.Tests
             Assert.NotNull(MasterScreen.Instance.GetDwellingMenu(survey));
         }
 
+        // Supporting Documents from a new EPC's menu: a document added on the page reaches the server.
+        [Fact]
+        public void ADocumentAddedOnSupportingDocumentsReachesTheServer()
+        {
+            var login = Start();
+            LogIn(login, "assessor", "Password1", "LoginButton");
+            Until(() => login.Navigation.ModalStack.LastOrDefault() is MasterScreen);
+            var master = BeginNewSurvey("EPC");
+            Until(() => master.GetCurrentSurvey()?.General.RdSapID > 0);
+            var rdSapId = master.GetCurrentSurvey().General.RdSapID;
+            ((Button)MenuEntry(master, RSAP.UI.Controls.MenuItem.ActionType.RsapSupportingDocuments).FindByName("BtnButton")).SendClicked();
+            Until(() => master.GetNavigation().CurrentPage is RSAP.UI.RdSapPages.SubPages.Shared.SupportingDocuments);
+            var name = "Letter-" + Guid.NewGuid().ToString("N");
+            var file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), name + ".txt");
+            System.IO.File.WriteAllText(file, "Letter of authority");
+            var ask = FormsHost.Platform.AskFilePath;
+            FormsHost.Platform.AskFilePath = () => file;
+            try { Find<Button>(master.GetNavigation().CurrentPage, "AddNewDoc").SendClicked(); }
+            finally { FormsHost.Platform.AskFilePath = ask; }
+
+            Until(() => LocalData.Instance.LocalUserDetails.DeviceFiles.Any(g => g.RDSAPID == rdSapId && g.Files.Any(f => f.FileName == name && f.IsUploaded)));
+            var service = RSAP.Services.MelnemexService.Instance;
+            var stored = System.Threading.Tasks.Task.Run(() => MainServiceTests.Call<DownloadFileCompletedEventArgs>(h => service.ServiceClient.DownloadFileCompleted += h,
+                () => service.ServiceClient.DownloadFileAsync(new FileItem { RDSAPID = rdSapId, FileName = name }, service.ServiceSecurity))).Result.Result;
+            Assert.Equal(".txt", stored.FileExtension);
+            Assert.Equal("Letter of authority", System.Text.Encoding.UTF8.GetString(stored.FileBytes));
+        }
+
         // Water Systems of a new EPC with a PCDF regular boiler: a storage WWHRS and the PCDF FGHRS are kept, and the page opens again.
         [Fact]
         public void AWwhrsTypeAndAPcdfFghrsAreKeptAndTheWaterPageOpensAgain()

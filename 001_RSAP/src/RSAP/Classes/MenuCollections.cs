@@ -144,9 +144,8 @@ namespace RSAP.Classes
                 "Images/Dwelling_Green.png"));
             Add(CreateItem(MenuItem.ActionType.RsapFloorPlans, 13, "Sketch Floor Plans", MenuItem.Level.Level3,
                 "Images/Dwelling_Green.png"));
-
-            // Rows jump from 13 to 15 here, which leaves row 14 empty unless ReorderMenuItems
-            // renumbers the list.
+            Add(CreateItem(MenuItem.ActionType.RsapSupportingDocuments, 14, "Supporting Documents", MenuItem.Level.Level3,
+                "Images/Dwelling_Green.png"));
             Add(CreateItem(MenuItem.ActionType.RdSapReview, 15, "Review", MenuItem.Level.Level3,
                 "Images/Review.png"));
         }

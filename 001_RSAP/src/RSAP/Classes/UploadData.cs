@@ -470,8 +470,9 @@ namespace RSAP.Classes
         /// <summary>
         /// Requests fresh server image lists for the open surveys, then queues and sends every
         /// image not yet uploaded. The list requests only start here; their results arrive later in
-        /// GetImageListCompleted, possibly after the uploads have gone out. Does nothing while
-        /// either transfer flag is set.
+        /// GetImageListCompleted, possibly after the uploads have gone out. Supporting documents not
+        /// yet uploaded are queued and sent the same way. Does nothing while either transfer flag
+        /// is set.
         /// </summary>
         public async Task ProcessAll()
         {
@@ -505,6 +506,20 @@ namespace RSAP.Classes
                     // UploadImages does not check UploadingData, so every image in the batch is
                     // sent without waiting for the previous one to finish.
                     UploadImages(myItem);
+                }
+
+                foreach (var myItem in UploadFileListClean.ToList())
+                {
+                    var newItem = new MediaProcessing { Identifier = myItem.RDSAPID + "-" + myItem.Name };
+                    var foundItem = (from b in FilesUploading
+                                     where b.Identifier == newItem.Identifier
+                                     select b).FirstOrDefault();
+                    if (foundItem == null)
+                    {
+                        FilesUploading.Add(newItem);
+                    }
+
+                    UploadFiles(myItem);
                 }
             }
             catch (Exception ex)

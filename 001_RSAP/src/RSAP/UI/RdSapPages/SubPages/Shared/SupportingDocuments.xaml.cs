@@ -163,6 +163,7 @@ namespace RSAP.UI.RdSapPages.SubPages.Shared
 
             await FileFunctions.SaveFileAsync(path, fileData.FileName, myBytes, true);
             LocalData.Instance.SaveLocalUserDetails();
+            await UploadData.Instance.ProcessAll();
 
             GetExistingDocuments();
         }
