@@ -49,5 +49,18 @@ namespace RSAP.Tests
             Until(() => saved != null);
             Assert.Equal("2 report(s) saved", saved); // the lodged RAR and the survey notes
         }
+
+        [Fact]
+        public void RarReviewListsTheRcvsrDataItMisses()
+        {
+            ReviewTests.SignIn("assessor", "Password1", "LoginButton");
+            var survey = SurveyFunctions.CopySurvey(ReviewTests.Filled());
+            survey.Info.SurveyType = (int)SurveyType.RAR;
+            SurveyFunctions.ProcessCopyCompatibility(survey, SurveyType.EPC);
+
+            var review = ReviewTests.OpenReview(survey);
+            review.SendAppearing();
+            Assert.Contains(((TableRoot)review.FindByName("TblErrors")).SelectMany(section => section).OfType<TextCell>(), cell => cell.Text == "Missing Risk Pathway");
+        }
     }
 }

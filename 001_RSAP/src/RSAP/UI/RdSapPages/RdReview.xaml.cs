@@ -38,11 +38,11 @@ namespace RSAP.UI.RdSapPages {
             if (currentDwellingMenu.ValidationController.GetErrors(ValidationEnums.ValidationItems.WWHRS).Any()) AdderrorSection(ValidationEnums.ValidationItems.WWHRS.ToString(), null, currentDwellingMenu.ValidationController.GetErrors(ValidationEnums.ValidationItems.WWHRS));
             if (currentDwellingMenu.ValidationController.GetErrors(ValidationEnums.ValidationItems.Addenda).Any()) AdderrorSection(ValidationEnums.ValidationItems.Addenda.ToString(), null, currentDwellingMenu.ValidationController.GetErrors(ValidationEnums.ValidationItems.Addenda));
             if (currentDwellingMenu.ValidationController.GetErrors(ValidationEnums.ValidationItems.Photos).Any()) AdderrorSection(ValidationEnums.ValidationItems.Photos.ToString(), null, currentDwellingMenu.ValidationController.GetErrors(ValidationEnums.ValidationItems.Photos));
-            if (currentDwellingMenu.CurrentDwelling.Info.SurveyType == (int)SurveyObjectEnums.SurveyType.RAR) {
+            if (currentDwellingMenu.CurrentDwelling.Info.SurveyType == (int)SurveyObjectEnums.SurveyType.EPC) {
                 if (currentDwellingMenu.ValidationController.GetErrors(ValidationEnums.ValidationItems.PreviousEpc).Any()) AdderrorSection("Previous Epc Checking", null, currentDwellingMenu.ValidationController.GetErrors(ValidationEnums.ValidationItems.PreviousEpc));
             }
             if (currentDwellingMenu.ValidationController.GetErrors(ValidationEnums.ValidationItems.SpecialFeatures).Any()) AdderrorSection(ValidationEnums.ValidationItems.SpecialFeatures.ToString(), null, currentDwellingMenu.ValidationController.GetErrors(ValidationEnums.ValidationItems.SpecialFeatures));
-            if (currentDwellingMenu.CurrentDwelling.Info.SurveyType == (int)SurveyObjectEnums.SurveyType.EPR) {
+            if (currentDwellingMenu.CurrentDwelling.Info.SurveyType == (int)SurveyObjectEnums.SurveyType.RAR) {
                 if (currentDwellingMenu.ValidationController.GetErrors(ValidationEnums.ValidationItems.RCRHeaderDetails).Any()) AdderrorSection("RCVSR Header", null, currentDwellingMenu.ValidationController.GetErrors(ValidationEnums.ValidationItems.RCRHeaderDetails));
                 if (currentDwellingMenu.ValidationController.GetErrors(ValidationEnums.ValidationItems.RCR).Any()) AdderrorSection("RCVSR Data", null, currentDwellingMenu.ValidationController.GetErrors(ValidationEnums.ValidationItems.RCR));
             }
