@@ -258,9 +258,7 @@ namespace RSAP.Tests
         [Fact]
         public void ADocumentAddedOnSupportingDocumentsReachesTheServer()
         {
-            var login = Start();
-            LogIn(login, "assessor", "Password1", "LoginButton");
-            Until(() => login.Navigation.ModalStack.LastOrDefault() is MasterScreen);
+            ReviewTests.SignIn("assessor", "Password1", "LoginButton");
             var master = BeginNewSurvey("EPC");
             Until(() => master.GetCurrentSurvey()?.General.RdSapID > 0);
             var rdSapId = master.GetCurrentSurvey().General.RdSapID;

@@ -510,15 +510,8 @@ namespace RSAP.Classes
 
                 foreach (var myItem in UploadFileListClean.ToList())
                 {
-                    var newItem = new MediaProcessing { Identifier = myItem.RDSAPID + "-" + myItem.Name };
-                    var foundItem = (from b in FilesUploading
-                                     where b.Identifier == newItem.Identifier
-                                     select b).FirstOrDefault();
-                    if (foundItem == null)
-                    {
-                        FilesUploading.Add(newItem);
-                    }
-
+                    if (!FilesUploading.Any(b => b.Identifier == myItem.RDSAPID + "-" + myItem.Name))
+                        FilesUploading.Add(new MediaProcessing { Identifier = myItem.RDSAPID + "-" + myItem.Name });
                     UploadFiles(myItem);
                 }
             }
