@@ -14,7 +14,8 @@ using static RSAP.MyEnums.PlanUpEnums;
 namespace RSAP.Tests
 {
     // Photos: the registered resizer on a real JPEG, the EXIF data a photo's stamp and position come
-    // from, PlanUp's reply when PlanUp is not there, and photos downloaded from the Uploads page.
+    // from, PlanUp's reply when PlanUp is not there, and photos downloaded from the Uploads page and
+    // for a survey opened from View Surveys.
     [Collection("Local server")]
     public class PhotoTests
     {
@@ -25,6 +26,21 @@ namespace RSAP.Tests
             using (var bitmap = new SKBitmap(width, height))
             {
                 bitmap.Erase(SKColors.SteelBlue);
+                using (var data = SKImage.FromBitmap(bitmap).Encode(SKEncodedImageFormat.Jpeg, 80))
+                    return data.ToArray();
+            }
+        }
+
+        // A full-size photo with detail down to its thumbnail: 64-pixel squares of random colours.
+        static byte[] Detailed(int width, int height)
+        {
+            var random = new Random(width);
+            using (var bitmap = new SKBitmap(width, height))
+            using (var canvas = new SKCanvas(bitmap))
+            {
+                for (var x = 0; x < width; x += 64)
+                    for (var y = 0; y < height; y += 64)
+                        canvas.DrawRect(x, y, 64, 64, new SKPaint { Color = new SKColor((uint)random.Next() | 0xFF000000) });
                 using (var data = SKImage.FromBitmap(bitmap).Encode(SKEncodedImageFormat.Jpeg, 80))
                     return data.ToArray();
             }
@@ -113,6 +129,45 @@ namespace RSAP.Tests
             var folder = Path.Combine(Environment.GetEnvironmentVariable("RSAP_DATA_DIR"), "LocalData", LocalData.Instance.LocalUserDetails.UserID.ToString(), "Surveys", survey.Info.GUID);
             // The second download's completion waits (10 s a turn) while the first one saves its photo.
             AppTests.Until(() => File.Exists(Path.Combine(folder, "Front.jpg")) && File.Exists(Path.Combine(folder, "Rear.jpg")), 30);
+        }
+
+        // A survey whose two photos were taken on another device, opened from View Surveys after an
+        // online login whose ProcessAll left the download override set (Auto Process Media off since):
+        // both photos and their thumbnails arrive. The photos are full-size, so the second comes back
+        // while the first is still being resized and saved. The app runs on a thread of its own, so a
+        // UI thread that stops answering fails the test instead of hanging it.
+        [Fact]
+        public void OpeningASurveyFromViewSurveysBringsBothPhotos()
+        {
+            var app = Task.Factory.StartNew(() =>
+            {
+                var login = AppTests.Start();
+                LocalData.Instance.LocalSettings.LocalUsers.RemoveAll(u => u.Username == "assessor");
+                LocalData.Instance.LocalSettings.LocalUsers.Add(new LocalUser { Username = "assessor", AutoProcessMedia = true });
+                AppTests.LogIn(login, "assessor", "Password1", "LoginButton");
+                AppTests.Until(() => login.Navigation.ModalStack.LastOrDefault() is RSAP.UI.MasterScreen && UploadData.Instance.OverrideAutoDownload);
+                LocalData.Instance.CurrentLocalUser.AutoProcessMedia = false;
+                var survey = SurveyFunctions.SurveyConstructor(0);
+                survey.Info.GUID = Guid.NewGuid().ToString();
+                var service = RSAP.Services.MelnemexService.Instance;
+                survey.General.RdSapID = Task.Run(() => MainServiceTests.Call<RSAP.RdSAP.Upload_SurveyCompletedEventArgs>(h => service.ServiceClient.Upload_SurveyCompleted += h,
+                    () => service.ServiceClient.Upload_SurveyAsync(survey, service.ServiceSecurity))).Result.Result.NewSurvey;
+                foreach (var name in new[] { "Front", "Rear" })
+                    Task.Run(() => MainServiceTests.Call<RSAP.RdSAP.UploadImageCompletedEventArgs>(h => service.ServiceClient.UploadImageCompleted += h,
+                        () => service.ServiceClient.UploadImageAsync(new RSAP.RdSAP.ImageItem { RDSAPID = survey.General.RdSapID, PictureName = name, PictureType = "Property", PictureBytes = Detailed(4096, 3072) }, service.ServiceSecurity))).Wait();
+
+                var master = RSAP.UI.MasterScreen.Instance;
+                typeof(RSAP.UI.MasterScreen).GetMethod("GeneralMenuItemClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(master, new object[] { new RSAP.UI.Controls.MenuItem { MyActionType = RSAP.UI.Controls.MenuItem.ActionType.GenList } });
+                AppTests.Until(() => master.GetNavigation().CurrentPage is RSAP.UI.MainMenuPages.SurveysList);
+                var list = AppTests.Find<ListView>(((RSAP.UI.MainMenuPages.SurveysList)master.GetNavigation().CurrentPage).Children[0], "AllItemsListView");
+                AppTests.Until(() => list.ItemsSource.Cast<RSAP.UI.MainMenuPages.OnlineSurveys.Item>().Any(i => i.RDSAPID == survey.General.RdSapID.ToString()));
+                list.SelectedItem = list.ItemsSource.Cast<RSAP.UI.MainMenuPages.OnlineSurveys.Item>().First(i => i.RDSAPID == survey.General.RdSapID.ToString());
+
+                var folder = Path.Combine(Environment.GetEnvironmentVariable("RSAP_DATA_DIR"), "LocalData", LocalData.Instance.LocalUserDetails.UserID.ToString(), "Surveys", survey.Info.GUID);
+                AppTests.Until(() => new[] { "Front.jpg", "Front-thumb.jpg", "Rear.jpg", "Rear-thumb.jpg" }.All(f => File.Exists(Path.Combine(folder, f))), 30);
+            }, System.Threading.CancellationToken.None, TaskCreationOptions.LongRunning, TaskScheduler.Default);
+            Assert.True(app.Wait(TimeSpan.FromSeconds(60)), "The app stopped answering");
         }
 
         // Puts an APP1 Exif segment (IFD0 with DateTime and the Exif and GPS pointers) after SOI.

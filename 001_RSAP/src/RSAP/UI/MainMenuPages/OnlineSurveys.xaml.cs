@@ -257,7 +257,7 @@ namespace RSAP.UI.MainMenuPages
 
                 if (LocalData.Instance.CurrentLocalUser.AutoProcessMedia) Task.Run(UploadData.Instance.ProcessAll);
                 else
-                    UploadData.Instance.UpdateLocalImages(survey.General.RdSapID);
+                    Task.Run(() => UploadData.Instance.UpdateLocalImages(survey.General.RdSapID));
             }
 
             myBusyIndicator.IsVisible = false;

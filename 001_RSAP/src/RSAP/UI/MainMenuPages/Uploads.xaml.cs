@@ -31,7 +31,7 @@ namespace RSAP.UI.MainMenuPages
             if ((LocalData.Instance.CurrentLocalUser.AutoProcessMedia) && (SharedFunctions.IsOnline()))
                 System.Threading.Tasks.Task.Run(UploadData.Instance.ProcessAll);
             else
-                UploadData.Instance.UpdateLocalImages();
+                System.Threading.Tasks.Task.Run(UploadData.Instance.UpdateLocalImages);
         }
         #endregion
 
