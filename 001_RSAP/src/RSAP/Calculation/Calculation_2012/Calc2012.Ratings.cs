@@ -167,19 +167,19 @@ namespace RSAP.Calculation.Calculation_2012
         }
 
         /// <summary>
-        /// Table 12 code of the fuel the assessment's cooker burns: mains gas, heating oil, house
-        /// coal, or 0 for electricity.
+        /// The assessment's cooker (box 232b/332b), priced as the fuel it burns: mains gas, heating
+        /// oil, house coal, else electricity.
         /// </summary>
-        private int CookingFuel()
+        private Use Cooking(double kWh, string box)
         {
             switch (OccupancyData?.CookingFuel)
             {
                 case Occupancy_Assessment.OccupancyClass.CookingFuel.Gas:
-                case Occupancy_Assessment.OccupancyClass.CookingFuel.Always_Gas: return Table12_2012.MainsGas;
-                case Occupancy_Assessment.OccupancyClass.CookingFuel.Always_Oil: return 4;
-                case Occupancy_Assessment.OccupancyClass.CookingFuel.Always_Solid: return 11;
+                case Occupancy_Assessment.OccupancyClass.CookingFuel.Always_Gas: return Fuelled(kWh, Table12_2012.MainsGas, "other", 0, box);
+                case Occupancy_Assessment.OccupancyClass.CookingFuel.Always_Oil: return Fuelled(kWh, 4, "other", 0, box);
+                case Occupancy_Assessment.OccupancyClass.CookingFuel.Always_Solid: return Fuelled(kWh, 11, "other", 0, box);
             }
-            return 0;
+            return Electric(kWh, "other", 0, box);
         }
 
         private static bool NotUsed(string overide)
@@ -619,7 +619,7 @@ namespace RSAP.Calculation.Calculation_2012
                 _Pumps[i] = Electric(p[i], i == 0 ? "fans" : "other", 0, "Box231");
             _Lighting = Electric(e.Box232, "other", 0, "Box232");
             _Appliances = Electric(e.Box232a, "other", 0, "Box232a");
-            _Cooking = CookingFuel() == 0 ? Electric(e.Box232b, "other", 0, "Box232b") : Fuelled(e.Box232b, CookingFuel(), "other", 0, "Box232b");
+            _Cooking = Cooking(e.Box232b, "Box232b");
             _Shower = Electric(e.Box219a, "other", 0, "Box219a");
             _GasCooking = new Use { kWh = e.Box232c, Code = Table12_2012.MainsGas, High = 1, Factor = Factor("Box232c") };
             _Generated = new Use { kWh = e.Box233 + e.Box234 + e.Box235 + e.Box235a, Code = Table12_2012.Standard, High = 1 };
@@ -919,7 +919,7 @@ namespace RSAP.Calculation.Calculation_2012
                 _Pumps[i] = Electric(i == 0 || i == 1 || i == 6 ? p[i] : 0, i == 0 ? "fans" : "other", 0, "Box331");
             _Lighting = Electric(e.Box332, "other", 0, "Box332");
             _Appliances = Electric(e.Box332a, "other", 0, "Box332a");
-            _Cooking = Electric(e.Box332b, "other", 0, "Box332b");
+            _Cooking = Cooking(e.Box332b, "Box332b");
             _Shower = Electric(OccupancyEnergy("Eshower_m"), "other", 0, "Box219a");
             _Distribution = new Use { kWh = e.Box313, Code = Table12_2012.CommunityPumping, High = 1 };
 
