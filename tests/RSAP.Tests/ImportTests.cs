@@ -102,6 +102,29 @@ namespace RSAP.Tests
         }
 
         [Fact]
+        public void V17ConverterTakesTheRoomInRoofOfAnExtension()
+        {
+            var cert = (EnergyPerformanceCertificate)new System.Xml.Serialization.XmlSerializer(typeof(EnergyPerformanceCertificate))
+                .Deserialize(new StringReader(Data("house-extension.xml")));
+            cert.SAPData.SAPPropertyDetails.SAPBuildingParts.SAPBuildingPart[1].SAPRoomInRoof = new RdSAP10.SAPRoomInRoof
+            {
+                FloorArea = new Measurement { Value = 20 },
+                RoomInRoofDetails = new RdSAP10.RoomInRoofDetails
+                {
+                    FlatCeilingUValue1 = 0.3m, FlatCeilingUValue1Specified = true, FlatCeilingArea1 = new Measurement { Value = 12 }
+                }
+            };
+            LocalData.Instance.CurrentLocalUser ??= new LocalUser();
+            LocalData.Instance.CurrentLocalUser.UserPermissions ??= new LocalUserPermissions();
+
+            Survey_Class survey = new CalculationTesting.Converters.V17ToSurvey().ConvertToSurvey(cert);
+
+            Assert.True(survey.Extensions[1].RoofRoom);
+            Assert.Equal(0.3, survey.Extensions[1].RoofRoom_FlatCeiling[0].U_Value);
+            Assert.Equal(12, survey.Extensions[1].RoofRoom_FlatCeiling[0].Area);
+        }
+
+        [Fact]
         public void EprOfACalculatedHouseCarriesItsRatingsFloorAreaAndMeasures()
         {
             Survey_Class survey = RatingTests.UninsulatedSemi();

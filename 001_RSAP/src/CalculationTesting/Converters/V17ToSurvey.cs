@@ -43,6 +43,7 @@ namespace CalculationTesting.Converters
             Addendums();
             Assessor();
             PV();
+            SpecialFeatures();
             
             return _survey;
         }
@@ -1991,53 +1992,60 @@ namespace CalculationTesting.Converters
             {
                 if (building.SAPRoomInRoof.RoomInRoofDetails.FlatCeilingUValue1Specified)
                 {
-                    _survey.Extensions[ext].RoofRoom_FlatCeiling[0].U_Value = Convert.ToDouble(building.SAPRoomInRoof.RoomInRoofDetails.FlatCeilingUValue1);
-                    _survey.Extensions[ext].RoofRoom_FlatCeiling[0].Area = Convert.ToDouble(building.SAPRoomInRoof.RoomInRoofDetails.FlatCeilingArea1.Value);
+                    RoofArea(_survey.Extensions[ext].RoofRoom_FlatCeiling, 0).U_Value = Convert.ToDouble(building.SAPRoomInRoof.RoomInRoofDetails.FlatCeilingUValue1);
+                    RoofArea(_survey.Extensions[ext].RoofRoom_FlatCeiling, 0).Area = Convert.ToDouble(building.SAPRoomInRoof.RoomInRoofDetails.FlatCeilingArea1.Value);
                     _survey.Extensions[ext].RoofRoom_Edit = true;
                 }
                 if (building.SAPRoomInRoof.RoomInRoofDetails.StudWallUValue1Specified)
                 {
-                    _survey.Extensions[ext].RoofRoom_StudWall[0].U_Value = Convert.ToDouble(building.SAPRoomInRoof.RoomInRoofDetails.StudWallUValue1);
-                    _survey.Extensions[ext].RoofRoom_StudWall[0].Area = Convert.ToDouble(building.SAPRoomInRoof.RoomInRoofDetails.StudWallArea1.Value);
+                    RoofArea(_survey.Extensions[ext].RoofRoom_StudWall, 0).U_Value = Convert.ToDouble(building.SAPRoomInRoof.RoomInRoofDetails.StudWallUValue1);
+                    RoofArea(_survey.Extensions[ext].RoofRoom_StudWall, 0).Area = Convert.ToDouble(building.SAPRoomInRoof.RoomInRoofDetails.StudWallArea1.Value);
                     _survey.Extensions[ext].RoofRoom_Edit = true;
                 }
                 if (building.SAPRoomInRoof.RoomInRoofDetails.SlopeUValue1Specified)
                 {
-                    _survey.Extensions[ext].RoofRoom_Slope[0].U_Value = Convert.ToDouble(building.SAPRoomInRoof.RoomInRoofDetails.SlopeUValue1);
-                    _survey.Extensions[ext].RoofRoom_Slope[0].Area = Convert.ToDouble(building.SAPRoomInRoof.RoomInRoofDetails.SlopeArea1.Value);
+                    RoofArea(_survey.Extensions[ext].RoofRoom_Slope, 0).U_Value = Convert.ToDouble(building.SAPRoomInRoof.RoomInRoofDetails.SlopeUValue1);
+                    RoofArea(_survey.Extensions[ext].RoofRoom_Slope, 0).Area = Convert.ToDouble(building.SAPRoomInRoof.RoomInRoofDetails.SlopeArea1.Value);
                     _survey.Extensions[ext].RoofRoom_Edit = true;
                 }
                 if (building.SAPRoomInRoof.RoomInRoofDetails.GableWallUValue1Specified)
                 {
-                    _survey.Extensions[ext].RoofRoom_GableWall[0].U_Value = Convert.ToDouble(building.SAPRoomInRoof.RoomInRoofDetails.GableWallUValue1);
-                    _survey.Extensions[ext].RoofRoom_GableWall[0].Area = Convert.ToDouble(building.SAPRoomInRoof.RoomInRoofDetails.GableWallArea1.Value);
+                    RoofArea(_survey.Extensions[ext].RoofRoom_GableWall, 0).U_Value = Convert.ToDouble(building.SAPRoomInRoof.RoomInRoofDetails.GableWallUValue1);
+                    RoofArea(_survey.Extensions[ext].RoofRoom_GableWall, 0).Area = Convert.ToDouble(building.SAPRoomInRoof.RoomInRoofDetails.GableWallArea1.Value);
                     _survey.Extensions[ext].RoofRoom_Edit = true;
                 }
                 if (building.SAPRoomInRoof.RoomInRoofDetails.FlatCeilingUValue2Specified)
                 {
-                    _survey.Extensions[ext].RoofRoom_FlatCeiling[1].U_Value = Convert.ToDouble(building.SAPRoomInRoof.RoomInRoofDetails.FlatCeilingUValue2);
-                    _survey.Extensions[ext].RoofRoom_FlatCeiling[1].Area = Convert.ToDouble(building.SAPRoomInRoof.RoomInRoofDetails.FlatCeilingArea2.Value);
+                    RoofArea(_survey.Extensions[ext].RoofRoom_FlatCeiling, 1).U_Value = Convert.ToDouble(building.SAPRoomInRoof.RoomInRoofDetails.FlatCeilingUValue2);
+                    RoofArea(_survey.Extensions[ext].RoofRoom_FlatCeiling, 1).Area = Convert.ToDouble(building.SAPRoomInRoof.RoomInRoofDetails.FlatCeilingArea2.Value);
                     _survey.Extensions[ext].RoofRoom_Edit = true;
                 }
                 if (building.SAPRoomInRoof.RoomInRoofDetails.StudWallUValue2Specified)
                 {
-                    _survey.Extensions[ext].RoofRoom_StudWall[1].U_Value = Convert.ToDouble(building.SAPRoomInRoof.RoomInRoofDetails.StudWallUValue2);
-                    _survey.Extensions[ext].RoofRoom_StudWall[1].Area = Convert.ToDouble(building.SAPRoomInRoof.RoomInRoofDetails.StudWallArea2.Value);
+                    RoofArea(_survey.Extensions[ext].RoofRoom_StudWall, 1).U_Value = Convert.ToDouble(building.SAPRoomInRoof.RoomInRoofDetails.StudWallUValue2);
+                    RoofArea(_survey.Extensions[ext].RoofRoom_StudWall, 1).Area = Convert.ToDouble(building.SAPRoomInRoof.RoomInRoofDetails.StudWallArea2.Value);
                     _survey.Extensions[ext].RoofRoom_Edit = true;
                 }
                 if (building.SAPRoomInRoof.RoomInRoofDetails.SlopeUValue2Specified)
                 {
-                    _survey.Extensions[ext].RoofRoom_Slope[1].U_Value = Convert.ToDouble(building.SAPRoomInRoof.RoomInRoofDetails.SlopeUValue2);
-                    _survey.Extensions[ext].RoofRoom_Slope[1].Area = Convert.ToDouble(building.SAPRoomInRoof.RoomInRoofDetails.SlopeArea2.Value);
+                    RoofArea(_survey.Extensions[ext].RoofRoom_Slope, 1).U_Value = Convert.ToDouble(building.SAPRoomInRoof.RoomInRoofDetails.SlopeUValue2);
+                    RoofArea(_survey.Extensions[ext].RoofRoom_Slope, 1).Area = Convert.ToDouble(building.SAPRoomInRoof.RoomInRoofDetails.SlopeArea2.Value);
                     _survey.Extensions[ext].RoofRoom_Edit = true;
                 }
                 if (building.SAPRoomInRoof.RoomInRoofDetails.GableWallUValue2Specified)
                 {
-                    _survey.Extensions[ext].RoofRoom_GableWall[1].U_Value = Convert.ToDouble(building.SAPRoomInRoof.RoomInRoofDetails.GableWallUValue2);
-                    _survey.Extensions[ext].RoofRoom_GableWall[1].Area = Convert.ToDouble(building.SAPRoomInRoof.RoomInRoofDetails.GableWallArea2.Value);
+                    RoofArea(_survey.Extensions[ext].RoofRoom_GableWall, 1).U_Value = Convert.ToDouble(building.SAPRoomInRoof.RoomInRoofDetails.GableWallUValue2);
+                    RoofArea(_survey.Extensions[ext].RoofRoom_GableWall, 1).Area = Convert.ToDouble(building.SAPRoomInRoof.RoomInRoofDetails.GableWallArea2.Value);
                     _survey.Extensions[ext].RoofRoom_Edit = true;
                 }
             }
+        }
+
+        private static Extension_Class.Roof_Area RoofArea(System.Collections.ObjectModel.ObservableCollection<Extension_Class.Roof_Area> areas, int index)
+        {
+            while (areas.Count <= index)
+                areas.Add(new Extension_Class.Roof_Area());
+            return areas[index];
         }
 
         void Turbines()
