@@ -563,7 +563,7 @@ namespace RSAP.Calculation.Occupancy_Calculation
             if (Optionresult == null)
             {
                 Optionresult = new OccupancyClass.MeasureOption(OccupancyClass.MeasureOptionType._double, "U Value", UValue);
-                currentRec.RecommendationXMLOptions.Add(Optionresult);
+                currentRec.RecommendationOptions.Add(Optionresult);
             }
             else
             {
@@ -611,7 +611,7 @@ namespace RSAP.Calculation.Occupancy_Calculation
             if (Optionresult == null)
             {
                 Optionresult = new OccupancyClass.MeasureOption(OccupancyClass.MeasureOptionType._double, "U Value", UValue);
-                currentRec.RecommendationXMLOptions.Add(Optionresult);
+                currentRec.RecommendationOptions.Add(Optionresult);
             }
             else
             {
