@@ -12,12 +12,16 @@ namespace RSAP.Classes
     {
         public static MemoryStream DownloadPdfStream(string URL, string documentName)
         {
-            HttpClient httpClient = new HttpClient();
-            Task<System.IO.Stream> stream = httpClient.GetStreamAsync(URL);
-            Stream myStream = stream.Result;
-            MemoryStream finalStream = new MemoryStream();
-            CopyStream(myStream, finalStream);
-            return finalStream;
+            using (HttpClient httpClient = new HttpClient())
+            {
+                Task<System.IO.Stream> stream = httpClient.GetStreamAsync(URL);
+                using (Stream myStream = stream.Result)
+                {
+                    MemoryStream finalStream = new MemoryStream();
+                    CopyStream(myStream, finalStream);
+                    return finalStream;
+                }
+            }
         }
         private static void CopyStream(Stream input, Stream output)
         {
