@@ -312,9 +312,13 @@ namespace RSAP.Classes
             if (myFile == null) return;
             try
             {
-                // An exception from the removal, such as one from a list that doesn't allow
-                // removal, is only written to the console, so the delete still reports true.
-                ActiveDirectories.FirstOrDefault(k => k.Path == directory).Directory.FileInfo.Remove(myFile);
+                // The listing is copied into a new List before removing, so the Remove works
+                // whatever list type GetFilesAsync returned. Any other exception is only written
+                // to the console, so the delete still reports true.
+                var existingDirectory = ActiveDirectories.FirstOrDefault(k => k.Path == directory);
+                var currentFileInfo = new List<IFile>(existingDirectory.Directory.FileInfo);
+                currentFileInfo.Remove(myFile);
+                existingDirectory.Directory.FileInfo = currentFileInfo;
             }
             catch (Exception e)
             {
