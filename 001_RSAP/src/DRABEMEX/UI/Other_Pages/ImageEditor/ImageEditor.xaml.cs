@@ -90,7 +90,10 @@ namespace RSAP.UI.Other_Pages.ImageEditor
             }
 
             if (errMsg != string.Empty)
+            {
                 DisplayAlert("Image Editor", errMsg, "OK");
+                return;
+            }
 
             // Mark new and assume it is not uploaded
             _myPictureDetails.IsDownloaded = true;
@@ -180,6 +183,9 @@ namespace RSAP.UI.Other_Pages.ImageEditor
 
                 // Draw the text on top of the background rectangle
                 surface.Canvas.DrawText(dateTaken, xText, yText, paintText);
+
+                paintText.Dispose();
+                paintRect.Dispose();
 
                 // Save the image out
                 using (var image = surface.Snapshot())
