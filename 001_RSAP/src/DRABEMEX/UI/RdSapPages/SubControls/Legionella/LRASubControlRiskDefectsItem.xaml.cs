@@ -136,7 +136,7 @@ namespace RSAP.UI.RdSapPages.SubControls.Legionella
             //Mixed fuels require a special case, but only in RdSAP and then not applicable for outlet defects
             if (ToChange)
             {
-                int CurrentSelected = PkrRecommendation.SelectedIndex;
+                int CurrentSelected = (int)DefectRisk.Recommendation;
                 bool FoundSameRecommendation = false;
                 switch (CurrentSelected)
                 {
@@ -179,13 +179,16 @@ namespace RSAP.UI.RdSapPages.SubControls.Legionella
                 if (View.GetType() == typeof(RadComboBoxControl))
                 {
                     RadComboBoxControl PrkCombo = ((RadComboBoxControl)View);
-                    if (isExpanded) //If we are no longer showing this dropdown try to collapse it
+                    if (!isExpanded) //If we are no longer showing this dropdown try to collapse it
                     {
                         PrkCombo.IsExpanded = false;
                         PrkCombo.IsVisible = isExpanded;
+                    }
+                    else
+                    {
+                        PrkCombo.IsVisible = isExpanded;
                         PrkCombo.ForceFontSize();
                     }
-                    else PrkCombo.IsVisible = isExpanded;
                 }
                 else View.IsVisible = isExpanded;
             }
@@ -391,6 +394,7 @@ namespace RSAP.UI.RdSapPages.SubControls.Legionella
                 ((ImageGalleryViewModel)galleryImageView.BindingContext).DestinationCourt = LocationToSaveTo;
                 //Mark this new destination
             }
+            ((ImageGalleryViewModel)galleryImageView.BindingContext).Images.Clear();
             foreach (LegionellaImage Image in DefectRisk.Images)
                 ((ImageGalleryViewModel)galleryImageView.BindingContext).Images.Add(
                     new ImageDisplayLoad(Image.Header, Image.FullFilePath, Image.GlobalLegionellaImage));
