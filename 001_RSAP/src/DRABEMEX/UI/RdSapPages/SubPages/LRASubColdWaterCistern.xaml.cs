@@ -60,7 +60,7 @@ namespace RSAP.UI.RdSapPages.SubPages
             {
                 VisualElement[] ArrayToTurnOff = new VisualElement[1] { LabelPhotoFeedExpansion };
 
-                bool hasFeedExpansion = PkCisternHasFeedExpansion.GetSelectedIndex() == -1 ? false : true;
+                bool hasFeedExpansion = PkCisternHasFeedExpansion.GetSelectedIndex() == 0 ? true : false;
                 ChangeVisualsOnPickerSelection(ArrayToTurnOff, hasFeedExpansion);
             };
             PkAccessibleCistern.SelectedIndexHasChanged += (sender, e) =>
