@@ -513,12 +513,12 @@ public partial class OccupancyFunction2012
             {
                 if (Measure is null)
                 {
-                    MicroCHPUsage = MicroCHPUsage + TypicalOccupancyImproveCalc.Calculation.Energy_Requirements_9a.Box235;
+                    MicroCHPUsage = TypicalOccupancyImproveCalc.Calculation.Energy_Requirements_9a.Box235;
                 }
                 else
                 {
-                    var micro_diff = MicroCHPUsage - 0.6d * TypicalOccupancyImproveCalc.Calculation.Energy_Requirements_9a.Box235;
-                    MicroCHPUsage = 0.6d * TypicalOccupancyImproveCalc.Calculation.Energy_Requirements_9a.Box235;
+                    var micro_diff = 0.6d * (MicroCHPUsage - TypicalOccupancyImproveCalc.Calculation.Energy_Requirements_9a.Box235);
+                    MicroCHPUsage = TypicalOccupancyImproveCalc.Calculation.Energy_Requirements_9a.Box235;
                     Electric_kWh_Saved = Electric_kWh_Saved + micro_diff * Measure.InUseOA;
                 }
 
