@@ -293,14 +293,14 @@ namespace RSAP.Calculation
             dwell.NoofIFloors = this.NoofIFloors;
             dwell.NoofWalls = this.NoofWalls;
             dwell.NoofPWalls = this.NoofPWalls;
-            dwell.PWalls = this.PWalls;
+            dwell.PWalls = this.PWalls == null ? null : Array.ConvertAll(this.PWalls, p => p.Copy());
             dwell.NoofIWalls = this.NoofIWalls;
             dwell.NoofRoofs = this.NoofRoofs;
             dwell.NoofPCeilings = this.NoofPCeilings;
             dwell.NoofICeilings = this.NoofICeilings;
             dwell.NoofDoors = this.NoofDoors;
             dwell.NoofWindows = this.NoofWindows;
-            dwell.Windows = this.Windows;
+            dwell.Windows = this.Windows == null ? null : this.Windows.ConvertAll(w => w.Copy());
             dwell.NoofRoofLights = this.NoofRoofLights;
             dwell.Ventilation = this.Ventilation.Copy();
             dwell.Cooling = this.Cooling.Copy();
