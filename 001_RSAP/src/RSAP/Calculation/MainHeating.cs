@@ -62,8 +62,21 @@ namespace RSAP.Calculation
             n.ControlCodePCDFWeather = ControlCodePCDFWeather;
             n.MCSCert = MCSCert;
             n.FuelBurningType = FuelBurningType;
-            n.StorageHeaters = StorageHeaters;
+            n.StorageHeaters = StorageHeaters == null ? null : StorageHeaters.ConvertAll(s => s.Copy());
             n.SEDBUK2009 = SEDBUK2009;
+            if (DHWHP != null)
+            {
+                n.DHWHP = new WaterOnlyHP
+                {
+                    HotWaterOnlyHP = DHWHP.HotWaterOnlyHP,
+                    HotWaterHP_Integral = DHWHP.HotWaterHP_Integral,
+                    Vol = DHWHP.Vol,
+                    DeclaredValue = DHWHP.DeclaredValue,
+                    ManuSpecified = DHWHP.ManuSpecified,
+                    SummaerEff = DHWHP.SummaerEff,
+                    WinterEff = DHWHP.WinterEff
+                };
+            }
             return n;
         }
 
