@@ -82,7 +82,7 @@ namespace RSAP.Calculation.Occupancy_Calculation
                 }
             }
 
-            if (originalSurvey.MainHeating[1].Present & !GDIPCalc)
+            if (originalSurvey.MainHeating[1].Present & !GDIPCalc & !currentRec.RecommendationOptions.Any(optionsList => optionsList.OptionName == "Both Systems"))
             {
                 RSAP.Occupancy_Assessment.OccupancyClass.MeasureOption newOption = new RSAP.Occupancy_Assessment.OccupancyClass.MeasureOption(RSAP.Occupancy_Assessment.OccupancyClass.MeasureOptionType._boolean, "Both Systems", GDIPCalc);
                 currentRec.RecommendationOptions.Add(newOption);

@@ -323,7 +323,7 @@ namespace RSAP.Calculation.Occupancy_Calculation
 				UpdateWater2(heating, survey.WaterHeating, true, false);
 			}
 
-			if (originalSurvey.MainHeating[1].Present & !GDIPCalc)
+			if (originalSurvey.MainHeating[1].Present & !GDIPCalc & !currentRec.RecommendationOptions.Any(optionsList => optionsList.OptionName == "Both Systems"))
 			{
 				Occupancy_Assessment.OccupancyClass.MeasureOption mOp = new Occupancy_Assessment.OccupancyClass.MeasureOption(Occupancy_Assessment.OccupancyClass.MeasureOptionType._boolean, "Both Systems", GDIPCalc);
 				currentRec.RecommendationOptions.Add(mOp);
@@ -393,7 +393,7 @@ namespace RSAP.Calculation.Occupancy_Calculation
 				}
 				UpdateWater2(heating, survey.WaterHeating, true, false);
 			}
-			if (originalSurvey.MainHeating[1].Present & !GDIPCalc)
+			if (originalSurvey.MainHeating[1].Present & !GDIPCalc & !currentRec.RecommendationOptions.Any(optionsList => optionsList.OptionName == "Both Systems"))
 			{
 				Occupancy_Assessment.OccupancyClass.MeasureOption mOp = new Occupancy_Assessment.OccupancyClass.MeasureOption(Occupancy_Assessment.OccupancyClass.MeasureOptionType._boolean, "Both Systems", GDIPCalc);
 				currentRec.RecommendationOptions.Add(mOp);
@@ -490,7 +490,7 @@ namespace RSAP.Calculation.Occupancy_Calculation
 				}
 				UpdateWater2(heating, survey.WaterHeating, true, false);
 
-				if (originalSurvey.MainHeating[1].Present & !GDIPCalc)
+				if (originalSurvey.MainHeating[1].Present & !GDIPCalc & !currentRec.RecommendationOptions.Any(optionsList => optionsList.OptionName == "Both Systems"))
 				{
 					Occupancy_Assessment.OccupancyClass.MeasureOption mOp = new Occupancy_Assessment.OccupancyClass.MeasureOption(Occupancy_Assessment.OccupancyClass.MeasureOptionType._boolean, "Both Systems", GDIPCalc);
 					currentRec.RecommendationOptions.Add(mOp);

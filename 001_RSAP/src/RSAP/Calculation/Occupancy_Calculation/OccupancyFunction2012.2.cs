@@ -265,7 +265,7 @@ namespace RSAP.Calculation.Occupancy_Calculation
             if (String.IsNullOrWhiteSpace(origBand))
                 origBand = EPCCalc.Calculation.SAP_rating_11b.SAPBand;
 
-            double output = 3;
+            double output = CheckOption(3, "Rated Output");
             double currentEnergy = Math.Round(0 - OccupancyImproveCalc.Calculation.Energy_Requirements_9a.Box234_OA);
             if (currentEnergy == 0)
                 currentEnergy = Math.Round(0 - OccupancyImproveCalc.Calculation.Energy_Requirements_9b.Box334_OA);
@@ -489,10 +489,13 @@ namespace RSAP.Calculation.Occupancy_Calculation
             {
                 double doors = ((double)survey.Openings.InsulatedDoorCount * (double)survey.Openings.InsulatedUValue) +
                     ((double)(survey.Openings.DoorCount - survey.Openings.InsulatedDoorCount) * 1.5);
-                doors /= (double)survey.Openings.DoorCount;
+                if (survey.Openings.DoorCount > 0)
+                    doors /= (double)survey.Openings.DoorCount;
+                else
+                    doors = 1.5;
                 if (GDIPCalc)
                 {
-                    SetupGDIP_X(doors);
+                    doors = SetupGDIP_X(doors);
                 }
                 else
                 {
@@ -513,7 +516,11 @@ namespace RSAP.Calculation.Occupancy_Calculation
             if (option == null)
             {
                 option = new OccupancyClass.MeasureOption(OccupancyClass.MeasureOptionType._double, "U Value", passvalue);
-                currentRec.RecommendationXMLOptions.Add(option);
+                currentRec.RecommendationOptions.Add(option);
+            }
+            else
+            {
+                passvalue = Convert.ToDouble(option.OptionValue);
             }
 
             return passvalue;
@@ -737,7 +744,8 @@ namespace RSAP.Calculation.Occupancy_Calculation
 
 
             }
-            if (originalSurvey.MainHeating[1].Present & !GDIPCalc)
+            if (originalSurvey.MainHeating[1].Present & !GDIPCalc
+                && !currentRec.RecommendationOptions.Any(optionsList => optionsList.OptionName == "Both Systems"))
             {
                 var option = new OccupancyClass.MeasureOption(OccupancyClass.MeasureOptionType._boolean, "Both Systems", GDIPCalc);
                 currentRec.RecommendationOptions.Add(option);

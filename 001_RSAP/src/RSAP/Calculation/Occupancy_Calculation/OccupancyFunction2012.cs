@@ -246,7 +246,7 @@ namespace RSAP.Calculation.Occupancy_Calculation
                 survey.WaterHeating.TimedSeparately = true;
                 survey.WaterHeating.CylinderThermostat = true;
             }
-            if (originalSurvey.MainHeating[1].Present && !GDIPCalc)
+            if (originalSurvey.MainHeating[1].Present && !GDIPCalc && !currentRec.RecommendationOptions.Any(optionsList => optionsList.OptionName == "Both Systems"))
             {
                 Occupancy_Assessment.OccupancyClass.MeasureOption optionValue = new Occupancy_Assessment.OccupancyClass.MeasureOption(Occupancy_Assessment.OccupancyClass.MeasureOptionType._boolean, "Both Systems", GDIPCalc);
                 currentRec.RecommendationOptions.Add(optionValue);
@@ -312,7 +312,7 @@ namespace RSAP.Calculation.Occupancy_Calculation
                 survey.Age.MHeatHabRooms = survey.Age.MHabRooms;
                 UpdateWater1(heating, survey.WaterHeating);
             }
-            if (originalSurvey.MainHeating[1].Present && !GDIPCalc)
+            if (originalSurvey.MainHeating[1].Present && !GDIPCalc && !currentRec.RecommendationOptions.Any(optionsList => optionsList.OptionName == "Both Systems"))
             {
                 Occupancy_Assessment.OccupancyClass.MeasureOption optionValue = new Occupancy_Assessment.OccupancyClass.MeasureOption(Occupancy_Assessment.OccupancyClass.MeasureOptionType._boolean, "Both Systems", GDIPCalc);
                 currentRec.RecommendationOptions.Add(optionValue);
@@ -371,7 +371,7 @@ namespace RSAP.Calculation.Occupancy_Calculation
                 survey.Age.MHeatHabRooms = survey.Age.MHabRooms;
                 UpdateWater1(heating, survey.WaterHeating);
             }
-            if (originalSurvey.MainHeating[1].Present && !GDIPCalc)
+            if (originalSurvey.MainHeating[1].Present && !GDIPCalc && !currentRec.RecommendationOptions.Any(optionsList => optionsList.OptionName == "Both Systems"))
             {
                 Occupancy_Assessment.OccupancyClass.MeasureOption optionValue = new Occupancy_Assessment.OccupancyClass.MeasureOption(Occupancy_Assessment.OccupancyClass.MeasureOptionType._boolean, "Both Systems", GDIPCalc);
                 currentRec.RecommendationOptions.Add(optionValue);
@@ -445,7 +445,7 @@ namespace RSAP.Calculation.Occupancy_Calculation
                     survey.SecondaryHeating.Fuel = 99;
                 }
             }
-            if(originalSurvey.MainHeating[1].Present && !GDIPCalc)
+            if(originalSurvey.MainHeating[1].Present && !GDIPCalc && !currentRec.RecommendationOptions.Any(optionsList => optionsList.OptionName == "Both Systems"))
             {
                 Occupancy_Assessment.OccupancyClass.MeasureOption optionValue = new Occupancy_Assessment.OccupancyClass.MeasureOption(Occupancy_Assessment.OccupancyClass.MeasureOptionType._boolean, "Both Systems", GDIPCalc);
                 currentRec.RecommendationOptions.Add(optionValue);
