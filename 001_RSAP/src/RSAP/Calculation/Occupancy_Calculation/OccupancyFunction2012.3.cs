@@ -180,7 +180,7 @@ namespace RSAP.Calculation.Occupancy_Calculation
                     if (TypicalSAPImprove.MainHeating.SAPTableCode == 307 & TypicalSAPImprove.Water.SystemRef == 901)
                     {
                         CalcFuel = "heat from CHP";
-                        CalcKWh = energy.Box219 + TypicalOccupancyImproveCalc.Calculation.Energy_Requirements_9b.Box310a;
+                        CalcKWh = TypicalOccupancyImproveCalc.Calculation.Energy_Requirements_9b.Box310a;
                     }
 
                     else
@@ -348,7 +348,7 @@ namespace RSAP.Calculation.Occupancy_Calculation
                 measure.recCode += "+" + FGHRS.recCode;
                 measure.GreenDeal.R = measure.GreenDeal.C * measure.GreenDeal.ir / (1.0 - Math.Pow(1.0 + measure.GreenDeal.ir, -measure.GreenDeal.n));
                 FGHRS.GreenDeal.R = FGHRS.GreenDeal.C * FGHRS.GreenDeal.ir / (1.0 - Math.Pow(1.0 + FGHRS.GreenDeal.ir, -FGHRS.GreenDeal.n));
-                if (Math.Abs(Math.Round(measure.CostChange + FGHRS.CostChange)) >= Math.Round(measure.GreenDeal.R + FGHRS.GreenDeal.R))
+                if (Math.Abs(Math.Round(measure.CostChange)) >= Math.Round(measure.GreenDeal.R + FGHRS.GreenDeal.R))
                 {
                     measure.GreenDeal.TickType = TickType.Green;
                 }
@@ -358,17 +358,17 @@ namespace RSAP.Calculation.Occupancy_Calculation
                     measure.GreenDeal.TickType = TickType.Orange;
                 }
 
-                if (Math.Round(measure.CostChangeOA + FGHRS.CostChangeOA) <= 0.0)
+                if (Math.Round(measure.CostChangeOA) <= 0.0)
                 {
                     measure.GreenDeal.TickType = TickType.None;
                 }
 
                 measure.Description += " and FGHRS";
                 calculationResults.Improvements.Remove(FGHRS);
-                foreach (var meas in Recommendation.RecommendationOptions)
-                    FGHRSRec.RecommendationOptions.Add(meas);
-                foreach (var meas in Recommendation.RecommendationXMLOptions)
-                    FGHRSRec.RecommendationXMLOptions.Add(meas);
+                foreach (var meas in FGHRSRec.RecommendationOptions)
+                    Recommendation.RecommendationOptions.Add(meas);
+                foreach (var meas in FGHRSRec.RecommendationXMLOptions)
+                    Recommendation.RecommendationXMLOptions.Add(meas);
                 if (GDIPCalc == true)
                 {
                     gdipData.Recommends.Remove(FGHRSRec);
