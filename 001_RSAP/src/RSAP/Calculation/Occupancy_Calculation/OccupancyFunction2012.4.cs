@@ -474,7 +474,7 @@ namespace RSAP.Calculation.Occupancy_Calculation
             }
             double standingCharges = 0d;
             double vatMult = 0d;
-            if (OccupancyCalc.OccupancyData.Electricity.FuelBillInfo != OccupancyClass.FuelBillInformation.NotAvailable)
+            if (OccupancyCalc.OccupancyData.Electricity.FuelBillInfo != OccupancyClass.FuelBillInformation.NotAvailable & OccupancyCalc.OccupancyData.Electricity.FuelBillInfo != OccupancyClass.FuelBillInformation.NotPresent)
             {
                 if (!OccupancyCalc.OccupancyData.Electricity.VAT) vatMult = 1.05d; else vatMult = 1d;
                 if (OccupancyCalc.OccupancyData.Electricity.StandardCharge.Amount != 0f)
