@@ -634,7 +634,7 @@ namespace RSAP.Calculation.Calculation_2012
             e.Box219_corrected = _Water.Corrected; e.Box219_High_corrected = _Water.HighCorrected;
             e.Box219Imm_factor = _WaterImm.Factor; e.Box219Imm_High_factor = _WaterImm.HighFactor;
             e.Box219Imm_corrected = _WaterImm.Corrected; e.Box219Imm_High_corrected = _WaterImm.HighCorrected;
-            e.Box219a_factor = _Shower.Factor;
+            e.Box219a_factor = _Shower.Factor; e.Box219a_High_factor = _Shower.HighFactor;
             e.Box219a_corrected = _Shower.Corrected; e.Box219a_High_corrected = _Shower.HighCorrected;
             e.Box211_Dual_factor = e.Box213_Dual_factor = e.Box215_Dual_factor = e.Box219_Dual_factor = 1.0;
             e.Box230aHigh = _Pumps[0].HighKWh; e.Box230bHigh = _Pumps[1].HighKWh; e.Box230cHigh = _Pumps[2].HighKWh;

@@ -508,7 +508,7 @@ namespace RSAP.Calculation.Occupancy_Calculation
             OccupancyData.Box215_High_factor = Calc.Energy_Requirements_9a.Box215_High_factor;
             OccupancyData.Box219_High_factor = Calc.Energy_Requirements_9a.Box219_High_factor;
             OccupancyData.Box219Imm_High_factor = Calc.Energy_Requirements_9a.Box219Imm_High_factor;
-            OccupancyData.Box219a_High_factor = Calc.Energy_Requirements_9a.Box211_High_factor;
+            OccupancyData.Box219a_High_factor = Calc.Energy_Requirements_9a.Box219a_High_factor;
             OccupancyData.Box231_High_factor = Calc.Energy_Requirements_9a.Box231_High_factor;
             OccupancyData.Box232_High_factor = Calc.Energy_Requirements_9a.Box232_High_factor;
             OccupancyData.Box232a_High_factor = Calc.Energy_Requirements_9a.Box232a_High_factor;

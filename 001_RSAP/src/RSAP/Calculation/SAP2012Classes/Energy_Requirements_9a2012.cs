@@ -77,6 +77,7 @@ namespace RSAP.Calculation.SAP2012Classes
         public double Box219a_High_corrected { get; set; }
         public double Box219a_corrected { get; set; }
         public double Box219a_factor { get; set; }
+        public double Box219a_High_factor { get; set; }
         public Months Box220_m { get; set; } = new Months();
         public double Box221 { get; set; }
         public Months Box221_m { get; set; } = new Months();
