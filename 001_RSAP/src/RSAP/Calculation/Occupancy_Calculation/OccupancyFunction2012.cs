@@ -70,7 +70,8 @@ namespace RSAP.Calculation.Occupancy_Calculation
                     }
                 }
 
-                controls = SetupGDIP_G(controls, hpDone);
+                if (doUpgrade)
+                    controls = SetupGDIP_G(controls, hpDone);
 
                 if (doUpgrade)
                 {
