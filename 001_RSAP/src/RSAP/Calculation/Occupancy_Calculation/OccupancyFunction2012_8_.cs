@@ -92,7 +92,7 @@ namespace RSAP.Calculation.Occupancy_Calculation
             }
 
             // should be consider Dual Systems?
-            if (originalSurvey.MainHeating[1].Present && !GDIPCalc)
+            if (originalSurvey.MainHeating[1].Present && !GDIPCalc && !currentRec.RecommendationOptions.Any(optionsList => optionsList.OptionName == "Both Systems"))
             {
                 OccupancyClass.MeasureOption BothSystems = new OccupancyClass.MeasureOption(OccupancyClass.MeasureOptionType._boolean, "Both Systems", GDIPCalc);
                 currentRec.RecommendationOptions.Add(BothSystems);
@@ -174,7 +174,7 @@ namespace RSAP.Calculation.Occupancy_Calculation
                 UpdateWater4(survey.WaterHeating);
             }
             // should be consider Dual Systems?
-            if (originalSurvey.MainHeating[1].Present && !GDIPCalc)
+            if (originalSurvey.MainHeating[1].Present && !GDIPCalc && !currentRec.RecommendationOptions.Any(optionsList => optionsList.OptionName == "Both Systems"))
             {
                 OccupancyClass.MeasureOption BothSystems = new OccupancyClass.MeasureOption(OccupancyClass.MeasureOptionType._boolean, "Both Systems", GDIPCalc);
                 currentRec.RecommendationOptions.Add(BothSystems);
@@ -200,7 +200,7 @@ namespace RSAP.Calculation.Occupancy_Calculation
         {
             double StandCharge = 0;
             int FuelType = 0;
-            OccupancyClass.OtherFuel.FuelType OccFueltype = OccupancyClass.OtherFuel.FuelType.Bottled_LPG;
+            OccupancyClass.OtherFuel.FuelType? OccFueltype = null;
 
             switch (FuelText.ToUpper())
             {
