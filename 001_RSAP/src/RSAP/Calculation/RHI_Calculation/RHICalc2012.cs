@@ -114,6 +114,7 @@ namespace RSAP.Calculation.RHI_Calculation
                         if (Extension.RoofUValue >= 0.35)
                         {
                             Extension.RoofUValue = 0.16;
+                            RHI_A = true;
                         }
                     }
                 }
