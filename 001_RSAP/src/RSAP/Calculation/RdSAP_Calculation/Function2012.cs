@@ -339,6 +339,13 @@ namespace RSAP.Calculation.RdSAP_Calculation
 
             TotalRepayments = new FuelDifferences();
             TotalFuelChangesGreenDeal = new FuelDifferences();
+            MainLast = CalculationRegional.Calculation.Actual_costs_10a.Box240 + StandingCharge(ActualDwelling.MainHeating.Fuel, ActualDwelling);
+            AddLast = CalculationRegional.Calculation.Actual_costs_10a.Box241 + StandingCharge(ActualDwelling.MainHeating2.Fuel, ActualDwelling);
+            SecLast = CalculationRegional.Calculation.Actual_costs_10a.Box242 + StandingCharge(ActualDwelling.SecHeating.Fuel, ActualDwelling);
+            WaterLast = CalculationRegional.Calculation.Actual_costs_10a.Box245 + CalculationRegional.Calculation.Actual_costs_10a.Box246 + CalculationRegional.Calculation.Actual_costs_10a.Box247;
+            WaterImmLast = CalculationRegional.Calculation.Actual_costs_10a.Box247Imm;
+            CoolingLast = CalculationRegional.Calculation.Actual_costs_10a.Box248;
+            FansLast = CalculationRegional.Calculation.Actual_costs_10a.Box249 + CalculationRegional.Calculation.Actual_costs_10a.Box250;
 
             //sets increments to the base calculations for the actual dwelling
             if (Math.Abs(Calculation.Calculation.SAP_rating_11a.Box258) < Tolerance)
@@ -842,15 +849,15 @@ namespace RSAP.Calculation.RdSAP_Calculation
                 {
                     if (ActualDwelling.MainHeating.CommunityH.HeatSource4.Fuel.Contains("mains gas"))
                     {
-                        OldGas = OldGas + StartCalc.Calculation.Actual_costs_10b.Box340d;
+                        OldGas = OldGas + StartCalc.Calculation.Actual_costs_10b.Box340e;
                     }
                     else if (ActualDwelling.MainHeating.CommunityH.HeatSource4.Fuel == "Electricity")
                     {
-                        OldElec = OldElec + StartCalc.Calculation.Actual_costs_10b.Box340d;
+                        OldElec = OldElec + StartCalc.Calculation.Actual_costs_10b.Box340e;
                     }
                     else
                     {
-                        OldOther = OldOther + StartCalc.Calculation.Actual_costs_10b.Box340d;
+                        OldOther = OldOther + StartCalc.Calculation.Actual_costs_10b.Box340e;
                     }
                 }
                 if (ActualDwelling.SecHeating.SAPTableCode != 0)
@@ -901,7 +908,6 @@ namespace RSAP.Calculation.RdSAP_Calculation
                         OldOther = OldOther + StartCalc.Calculation.Actual_costs_10b.Box342a;
                     }
                 }
-                OldElec = OldElec + StartCalc.Calculation.Actual_costs_10b.Box347;
                 OldElec = OldElec + StartCalc.Calculation.Actual_costs_10b.Box348;
                 OldElec = OldElec + StartCalc.Calculation.Actual_costs_10b.Box349;
                 OldElec = OldElec + StartCalc.Calculation.Actual_costs_10b.Box350;
@@ -911,11 +917,11 @@ namespace RSAP.Calculation.RdSAP_Calculation
                     OldGas = OldGas + StartCalc.Calculation.Actual_costs_10b.StandardChargeBreakDowns.Gas;
                     OldOther = OldOther + StartCalc.Calculation.Actual_costs_10b.StandardChargeBreakDowns.Other;
                 }
-                if (ActualDwelling.MainHeating.Fuel.Contains("mains gas"))
+                if (ImproveDwellingGD.MainHeating.Fuel.Contains("mains gas"))
                 {
                     NewGas = NewGas + EndCalc.Calculation.Actual_costs_10b.Box340a;
                 }
-                else if (ActualDwelling.MainHeating.Fuel == "Electricity")
+                else if (ImproveDwellingGD.MainHeating.Fuel == "Electricity")
                 {
                     NewElec = NewElec + EndCalc.Calculation.Actual_costs_10b.Box340a;
                 }
@@ -972,15 +978,15 @@ namespace RSAP.Calculation.RdSAP_Calculation
                 {
                     if (ActualDwelling.MainHeating.CommunityH.HeatSource4.Fuel.Contains("mains gas"))
                     {
-                        NewGas = NewGas + EndCalc.Calculation.Actual_costs_10b.Box340d;
+                        NewGas = NewGas + EndCalc.Calculation.Actual_costs_10b.Box340e;
                     }
                     else if (ActualDwelling.MainHeating.CommunityH.HeatSource4.Fuel == "Electricity")
                     {
-                        NewElec = NewElec + EndCalc.Calculation.Actual_costs_10b.Box340d;
+                        NewElec = NewElec + EndCalc.Calculation.Actual_costs_10b.Box340e;
                     }
                     else
                     {
-                        NewOther = NewOther + EndCalc.Calculation.Actual_costs_10b.Box340d;
+                        NewOther = NewOther + EndCalc.Calculation.Actual_costs_10b.Box340e;
                     }
                 }
                 if (ActualDwelling.SecHeating.SAPTableCode != 0)
@@ -998,12 +1004,12 @@ namespace RSAP.Calculation.RdSAP_Calculation
                         NewOther = NewOther + EndCalc.Calculation.Actual_costs_10b.Box341;
                     }
                 }
-                if (ActualDwelling.Water.Fuel.Contains("mains gas"))
+                if (ImproveDwellingGD.Water.Fuel.Contains("mains gas"))
                 {
                     NewGas = NewGas + EndCalc.Calculation.Actual_costs_10b.Box342a;
                     NewElec = NewElec + EndCalc.Calculation.Actual_costs_10b.Box347;
                 }
-                else if (ActualDwelling.Water.Fuel == "Electricity")
+                else if (ImproveDwellingGD.Water.Fuel == "Electricity")
                 {
                     NewElec = NewElec + EndCalc.Calculation.Actual_costs_10b.Box342a;
                     NewElec = NewElec + EndCalc.Calculation.Actual_costs_10b.Box345;
@@ -1032,7 +1038,6 @@ namespace RSAP.Calculation.RdSAP_Calculation
                     }
                 }
 
-                NewElec = NewElec + EndCalc.Calculation.Actual_costs_10b.Box347;
                 NewElec = NewElec + EndCalc.Calculation.Actual_costs_10b.Box348;
                 NewElec = NewElec + EndCalc.Calculation.Actual_costs_10b.Box349;
                 NewElec = NewElec + EndCalc.Calculation.Actual_costs_10b.Box350;
@@ -1106,7 +1111,7 @@ namespace RSAP.Calculation.RdSAP_Calculation
             }
             catch (System.Exception)
             {
-
+                throw;
             }
         }
 
@@ -3479,7 +3484,7 @@ namespace RSAP.Calculation.RdSAP_Calculation
                     if (!survey.SecondaryHeating.Present)
                     {
                         survey.SecondaryHeating.Present = true;
-                        survey.SecondaryHeating.Code = URNCodeExtension.SecondaryHeating.GasFireFlush;
+                        survey.SecondaryHeating.Code = URNCodeExtension.SecondaryHeating.ElectricFire;
                         survey.SecondaryHeating.Fuel = (int)FuelType.Electricity;
                     }
                     break;
@@ -4327,8 +4332,9 @@ namespace RSAP.Calculation.RdSAP_Calculation
             int recNumber = 0;
 
             //"we need to know the original boiler"
-            if (_originalSurvey.MainHeating[0].SAPCode == 699) _originalSurvey.MainHeating[0].Fuel = 0;
-            switch (_originalSurvey.MainHeating[0].Fuel)
+            int originalFuel = _originalSurvey.MainHeating[0].Fuel;
+            if (_originalSurvey.MainHeating[0].SAPCode == 699) originalFuel = 0;
+            switch (originalFuel)
             {
                 case (int)FuelType.MainGas:
                 case (int)FuelType.DualFuel:
@@ -4930,7 +4936,7 @@ namespace RSAP.Calculation.RdSAP_Calculation
                     Improve.X.Include = true;
                 }
 
-                if (survey.Openings.DoorCount > 1)
+                else if (survey.Openings.DoorCount > 1)
                 {
                     survey.Openings.InsulatedDoorCount = survey.Openings.DoorCount - 1;
                     survey.Openings.InsulatedUValue = 1.5;
@@ -5206,7 +5212,7 @@ namespace RSAP.Calculation.RdSAP_Calculation
                 heating.SAPCode = 0;
                 heating.Fuel = (int)FuelType.Electricity;
                 heating.EmitterType = (int)EmitterType.UnderFloorHeating;
-                heating.SecondaryType = (int)SecondaryHeatingType.WarmAir;
+                heating.SecondaryType = (int)SecondaryHeatingType.HeatPump;
                 heating.BoilerCode = Convert.ToInt32(HeatPumpCode(false));
                 heating.ControlsCode = (int)Temperature.ElectronicTempControlProgPerRoom;
                 survey.Age.MHeatHabRooms = survey.Age.MHabRooms;
