@@ -242,7 +242,7 @@ namespace RSAP.Calculation.RdSAPtoSAP
                 SAPDwelling.Water.WWHRS.Systems.Add(new WWHRS_Systems());
                 if (rdSAPSurvey.WaterHeating.WWHRS.WWHRSType == 1)
                 {
-                    SAPDwelling.Water.WWHRS.Systems[0].SystemsRef = rdSAPSurvey.WaterHeating.WWHRS.System[0].IndexNum.ToString();
+                    SAPDwelling.Water.WWHRS.Systems[0].SystemsRef = Functions.SEDBUKFull(rdSAPSurvey.WaterHeating.WWHRS.System[0].IndexNum.ToString());
                     SAPDwelling.Water.WWHRS.Systems[0].WithBath = rdSAPSurvey.WaterHeating.WWHRS.System[0].StorageShowersAndBathsInUse;
                     SAPDwelling.Water.WWHRS.Systems[0].WithNoBath = 0;
                     if (rdSAPSurvey.WaterHeating.WWHRS.StorageCombined)
