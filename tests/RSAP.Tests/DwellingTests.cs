@@ -92,6 +92,19 @@ namespace RSAP.Tests
         }
 
         [Fact]
+        public void NoFixedLightingOutletsGiveNoLowEnergyLighting()
+        {
+            var survey = Survey(1, Part(7, 50, 30, 2));
+            survey.Renewable.FixedLightingOutletsCount = 0;
+            survey.Renewable.LowEnergyFixedLightingOutlets = 0;
+
+            var dwelling = new RdSAP_TO_SAP().Convert_2_SAP(survey);
+
+            Assert.Equal(0, dwelling.LowEnergyLight);
+            Assert.Equal(0, survey.Renewable.LowEnergylightsPercent);
+        }
+
+        [Fact]
         public void RoomHeaterInFewRoomsBecomesSecondaryAndHeatsWaterAsSuch()
         {
             var survey = Survey(1, Part(7, 50, 30, 2));

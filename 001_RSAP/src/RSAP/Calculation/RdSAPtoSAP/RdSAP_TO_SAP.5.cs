@@ -496,7 +496,7 @@ namespace RSAP.Calculation.RdSAPtoSAP
             SAPDwelling.LELOutlets = (int)rdSAPSurvey.Renewable.FixedLightingOutletsCount;
             SAPDwelling.LELLights = (int)rdSAPSurvey.Renewable.LowEnergyFixedLightingOutlets;
 
-            SAPDwelling.LowEnergyLight = 100 * (double)SAPDwelling.LELLights / (double)SAPDwelling.LELOutlets;
+            SAPDwelling.LowEnergyLight = SAPDwelling.LELOutlets > 0 ? 100 * (double)SAPDwelling.LELLights / (double)SAPDwelling.LELOutlets : 0;
 
             rdSAPSurvey.Renewable.LowEnergylightsPercent = SAPDwelling.LowEnergyLight;
 
