@@ -881,7 +881,7 @@ namespace RSAP.Calculation.RdSAPtoSAP
                             roomInRoof.ExtensionNo = extNo;
                             roomInRoof.Area = ext.RoofRoom_StudWall[0].Area;
                             roomInRoof.U_Value = ext.RoofRoom_StudWall[0].U_Value;
-                            roomInRoof.Name = extName + " Roof Room Gable Wall 1";
+                            roomInRoof.Name = extName + " Roof Room Stud Wall 1";
                             OpaquesList.Add(roomInRoof);
                         }
 
@@ -891,7 +891,7 @@ namespace RSAP.Calculation.RdSAPtoSAP
                             roomInRoof.ExtensionNo = extNo;
                             roomInRoof.Area = ext.RoofRoom_StudWall[1].Area;
                             roomInRoof.U_Value = ext.RoofRoom_StudWall[1].U_Value;
-                            roomInRoof.Name = extName + " Roof Room Gable Wall 2";
+                            roomInRoof.Name = extName + " Roof Room Stud Wall 2";
                             OpaquesList.Add(roomInRoof);
                         }
                     }
@@ -908,7 +908,8 @@ namespace RSAP.Calculation.RdSAPtoSAP
                         Ext.IncFlatCorridor = true;
                         Opaques flatCorridor = new Opaques();
                         flatCorridor.ExtensionNo = 0;
-                        flatCorridor.U_Value = Math.Round(1 / (1 / OpaquesList[0].U_Value + 0.4), 2);
+                        Opaques mainWall = OpaquesList.First(searchWall => searchWall.ExtensionNo == 0 && searchWall.Name == "Main Wall");
+                        flatCorridor.U_Value = Math.Round(1 / (1 / mainWall.U_Value + 0.4), 2);
                         flatCorridor.Name = "Flat Corridor";
                         flatCorridor.Type = "Exposed wall";
                         flatCorridor.Construction = ""; // Else
@@ -916,7 +917,7 @@ namespace RSAP.Calculation.RdSAPtoSAP
                         flatCorridor.Curtain = false;
                         flatCorridor.K = 0;
                         flatCorridor.Area = rdSAPSurvey.Flat_Maisonette.UnHeatedCorridorLength * SAPDwelling.Dims[0].Height;
-                        OpaquesList[0].Area -= flatCorridor.Area;
+                        mainWall.Area -= flatCorridor.Area;
                         OpaquesList.Add(flatCorridor);
                     }
                 }
