@@ -275,7 +275,7 @@ namespace RSAP.Calculation.RdSAPtoSAP
                             core.MainEff = 65;
                             break;
                         case 159:
-                            core.MHType = "Closed roomheater with boiler to radiators";
+                            core.MHType = "Stove (pellet fired) with boiler to radiators";
                             core.MainEff = 63;
                             break;
                         case 160:
@@ -502,7 +502,7 @@ namespace RSAP.Calculation.RdSAPtoSAP
 
                 case 515:
                     core.HGroup = "Warm air systems";
-                    core.SGroup = "Oil-fired warm air";
+                    core.SGroup = "Electric warm air";
                     core.BSubGroup = "";
                     core.MHType = "Electricaire system";
                     core.MainEff = 100;
