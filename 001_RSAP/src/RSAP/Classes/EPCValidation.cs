@@ -1391,7 +1391,7 @@ namespace RSAP.Classes
             }
             for (int i = 0; i < _currentSurvey.Openings.ExtendedWindows?.Count(); i++)
             {
-                ValidateExternalWindow(_currentSurvey.Openings.ExtendedWindows[i], GetValidationItem(validationItems, ValidationItems.Windows), i);
+                numberErrorsPossible += ValidateExternalWindow(_currentSurvey.Openings.ExtendedWindows[i], GetValidationItem(validationItems, ValidationItems.Windows), i);
             }
             return numberErrorsPossible;
         }
@@ -1512,6 +1512,7 @@ namespace RSAP.Classes
             {
                 myHeating.MainHeating = false;
                 systemTitle = "Additional Heating";
+                if (GetValidationItemParent(validationItems, ValidationParents.MainHeating).ContainsKey(systemTitle)) systemTitle += " " + (heatingNo + 1);
             }
             int numberErrorsPossible = 1;
             var myErrorList = new List<ValidationItemClass>();
@@ -1769,7 +1770,7 @@ namespace RSAP.Classes
         {
             int numberErrorsPossible = 3;
 
-            if (GetValidationItem(validationItems, ValidationItems.Addenda).Any()) validationFlags[ValidationEnums.ValidationFlags.Addenda.ToString()] = Green;
+            if (!GetValidationItem(validationItems, ValidationItems.Addenda).Any()) validationFlags[ValidationEnums.ValidationFlags.Addenda.ToString()] = Green;
             else if (GetValidationItem(validationItems, ValidationItems.Addenda).Count() < numberErrorsPossible) validationFlags[ValidationEnums.ValidationFlags.Addenda.ToString()] = Amber;
             else validationFlags[ValidationEnums.ValidationFlags.Addenda.ToString()] = Red;
         }
@@ -1778,9 +1779,9 @@ namespace RSAP.Classes
         {
             int numberErrorsPossible = 3;
 
-            if (!GetValidationItem(validationItems, ValidationItems.Photos).Any()) validationFlags[ValidationEnums.ValidationFlags.Addenda.ToString()] = Green;
-            else if (GetValidationItem(validationItems, ValidationItems.Photos).Count() < numberErrorsPossible) validationFlags[ValidationEnums.ValidationFlags.Addenda.ToString()] = Amber;
-            else validationFlags[ValidationEnums.ValidationFlags.Addenda.ToString()] = Red;
+            if (!GetValidationItem(validationItems, ValidationItems.Photos).Any()) validationFlags[ValidationEnums.ValidationFlags.Photos.ToString()] = Green;
+            else if (GetValidationItem(validationItems, ValidationItems.Photos).Count() < numberErrorsPossible) validationFlags[ValidationEnums.ValidationFlags.Photos.ToString()] = Amber;
+            else validationFlags[ValidationEnums.ValidationFlags.Photos.ToString()] = Red;
         }
     }
 }
