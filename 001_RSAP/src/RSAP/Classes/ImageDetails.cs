@@ -65,7 +65,7 @@ namespace RSAP.Classes
         public bool ToDownload
         {
             get => _toDownload;
-            set { _toDownload = value; OnPropertyChanged(); OnPropertyChanged("Disabled"); }
+            set { _toDownload = value; OnPropertyChanged(); OnPropertyChanged(nameof(IsEnabled)); }
         }
 
         public bool IsEnabled => !ToDownload;
@@ -117,7 +117,7 @@ namespace RSAP.Classes
                 var s = FileFunctions.LoadFileStream(Folder, myImageName + ".jpg", true);
                 if (s == null)
                     return;
-                myImage = ImageSource.FromStream(() => s);
+                myImage = ImageSource.FromStream(() => { var r = s ?? FileFunctions.LoadFileStream(Folder, myImageName + ".jpg", true); s = null; return r; });
                 ShowSaveButton = true;
             }
             catch { }
@@ -133,7 +133,7 @@ namespace RSAP.Classes
             if (s == null)
                 return null;
 
-            return ImageSource.FromStream(() => s);
+            return ImageSource.FromStream(() => { var r = s ?? FileFunctions.LoadFileStream(folder, myImageName + ".jpg", true); s = null; return r; });
         }
 
         /// <summary>
@@ -145,7 +145,7 @@ namespace RSAP.Classes
             if (s == null)
                 return null;
 
-            return ImageSource.FromStream(() => s);
+            return ImageSource.FromStream(() => { var r = s ?? FileFunctions.LoadFileStream(Folder, myImageName + ".jpg", true); s = null; return r; });
         }
     }
 }
