@@ -146,7 +146,8 @@ namespace RSAP.Classes
             byte[] fileBytes;
             using (var s = new MemoryStream())
             {
-                myMediaFile.GetStream().CopyTo(s);
+                using (Stream mediaStream = myMediaFile.GetStream())
+                    mediaStream.CopyTo(s);
                 fileBytes = TimeStampImage(s, imageData);
             }
             try
@@ -290,7 +291,7 @@ namespace RSAP.Classes
             {
                 allFiles = FileFunctions.GetDirectoryInfo(Path, true).FileInfo;
             }
-            foreach (string fileToDelete in allFiles.Select(k => k.Name).Where(k => k.Equals(FileName + ".jpg")))
+            foreach (string fileToDelete in allFiles.Select(k => k.Name).Where(k => k.EndsWith(".jpg") && (k.StartsWith(FileName + "_") || k.StartsWith(FileName + ".") || k.StartsWith(FileName + "-"))).ToList())
             {
                 FileFunctions.DeleteFile(Path, fileToDelete, true);
             }
