@@ -130,5 +130,17 @@ namespace RSAP.Tests
             Assert.Equal("Ann", data.LocalUserDetails.UserData.Firstname);
             Assert.Equal(42, data.LocalUserDetails.UserID);
         }
+
+        // Settings kept in the older XML form are read as the other loaders read theirs.
+        [Fact]
+        public void SettingsStoredAsXmlAreReadBack()
+        {
+            var data = LocalData.Instance;
+            FileFunctions.SaveFile("LocalData", "Settings.dat", SharedFunctions.Serialize(new Settings { RememberMe = true }), true);
+
+            data.LocalSettings = new Settings();
+            Assert.True(data.LoadSettings().Success);
+            Assert.True(data.LocalSettings.RememberMe);
+        }
     }
 }

@@ -81,7 +81,21 @@ namespace RSAP.Classes
             }
             catch (Exception ex)
             {
-                result.ErrorMessage = ErrorHandling.Handle(ex, "LoadSettings");
+                if (ex.Message.Equals(
+                    "Unexpected character encountered while parsing value: <. Path '', line 0, position 0."))
+                {
+                    try
+                    {
+                        LocalSettings = DeSerializeXML<Settings>("Settings.dat");
+                        result.Success = true;
+                    }
+                    catch (Exception ex1)
+                    {
+                        result.ErrorMessage = ErrorHandling.Handle(ex1, "LoadSettings");
+                    }
+                }
+                else
+                    result.ErrorMessage = ErrorHandling.Handle(ex, "LoadSettings");
             }
 
             return result;
