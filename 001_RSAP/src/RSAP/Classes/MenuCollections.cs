@@ -202,7 +202,7 @@ namespace RSAP.Classes
             // i holds the next free row. It goes up after every added item, so skipped sections
             // leave no gaps.
             var i = 0;
-            Add(CreateItem(MenuItem.ActionType.LRAHeader, 0, "RAR Survey", MenuItem.Level.Level1,
+            Add(CreateItem(MenuItem.ActionType.LRAHeader, 0, "LRA Survey", MenuItem.Level.Level1,
                 "Images/LRAIcon.png"));
             i++;
             Add(CreateItem(MenuItem.ActionType.LRAHeader, i, "LRA Details", MenuItem.Level.Level2,
