@@ -92,7 +92,7 @@ namespace RSAP.Classes
                 }
             };
 
-            var client = new HttpClient
+            using var client = new HttpClient
             {
                 MaxResponseContentBufferSize = 256000
             };
@@ -117,6 +117,8 @@ namespace RSAP.Classes
             catch (Exception e)
             {
                 Console.WriteLine(e);
+                Device.BeginInvokeOnMainThread(() =>
+                    UI.MasterScreen.Instance.DisplayAlert("Retrieving Report", "The Report failed to download: " + e.Message, "OK"));
             }
 
         }
@@ -149,6 +151,12 @@ namespace RSAP.Classes
 
         public void GetOsaReport(RdSAP.Get_OSA_DetailsCompletedEventArgs e, IOSAController.OSARequiredFields OSAInfo, ReportFormat format)
         {
+            if (e.Error != null)
+            {
+                Device.BeginInvokeOnMainThread(() =>
+                    UI.MasterScreen.Instance.DisplayAlert("Retrieving Report", $"The Report failed to download: {e.Error.Message}", "OK"));
+                return;
+            }
             if (e.Error == null)
             {
                 if (e.Result != null)
@@ -166,10 +174,10 @@ namespace RSAP.Classes
 
                         GetOsaReport(e, OSAInfo, link, format);
                     }
-                    catch
+                    catch (Exception ex)
                     {
                         Device.BeginInvokeOnMainThread(() =>
-                             UI.MasterScreen.Instance.DisplayAlert("Retrieving Report", $"The Report failed to download: {e.Error}", "OK"));
+                             UI.MasterScreen.Instance.DisplayAlert("Retrieving Report", $"The Report failed to download: {ex.Message}", "OK"));
 
                     }
 
