@@ -170,7 +170,7 @@ namespace RSAP.Classes
 			if (_currentSurvey.RetrofitData.HistoricalSignificance.SettingSimilarToAdjacent <= 0)
 				GetValidationItem(validationItems, ValidationEnums.ValidationItems.RCRHistorical).Add(new ValidationItemClass { ValidationText = "Missing " + RetrofitStrings.HSSettingSimiliarToAdjacent });
 			if (_currentSurvey.RetrofitData.HistoricalSignificance.SettingSimilarToAdjacent == 1 && string.IsNullOrEmpty(_currentSurvey.RetrofitData.HistoricalSignificance.SettingSimilarToAdjacentNotes))
-				GetValidationItem(validationItems, ValidationEnums.ValidationItems.RCRHistorical).Add(new ValidationItemClass { ValidationText = "Missing " + RetrofitStrings.HSSettingSimiliarToAdjacent });
+				GetValidationItem(validationItems, ValidationEnums.ValidationItems.RCRHistorical).Add(new ValidationItemClass { ValidationText = "Missing " + RetrofitStrings.HSSettingSimiliarToAdjacentNotes });
 			if (_currentSurvey.RetrofitData.HistoricalSignificance.SettingImportanceOfLandscape <= 0)
 				GetValidationItem(validationItems, ValidationEnums.ValidationItems.RCRHistorical).Add(new ValidationItemClass { ValidationText = "Missing " + RetrofitStrings.HSSettingTownscape });
 			if (_currentSurvey.RetrofitData.HistoricalSignificance.SettingImportanceOfLandscape == 1 && string.IsNullOrEmpty(_currentSurvey.RetrofitData.HistoricalSignificance.SettingImportanceOfLandscapeNotes))
