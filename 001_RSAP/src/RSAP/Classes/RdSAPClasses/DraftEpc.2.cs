@@ -99,6 +99,8 @@ namespace RSAP.Classes.RdSAPClasses
 					if (cpassBand.Equals("Impact-Of-Solid-Wall-Insulation"))
 						heat = "##ISI##";
 
+					if (heat == "")
+						continue;
 					var mlsad = Convert.ToInt32(item.Value);
 					html = html.Replace(heat, mlsad.ToString("#,##0"));
 
