@@ -17,7 +17,7 @@ namespace RSAP.Classes.RdSAPClasses
             {
                 XDocument doc = XDocument.Parse(xml);
                 XNamespace root = "http://www.epcregister.com/xsd/rdsap";
-                if (doc.Root.GetDefaultNamespace() != null)
+                if (doc.Root.GetDefaultNamespace() != XNamespace.None)
                     root = doc.Root.GetDefaultNamespace();
                 html = Address(root, doc, html);
                 html = RatingGraph(root, doc, html);
