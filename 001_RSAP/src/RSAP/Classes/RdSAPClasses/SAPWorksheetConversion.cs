@@ -79,7 +79,7 @@ namespace RSAP.Classes.RdSAPClasses
                 completeResults.AssessmentLZC2012 = new ReportsService.AssessmentLZC_2012();
             }
             catch
-            { }
+            { throw; }
 
             return completeResults;
         }
