@@ -119,11 +119,10 @@ namespace RSAP.Classes
                     return LRAOptionalPhotoCollection(CurrentSurvey);
                 case (int)MyEnums.SurveyObjectEnums.SurveyType.RAR:
                     // Unlike the mandatory merges, a retrofit slot whose key is already present is
-                    // skipped, so a repeat call does not throw. The entries land in the
-                    // EPCOptional field, which is filled only when empty, so they stay there for
-                    // later calls of any survey type.
+                    // skipped, so a repeat call does not throw. The entries land in a copy of the
+                    // EPCOptional field, so that cached list is left as it was for later calls.
                     Dictionary<string, string> temp;
-                    temp = EPCOptionalPhotoCollection(CurrentSurvey);
+                    temp = new Dictionary<string, string>(EPCOptionalPhotoCollection(CurrentSurvey));
                     foreach (var slot in RCROptionalPhotoCollection(CurrentSurvey))
                     {
                         if (!temp.Any(B=>B.Key==slot.Key))
