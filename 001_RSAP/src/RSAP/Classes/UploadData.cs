@@ -62,6 +62,7 @@ namespace RSAP.Classes
         /// skips its Out increment leaves later handlers of that kind waiting indefinitely.
         /// </summary>
         long WaitingForGetImageOtherThreadIn = 0, WaitingForGetImageOtherThreadOut = 0, WaitingForUploadImageOtherThreadIn = 0, WaitingForUploadImageOtherThreadOut = 0, WaitingForDownloadImageOtherThreadIn = 0, WaitingForDownloadImageOtherThreadOut = 0;
+        private readonly object _uploadImageTurnstileLock = new object();
 
         /// <summary>
         /// Set when a request is sent and cleared at the start of its completion handler.
@@ -256,6 +257,23 @@ namespace RSAP.Classes
                     {
                         resultList.Add(PictureToMediaItemClean(myPicture, pictureGroup.RDSAPID, pictureGroup.surveyRef, pictureGroup.SurveyGUID));
                     }
+                }
+
+                return resultList;
+            }
+        }
+
+        private ObservableCollection<MediaItem> DownloadFileListClean
+        {
+            get
+            {
+                var resultList = new ObservableCollection<MediaItem>();
+                foreach (var fileGroup in LocalData.Instance.LocalUserDetails.DeviceFiles)
+                {
+                    if (fileGroup.RDSAPID == 0)
+                        continue;
+                    foreach (var myFile in fileGroup.Files.Where(b => !b.IsDownloaded).ToList())
+                        resultList.Add(FileToMediaItemClean(myFile, fileGroup.RDSAPID, fileGroup.surveyRef, fileGroup.SurveyGUID));
                 }
 
                 return resultList;
@@ -495,12 +513,15 @@ namespace RSAP.Classes
                     // ProcessAll before completions arrive does not count an image twice.
                     // UploadImages is still called for every item.
                     var newItem = new MediaProcessing { Identifier = myItem.RDSAPID + "-" + myItem.Name };
-                    var foundItem = (from b in ImagesUploading
-                                     where b.Identifier == newItem.Identifier
-                                     select b).FirstOrDefault();
-                    if (foundItem == null)
+                    lock (ImagesUploading)
                     {
-                        ImagesUploading.Add(newItem);
+                        var foundItem = (from b in ImagesUploading
+                                         where b.Identifier == newItem.Identifier
+                                         select b).FirstOrDefault();
+                        if (foundItem == null)
+                        {
+                            ImagesUploading.Add(newItem);
+                        }
                     }
 
                     // UploadImages does not check UploadingData, so every image in the batch is
@@ -575,6 +596,7 @@ namespace RSAP.Classes
                 // completion arrives for its tracking entry.
                 if (contentStream == null)
                 {
+                    UploadingData = false;
                     var myImages = LocalData.Instance.LocalUserDetails.DeviceImages;
                     var myListNew = myImages.Where(b => b.RDSAPID == myItem.RDSAPID).ToList();
                     var foundGroupNew = myListNew.FirstOrDefault();
@@ -591,9 +613,9 @@ namespace RSAP.Classes
                 imageItem.PictureBytes = FileFunctions.LoadFileBytes(path, myItem.Name + ".jpg", true);
 
                 // A missing capture date becomes the current local time in invariant-culture
-                // "yyyy:MM:dd hh:mm:ss" form, and a missing location becomes "Unknown".
+                // "yyyy:MM:dd HH:mm:ss" form, and a missing location becomes "Unknown".
                 if (string.IsNullOrEmpty(imageItem.CaptureDate))
-                    imageItem.CaptureDate = DateTime.Now.ToString("yyyy:MM:dd hh:mm:ss", CultureInfo.InvariantCulture);
+                    imageItem.CaptureDate = DateTime.Now.ToString("yyyy:MM:dd HH:mm:ss", CultureInfo.InvariantCulture);
                 if (string.IsNullOrEmpty(imageItem.GPSLocation))
                     imageItem.GPSLocation = "Unknown";
 
@@ -654,6 +676,7 @@ namespace RSAP.Classes
                 var contentStream = FileFunctions.LoadFileStream(path, myItem.Name + myItem.Extension, true);
                 if (contentStream == null)
                 {
+                    UploadingData = false;
                     var myFiles = LocalData.Instance.LocalUserDetails.DeviceFiles;
                     var myListNew = myFiles.Where(b => b.RDSAPID == myItem.RDSAPID).ToList();
                     var foundGroupNew = myListNew.FirstOrDefault();
@@ -700,11 +723,14 @@ namespace RSAP.Classes
         {
             // Blocks this handler's thread in 10-second steps while another upload completion sits
             // between its In and Out increments.
-            while (WaitingForUploadImageOtherThreadIn > WaitingForUploadImageOtherThreadOut)
+            lock (_uploadImageTurnstileLock)
             {
-                Task.Delay(10000).Wait();
+                while (WaitingForUploadImageOtherThreadIn > WaitingForUploadImageOtherThreadOut)
+                {
+                    Task.Delay(10000).Wait();
+                }
+                WaitingForUploadImageOtherThreadIn++;
             }
-            WaitingForUploadImageOtherThreadIn++;
             UploadingData = false;
 
             if (e.Error != null)
@@ -729,21 +755,24 @@ namespace RSAP.Classes
             {
                 // Takes the first unfinished entry with the same RDSAPID-Name, so duplicate
                 // entries are finished one per completion.
-                var mediaFound = (from b in ImagesUploading.ToList()
-                                  where b.Identifier == e.Result.RDSAPID + "-" + e.Result.PictureName && !b.IsFinished
-                                  select b).FirstOrDefault();
-
-                if (mediaFound != null)
-                    mediaFound.IsFinished = true;
-
-                // Counts over all entries. With three queued images, the third completion makes 3
-                // equal 3, shows the notification and empties the list. An empty list also
-                // satisfies the equality.
-                var finishedCount = ImagesUploading.ToList().Where(b => b.IsFinished).Count();
-                if (finishedCount == ImagesUploading.ToList().Count)
+                lock (ImagesUploading)
                 {
-                    DisplayNotification("Image Upload", "All Images Uploaded Successfully", 2);
-                    ImagesUploading.Clear();
+                    var mediaFound = (from b in ImagesUploading.ToList()
+                                      where b.Identifier == e.Result.RDSAPID + "-" + e.Result.PictureName && !b.IsFinished
+                                      select b).FirstOrDefault();
+
+                    if (mediaFound != null)
+                        mediaFound.IsFinished = true;
+
+                    // Counts over all entries. With three queued images, the third completion makes 3
+                    // equal 3, shows the notification and empties the list. An empty list also
+                    // satisfies the equality.
+                    var finishedCount = ImagesUploading.ToList().Where(b => b.IsFinished).Count();
+                    if (finishedCount == ImagesUploading.ToList().Count)
+                    {
+                        DisplayNotification("Image Upload", "All Images Uploaded Successfully", 2);
+                        ImagesUploading.Clear();
+                    }
                 }
 
                 // The batch bookkeeping above runs even when Success is false; only the local
@@ -991,7 +1020,8 @@ namespace RSAP.Classes
                                       where nextMedia.Identifier.Equals(b.RDSAPID + "-" + b.Name)
                                       select b).FirstOrDefault();
 
-                    DownloadImages(foundMedia);
+                    if (foundMedia != null)
+                        DownloadImages(foundMedia);
                 }
 
                 // The next request may already be in flight here. The record is located by the
@@ -1108,11 +1138,12 @@ namespace RSAP.Classes
                                      where !b.IsFinished
                                      select b).FirstOrDefault();
 
-                    var foundMedia = (from b in DownloadListClean.ToList()
+                    var foundMedia = (from b in DownloadFileListClean.ToList()
                                       where nextMedia.Identifier.Equals(b.RDSAPID + "-" + b.Name)
                                       select b).FirstOrDefault();
 
-                    DownloadFiles(foundMedia);
+                    if (foundMedia != null)
+                        DownloadFiles(foundMedia);
                 }
 
                 if (e?.Result?.Success ?? false)
@@ -1528,7 +1559,7 @@ namespace RSAP.Classes
                 if (LocalData.Instance.CurrentLocalUser.AutoProcessMedia ||
                         (OverrideAutoDownload && !DownloadingData))
                 {
-                    var downloadListClean = DownloadListClean.ToList();
+                    var downloadListClean = DownloadFileListClean.ToList();
                     foreach (var myItem in downloadListClean)
                     {
                         var newItem = new MediaProcessing { Identifier = myItem.RDSAPID + "-" + myItem.Name };
@@ -1539,8 +1570,8 @@ namespace RSAP.Classes
                             FilesDownloading.Add(newItem);
                     }
 
-                    if (DownloadListClean.Count > 0)
-                        DownloadFiles(DownloadListClean.First());
+                    if (DownloadFileListClean.Count > 0)
+                        DownloadFiles(DownloadFileListClean.First());
                 }
 
                 LocalData.Instance.SaveLocalUserDetails();
