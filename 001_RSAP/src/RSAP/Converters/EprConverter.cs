@@ -46,7 +46,7 @@ namespace RSAP.Converters
             epr.AnnualCO = ampco;
             epr.AnnualEne = ampA;
             epr.PenergyUseV =
-                Math.Abs(calc.Calculation.Calculation.Primary_Energy_13a.Box273) < 0.00001
+                Math.Abs(calc.CalculationRegional.Calculation.Primary_Energy_13a.Box273) < 0.00001
                     ? Math.Round(
                         calc.CalculationRegional.Calculation.Primary_Energy_13b.Box383 /
                         calc.Calculation.Calculation.Dimensions.Box4, 0)
