@@ -142,7 +142,7 @@ namespace RSAP.Converters
         #region STS Reading
         private static void FindSurveyType()
         {
-            string rdSAPID = Convert.ToString(rdsapData.Element("d2p1RdSAPID")?.Value);
+            string rdSAPID = Convert.ToString(rdsapData.Element(d2p1 + "RdSAPID")?.Value);
 
             List<RdSAP.Survey_Class> current = LocalData.Instance.LocalUserDetails.ActiveSession.OpenSurveys;
 
@@ -151,6 +151,7 @@ namespace RSAP.Converters
             if (matchingSurvey == null)
             {
 
+                MelnemexService.Instance.ServiceClient.Get_Survey_DetailsCompleted -= ServiceClient_Get_Survey_DetailsCompleted;
                 MelnemexService.Instance.ServiceClient.Get_Survey_DetailsCompleted += ServiceClient_Get_Survey_DetailsCompleted;
                 MelnemexService.Instance.ServiceClient.Get_Survey_DetailsAsync(rdSAPID, MelnemexService.Instance.ServiceSecurity);
             }

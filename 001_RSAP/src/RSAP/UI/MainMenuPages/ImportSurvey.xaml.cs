@@ -223,6 +223,7 @@ namespace RSAP.UI.MainMenuPages
 
         private void Sts2ToSurvey_SurveyCompleted(object sender, EventArgs e)
         {
+            sts2ToSurvey.SurveyCompleted -= Sts2ToSurvey_SurveyCompleted;
             MasterScreen.Instance.OpenSurvey(SurveyFunctions.SurveyVerifier(sender as Survey_Class));
         }
     }
