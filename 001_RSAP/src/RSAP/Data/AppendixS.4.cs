@@ -301,7 +301,7 @@ namespace RSAP.Data
                                         InsProtection = 0.05;
                                         break;
                                     case 10:
-                                        InsProtection = 0;
+                                        InsProtection = 0.075;
                                         break;
                                     case 11:
                                         InsProtection = 0.1;
