@@ -140,5 +140,31 @@ namespace RSAP.Tests
                 FormsHost.Platform.AnswerAlert = answer;
             }
         }
+
+        // An extension the ground floor lacks, drawn on the first floor, gets one storey read from
+        // the first floor.
+        [Fact]
+        public void PlanUpExtensionOnlyUpstairsFillsItsStorey()
+        {
+            const string firstFloorTotals = "<EPCTOTALS><HABITABLE><TOTAL>3</TOTAL><HEATED>2</HEATED>";
+            var xml = ImportTests.Data("planup-ok.xml").Replace(firstFloorTotals, "<EXTENSION type=\"Ext1\"><AREA>12</AREA><ROOMINROOF /><HEIGHT>2.3</HEIGHT><PERIMETERS><TOTALHEATLOSS>10</TOTALHEATLOSS><HEATLOSS>10</HEATLOSS><PARTYWALL /><ALTERNATIVE /><HEATEDCORRIDOR /><UHCORRALTWALL /><GLAZED /></PERIMETERS></EXTENSION>" + firstFloorTotals);
+            OpenResult reply = null;
+            EventHandler<PlanUpTransferCompletedEventArgs> handler = (s, e) => reply = e.OpenResultData;
+            PlanUp.PlanUpTransferCompletedEvent += handler;
+            try
+            {
+                PlanUp.Instance.ProcessPlanUpReply(xml);
+            }
+            finally
+            {
+                PlanUp.PlanUpTransferCompletedEvent -= handler;
+            }
+
+            var survey = SurveyFunctions.SurveyConstructor(0);
+            PlanUp.Instance.LoadPlanUpDataOntoSurvey(survey, reply.Data);
+            Assert.Equal(new[] { 2, 1 }, survey.Extensions.Take(2).Select(e => e.Storeys));
+            Assert.Equal(12, survey.Extensions[1].Storey[0].Area);
+            Assert.Equal(2.4, survey.Extensions[0].Storey[1].Height);
+        }
     }
 }

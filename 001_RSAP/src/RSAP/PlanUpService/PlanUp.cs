@@ -79,11 +79,11 @@ namespace RSAP.PlanUpService
 			sb.Append("</propertyid>");
 
 			sb.Append("<address>");
-			sb.Append(request.address);
+			sb.Append(System.Security.SecurityElement.Escape(request.address));
 			sb.Append("</address>");
 
 			sb.Append("<town>");
-			sb.Append(request.town);
+			sb.Append(System.Security.SecurityElement.Escape(request.town));
 			sb.Append("</town>");
 
 			sb.Append("<postcode>");
@@ -152,8 +152,8 @@ namespace RSAP.PlanUpService
 				// are ignored.
 				var rawData = (from XmlNode n in (XmlNode[]) openResult.RawData select n).FirstOrDefault();
 				openResult.Data = new PlanUpData();
-				openResult.Data.FileName = rawData["FILENAME"].Value;
-				openResult.Data.FileId = Convert.ToInt64(rawData["FILEID"].Value);
+				openResult.Data.FileName = rawData["FILENAME"].InnerText;
+				openResult.Data.FileId = Convert.ToInt64(rawData["FILEID"].InnerText);
 
 				//Get Property Info
 				ProcessPropertyInfo(openResult.Data, rawData);
@@ -646,12 +646,15 @@ namespace RSAP.PlanUpService
 					{
 						if (survey.Extensions[i].Storey == null) survey.Extensions[i].Storey = new System.Collections.ObjectModel.ObservableCollection<Extension_Class.Storey_Details>();
 						if (survey.Extensions[i].Storey.Count < j + 1) survey.Extensions[i].Storey.Add(new Extension_Class.Storey_Details());
-						// Storey j of slot i is read from floor j's i-th kept extension. This
-						// pairs floors in order with storeys, starting at the first floor.
-						survey.Extensions[i].Storey[j].Area = planUpData.FloorInfo[j].FloorEPC.Extensions[i].Area;
-						survey.Extensions[i].Storey[j].Height = planUpData.FloorInfo[j].FloorEPC.Extensions[i].Height;
-						survey.Extensions[i].Storey[j].Perimeter = planUpData.FloorInfo[j].FloorEPC.Extensions[i].Perimeters.Heatloss;
-						survey.Extensions[i].Storey[j].PartyWall = planUpData.FloorInfo[j].FloorEPC.Extensions[i].Perimeters.PartyWall;
+						// Storey j of slot i is read from the i-th kept extension of the j-th floor
+						// that has more than i kept extensions, taking floors in order.
+						var keptExt = planUpData.FloorInfo
+							.Select(k => k.FloorEPC.Extensions.Where(e => e.ExtensionType != "Excl" && e.ExtensionType != "NSCon").ToList())
+							.Where(k => k.Count > i).ElementAt(j)[i];
+						survey.Extensions[i].Storey[j].Area = keptExt.Area;
+						survey.Extensions[i].Storey[j].Height = keptExt.Height;
+						survey.Extensions[i].Storey[j].Perimeter = keptExt.Perimeters.Heatloss;
+						survey.Extensions[i].Storey[j].PartyWall = keptExt.Perimeters.PartyWall;
 						// Slot 0 takes the main-building wall types and slots 1 to 4 take Ext1 to
 						// Ext4. Slots beyond 4 keep their existing wall values.
 						switch (i)
@@ -680,18 +683,18 @@ namespace RSAP.PlanUpService
 
 						// When several storeys of a slot have a room in roof, the last one sets
 						// the area.
-						if (planUpData.FloorInfo[j].FloorEPC.Extensions[i].RoomInRoof > 0)
+						if (keptExt.RoomInRoof > 0)
 						{
 							survey.Extensions[i].RoofRoom = true;
-							survey.Extensions[i].RoofRoomFloor_Area = planUpData.FloorInfo[j].FloorEPC.Extensions[i].RoomInRoof;
+							survey.Extensions[i].RoofRoomFloor_Area = keptExt.RoomInRoof;
 						}
 					}
 				}
 			}
 
-			// Takes the first floor's first extension typed NSCON; later floors are not searched.
+			// Takes the first floor's first extension typed NSCon; later floors are not searched.
 			var conservatory = planUpData.FloorInfo
-				.Select(k => k.FloorEPC.Extensions.FirstOrDefault(j => j.ExtensionType == "NSCON")).FirstOrDefault();
+				.Select(k => k.FloorEPC.Extensions.FirstOrDefault(j => j.ExtensionType == "NSCon")).FirstOrDefault();
 			if (conservatory != null)
 			{
 				// Sets a fixed conservatory type code along with the floor area.
