@@ -122,7 +122,7 @@ namespace RSAP.PlanUpService
             }
             set
             {
-                if ((object.ReferenceEquals(this.greendealField, value) != true))
+                if ((this.greendealField.Equals(value) != true))
                 {
                     this.greendealField = value;
                     this.RaisePropertyChanged("greendeal");
