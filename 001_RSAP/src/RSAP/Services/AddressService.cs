@@ -138,7 +138,7 @@ namespace RSAP.Services
 
                 return returnObject.SearchByLongAddressResult;
             }
-            catch (Exception e)
+            catch (Newtonsoft.Json.JsonException e)
             {
                 Console.WriteLine(e);
             }
@@ -168,7 +168,7 @@ namespace RSAP.Services
 
                 return returnObject.SearchByLongAddressResult;
             }
-            catch (Exception e)
+            catch (Newtonsoft.Json.JsonException e)
             {
                 Console.WriteLine(e);
             }
@@ -294,7 +294,7 @@ namespace RSAP.Services
 
         public async Task<AddressResult> GetAddressByStreet(SearchByShortAddressRequest request)
         {
-            var url = $"{EndpointUrl}/SearchByUPRN";
+            var url = $"{EndpointUrl}/SearchByShortAddress";
 
             var client = new HttpClient { MaxResponseContentBufferSize = 256000 };
 

@@ -196,10 +196,22 @@ namespace RSAP.UI.RdSapPages.SubPages
         private async Task SearchByLongAddress(AddressSearchService.SearchByLongAddressRequest request)
         {
             AddressSearchService.AddressResult result;
-            if (!IsRdSapSurvey)
-                result = await myAddressService.GetLongAddressL(request);
-            else
-                result = await myAddressService.GetLongAddress(request);
+            try
+            {
+                if (!IsRdSapSurvey)
+                    result = await myAddressService.GetLongAddressL(request);
+                else
+                    result = await myAddressService.GetLongAddress(request);
+            }
+            catch (Exception ex)
+            {
+                Device.BeginInvokeOnMainThread(() =>
+                {
+                    ScreenBusy = false;
+                    DisplayAlert("Address Search", ex.Message, "OK");
+                });
+                return;
+            }
             AddressSearchServiceOnSearchByLongAddressCompleted(result);
         }
 
