@@ -113,11 +113,12 @@ namespace RSAP.Services
             };
 
             var uri = new Uri(string.Format(urlToPost, string.Empty));
+            HttpResponseMessage response = null;
 
             try
             {
 
-                var response = await client.PostAsync(uri, content);
+                response = await client.PostAsync(uri, content);
                 var returnResult = await response.Content.ReadAsStringAsync();
                 if (returnResult != null)
                 {
@@ -128,6 +129,12 @@ namespace RSAP.Services
             catch (Exception e)
             {
                 Console.WriteLine(e);
+            }
+            finally
+            {
+                response?.Dispose();
+                content.Dispose();
+                client.Dispose();
             }
 
             return null;
