@@ -141,7 +141,16 @@ namespace RSAP.UI.Controls
         {
             InitializeComponent();
             ImgImage3.WidthRequest = 24;
-            MyTheme.ThemeUpdated += new MyThemes.UpdateTheme(UpdateTheme);
+        }
+
+        protected override void OnParentSet()
+        {
+            base.OnParentSet();
+            MyTheme.ThemeUpdated -= new MyThemes.UpdateTheme(UpdateTheme);
+            if (Parent != null)
+            {
+                MyTheme.ThemeUpdated += new MyThemes.UpdateTheme(UpdateTheme);
+            }
         }
 
         private void BtnButton_OnClicked(object sender, EventArgs e)
