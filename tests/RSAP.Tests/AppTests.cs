@@ -124,6 +124,16 @@ namespace RSAP.Tests
             Assert.Empty(login.Navigation.ModalStack);
         }
 
+        // Login with the username never filled reports the failed login.
+        [Fact]
+        public void LoginWithNoUsernameReportsTheFailedLogin()
+        {
+            var login = Start();
+            LogIn(login, null, "Password1", "LoginButton");
+            Until(() => Find<Label>(login, "lblError").IsVisible);
+            Assert.Empty(login.Navigation.ModalStack);
+        }
+
         [Fact]
         public void OnlineLoginThenANewSurveyIsSavedOnline()
         {

@@ -132,7 +132,7 @@ namespace RSAP.UI
             }
             else
             {
-                txtUsername.Text = txtUsername.Text.Trim();
+                txtUsername.Text = (txtUsername.Text ?? "").Trim();
                 //If we are busy return
                 if (ScreenBusy) return;
 
