@@ -63,6 +63,7 @@ namespace RSAP.UI.MainMenuPages
                 myBusyIndicator.IsVisible = true;
 
 
+                melnemexSevice.ServiceClient.Get_Survey_DetailsCompleted -= ServiceClient_Get_Survey_DetailsCompleted;
                 melnemexSevice.ServiceClient.Get_Survey_DetailsCompleted += ServiceClient_Get_Survey_DetailsCompleted;
                 melnemexSevice.ServiceClient.Get_Survey_DetailsAsync(TxtRDSAPID.Text, melnemexSevice.ServiceSecurity);
             }
@@ -86,6 +87,7 @@ namespace RSAP.UI.MainMenuPages
                     };
 
                     myBusyIndicator.IsVisible = true;
+                    downloadService.ServiceClient.XMLDownloadCompleted -= ServiceClient_XMLDownloadCompleted;
                     downloadService.ServiceClient.XMLDownloadCompleted += ServiceClient_XMLDownloadCompleted;
                     downloadService.ServiceClient.XMLDownloadAsync(srvData);
                 }
@@ -105,6 +107,8 @@ namespace RSAP.UI.MainMenuPages
                     xmlTypeSelector.Disappearing += SurveyTypeSelected;
                     await PopupNavigation.Instance.PushAsync(xmlTypeSelector);
                 }
+                else myBusyIndicator.IsVisible = false;
+                if (e.Error != null) await DisplayAlert("Opening Survey", e.Error.Message, "OK");
                 if (e.Error == null && e.Result != null && e.Result.Errors != null && e.Result.Errors.Count() > 0) DisplayAlert("Opening Survey", e.Result.Errors[0].ErrorText, "OK");
             });
         }
@@ -178,11 +182,11 @@ namespace RSAP.UI.MainMenuPages
                 var result = await FilePickerService.PickAsync();
                 if (result != null)
                 {
-                    var stream = await result.OpenReadAsync();
                     MemoryStream ms = new MemoryStream();
-                    stream.CopyTo(ms);
+                    using (var stream = await result.OpenReadAsync())
+                        stream.CopyTo(ms);
                     byte[] myBynary = ms.ToArray();
-                    if (stream.Length > 0)
+                    if (myBynary.Length > 0)
                     {
                         string fileString = "";
                         try
