@@ -104,7 +104,7 @@ namespace RSAP.UI.MainMenuPages
             }
 
             // Clearing IsBusy after the list is rebuilt is what lets the next GetData run.
-            showMore.NewsTitle = "No More News...";
+            showMore.NewsTitle = e.Error == null ? "No More News..." : "Unable To Load News...";
             Items.Add(showMore);
             IsBusy = false;
         }
