@@ -143,7 +143,10 @@ namespace RSAP.UI.MainMenuPages
                     message.BodyFormat = EmailBodyFormat.Html;
                 await Email.ComposeAsync(message);
                 }
-            catch { }
+            catch (Exception ex)
+            {
+                ProcessError(ex.Message);
+            }
 
         }
 
