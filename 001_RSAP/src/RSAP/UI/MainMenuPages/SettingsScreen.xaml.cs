@@ -143,6 +143,7 @@ namespace RSAP.UI.MainMenuPages
                 return;
             }
             var evalUserId = SharedFunctions.TryCast<int>(MelnemexService.Instance.myUserDetails.ID);
+            MelnemexService.Instance.ServiceClient.Change_PasswordCompleted -= ServiceClient_Change_PasswordCompleted;
             MelnemexService.Instance.ServiceClient.Change_PasswordCompleted += ServiceClient_Change_PasswordCompleted;
             MelnemexService.Instance.ServiceClient.Change_PasswordAsync(evalUserId, txtNewPass.Text, MelnemexService.Instance.ServiceSecurity);
         }
