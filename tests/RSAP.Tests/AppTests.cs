@@ -146,6 +146,17 @@ namespace RSAP.Tests
             Until(() => master.GetCurrentSurvey()?.General.RdSapID > 0);
         }
 
+        // A new survey saved locally twice keeps one entry in the local list.
+        [Fact]
+        public void ANewSurveySavedLocallyTwiceKeepsOneLocalEntry()
+        {
+            var master = NewEpcOffline();
+            var save = typeof(MasterScreen).GetMethod("SaveLocally", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            save.Invoke(master, null);
+            save.Invoke(master, null);
+            Assert.Single(LocalData.Instance.LocalUserDetails.LocalSurveys, l => l.SurveyGUID == master.GetCurrentSurvey().Info.GUID);
+        }
+
         // Filling the dimensions of a new EPC turns its Age & Dimensions flag from red to amber.
         [Fact]
         public void FillingTheDimensionsOfANewEpcTurnsItsAgeFlagFromRedToAmber()

@@ -53,6 +53,11 @@ namespace RSAP.UI {
         /// </summary>
         private Survey_Class CopiedSurvey;
         /// <summary>
+        /// Survey sent by SaveOnline, kept so its completion acts on that survey even if another
+        /// one is shown by then.
+        /// </summary>
+        private Survey_Class mySavingSurvey;
+        /// <summary>
         /// Stored session whose OpenSurveys list is kept in step with the dwelling menus: each open
         /// adds to both and each close removes from both.
         /// </summary>
@@ -298,6 +303,7 @@ namespace RSAP.UI {
                 // NewSurvey 1234 sets RdSapID to 1234, while 0 or no result keeps the current id.
                 if (e.Result != null && e.Result.NewSurvey > 0) myCurrentSurvey.General.RdSapID = e.Result.NewSurvey;
                 try {
+                    MelnemexService.Instance.ServiceClient.Upload_Survey_NotesCompleted -= GetNotesCompleted;
                     MelnemexService.Instance.ServiceClient.Upload_Survey_NotesCompleted += GetNotesCompleted;
                     // Notes are read by the id just set, so this must follow the id update.
                     MelnemexService.Instance.ServiceClient.Upload_Survey_NotesAsync(myCurrentSurvey,
@@ -851,8 +857,9 @@ namespace RSAP.UI {
             catch {
             }
 
+            mySavingSurvey = myCurrentSurvey;
             MelnemexService.Instance.ServiceClient.Upload_SurveyCompleted += SurveyUploaded;
-            MelnemexService.Instance.ServiceClient.Upload_SurveyAsync(myCurrentSurvey,
+            MelnemexService.Instance.ServiceClient.Upload_SurveyAsync(mySavingSurvey,
                 MelnemexService.Instance.ServiceSecurity);
         }
 
@@ -870,14 +877,20 @@ namespace RSAP.UI {
         /// </summary>
         private void ProcessSurveyUploaded(Upload_SurveyCompletedEventArgs e) {
             if (e == null || e.Error != null) {
-                DisplayAlert("Saving Survey Online", e.Error.Message, "OK");
+                DisplayAlert("Saving Survey Online", e?.Error?.Message, "OK");
+                try {
+                    if (myNav.Navigation.NavigationStack.Contains(myLoadingPage)) myNav.Navigation.RemovePage(myLoadingPage);
+                }
+                catch (Exception) {
+                }
             }
             else {
-                if (e.Result != null && e.Result.NewSurvey > 0) myCurrentSurvey.General.RdSapID = e.Result.NewSurvey;
+                if (e.Result != null && e.Result.NewSurvey > 0) mySavingSurvey.General.RdSapID = e.Result.NewSurvey;
                 try {
+                    MelnemexService.Instance.ServiceClient.Upload_Survey_NotesCompleted -= GetNotesCompleted;
                     MelnemexService.Instance.ServiceClient.Upload_Survey_NotesCompleted += GetNotesCompleted;
-                    MelnemexService.Instance.ServiceClient.Upload_Survey_NotesAsync(myCurrentSurvey,
-                        Globals.GetNotes(myCurrentSurvey.General.RdSapID), MelnemexService.Instance.ServiceSecurity);
+                    MelnemexService.Instance.ServiceClient.Upload_Survey_NotesAsync(mySavingSurvey,
+                        Globals.GetNotes(mySavingSurvey.General.RdSapID), MelnemexService.Instance.ServiceSecurity);
 
                     // The else pairs with the inner test: a blank error message shows the success
                     // alert, while a null result shows no alert at all.
@@ -894,12 +907,12 @@ namespace RSAP.UI {
 
                     #region newsurvey
 
-                    LocalData.Instance.LocalUserDetails.ActiveSession.UpdateCheckList(myCurrentSurvey,
+                    LocalData.Instance.LocalUserDetails.ActiveSession.UpdateCheckList(mySavingSurvey,
                         false);
 
-                    if (!string.IsNullOrWhiteSpace(myCurrentSurvey.Info.GUID))
-                        LocalData.Instance.UpdateDeviceImages(myCurrentSurvey.Info.GUID,
-                            myCurrentSurvey.General.RdSapID);
+                    if (!string.IsNullOrWhiteSpace(mySavingSurvey.Info.GUID))
+                        LocalData.Instance.UpdateDeviceImages(mySavingSurvey.Info.GUID,
+                            mySavingSurvey.General.RdSapID);
 
 
 
@@ -927,11 +940,8 @@ namespace RSAP.UI {
 
 
             var newSurvey = false;
-            // Matches an entry by GUID, but only when no local entry has the current survey's id;
-            // when one does, the lookup returns null and a new entry is added.
+            // Matches an entry by GUID; when none matches, a new entry is added.
             var myLocalSurvey = LocalData.Instance.LocalUserDetails.LocalSurveys.Where(c =>
-                !LocalData.Instance.LocalUserDetails.LocalSurveys.Where(o => o.RDSAPID == myCurrentSurvey.General.RdSapID)
-                    .Select(o => o.RDSAPID).Contains(myCurrentSurvey.General.RdSapID) &&
                 c.SurveyGUID == myCurrentSurvey.Info.GUID).FirstOrDefault();
 
             if (myLocalSurvey == null) {
