@@ -70,6 +70,8 @@ namespace RSAP.UI.MenuControls
 			Device.BeginInvokeOnMainThread(() =>
 			{
 				ItemSurveys_OnButtonClicked(ItemDwelling);
+				foreach (var oldItem in menuItems)
+					GrdRdSapSurvey.Children.Remove(oldItem);
 				menuItems.Clear();
 				menuItems = GetMenuItems();
 				ValidationController.ValidateSurvey();
