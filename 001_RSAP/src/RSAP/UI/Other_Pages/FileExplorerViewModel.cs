@@ -155,6 +155,9 @@ namespace RSAP.UI.Other_Pages
                     DirLast = DirLast + DirectorySeparator;
             }
 
+            if (DirLast == "" && DirectoryList.Count() > 1)
+                DirLast = DirectorySeparator.ToString();
+
             return DirLast;
         }
 
