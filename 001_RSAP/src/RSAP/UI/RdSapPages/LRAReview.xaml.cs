@@ -96,6 +96,7 @@ namespace RSAP.UI.RdSapPages
             if (e.Error != null)
             {
                 DisplayAlert("Result", e.Error.Message, "OK");
+                BtnAccept.IsEnabled = true;
             }
             else if (e.Result.Errors.Count > 0)
             {
@@ -199,7 +200,7 @@ namespace RSAP.UI.RdSapPages
             }
             catch (Exception ex)
             {
-                DisplayAlert("Saving To OSA", "Saving To OSA Failed: " + ex.Message, "OK");
+                Device.BeginInvokeOnMainThread(() => DisplayAlert("Saving To OSA", "Saving To OSA Failed: " + ex.Message, "OK"));
             }
         }
 
@@ -219,8 +220,13 @@ namespace RSAP.UI.RdSapPages
 
         private void ServiceClient_CreateLodgementCompleted(object sender, TrustmarkLodgementSvc.CreateLodgementCompletedEventArgs e)
         {
+            TrustmarkLodgementService.Instance.ServiceClient.CreateLodgementCompleted -= ServiceClient_CreateLodgementCompleted;
             try
             {
+                if (e.Error != null)
+                    Device.BeginInvokeOnMainThread(() => DisplayAlert("Saving To OSA", "Saving To OSA Failed: " + e.Error.Message, "OK"));
+                else if (!e.Result.Success)
+                    Device.BeginInvokeOnMainThread(() => DisplayAlert("Saving To OSA", "Saving To OSA Failed: " + e.Result.Message, "OK"));
             }
             catch (Exception)
             {
