@@ -77,7 +77,7 @@ namespace RSAP.UI.RdSapPages.Legionella
                     if (HotWaterViewModel.HasDefects == 1)
                     {
                         HotWaterViewModel.ShowDefectControl(this, GrdMain);
-                        return;
+                        break;
                     }
                     else
                     {
