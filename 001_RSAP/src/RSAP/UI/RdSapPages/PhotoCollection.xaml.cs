@@ -140,7 +140,9 @@ namespace RSAP.UI.RdSapPages
 
 					var insertIndex = TblSectionMandatory.IndexOf(advRec) + 1;
 
-					TblSectionMandatory.Insert(insertIndex, new PhotoControlViewCell(CurrentSurvey, photoSlotToCheck, photoSlotToCheck));
+					var insertedControl = new PhotoControlViewCell(CurrentSurvey, photoSlotToCheck, photoSlotToCheck);
+					insertedControl.Grid_Tapped += TapGestureRecogniser_OnTapped;
+					TblSectionMandatory.Insert(insertIndex, insertedControl);
 				}
 			}
 			else
