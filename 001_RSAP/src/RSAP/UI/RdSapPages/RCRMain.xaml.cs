@@ -73,7 +73,8 @@ namespace RSAP.UI.RdSapPages
             if (CurrentSurvey.RetrofitData.HeritageType == (int)RetrofitEnums.HeritageType.Protected ||
                 CurrentSurvey.RetrofitData.HeritageType == (int)RetrofitEnums.HeritageType.Traditional_Build__OB__Pre_1919_or_Solid_Wall_CB_)
             {
-                Children.Add(HistoricSignificance);
+                if (!Children.Contains(HistoricSignificance))
+                    Children.Add(HistoricSignificance);
                 HistoricSignificance.ValidateScreen();
             }
             else
