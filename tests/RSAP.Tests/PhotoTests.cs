@@ -170,6 +170,20 @@ namespace RSAP.Tests
             Assert.True(app.Wait(TimeSpan.FromSeconds(60)), "The app stopped answering");
         }
 
+        // The photos of a survey open over a picture group stored without a survey GUID (made for a
+        // survey that had none) under the same RdSAP ID.
+        [Fact]
+        public void PhotosOpenOverAPictureGroupStoredWithoutAGuid()
+        {
+            var master = AppTests.NewEpcOffline();
+            var survey = master.GetCurrentSurvey();
+            survey.General.RdSapID = 424242;
+            survey.Info.GUID = Guid.NewGuid().ToString();
+            LocalData.Instance.LocalUserDetails.DeviceImages.Insert(0, new LocalPictures { SurveyGUID = null, RDSAPID = survey.General.RdSapID });
+            master.GetDwellingMenu(survey).OpenPageWithoutClick(RSAP.UI.Controls.MenuItem.ActionType.PhotoCollection);
+            AppTests.Until(() => master.GetNavigation().CurrentPage is RSAP.UI.RdSapPages.PhotoCollection);
+        }
+
         // Puts an APP1 Exif segment (IFD0 with DateTime and the Exif and GPS pointers) after SOI.
         static byte[] WithExif(byte[] jpeg, bool little)
         {

@@ -34,13 +34,13 @@ namespace RSAP.Classes
                 var localImages = GetLocalImageDetails();
                 foreach (var image in localImages)
                 {
-                    if (LocalData.Instance.LocalUserDetails.DeviceImages.FirstOrDefault(k => k.SurveyGUID.Equals(GUID) && k.Pictures.FirstOrDefault(a => a.ImageName == image.myImageName) != null) != null)
+                    if (LocalData.Instance.LocalUserDetails.DeviceImages.FirstOrDefault(k => k.SurveyGUID == GUID && k.Pictures.FirstOrDefault(a => a.ImageName == image.myImageName) != null) != null)
                     {
                         continue;
                     }
                     var picture = new Picture { ImageName = image.myImageName, ImageType = image.myLabel, Notes = image.myNotes, IsUploaded = false };
-                    if (LocalData.Instance.LocalUserDetails.DeviceImages.Any(k => k.SurveyGUID.Equals(GUID)))
-                        LocalData.Instance.LocalUserDetails.DeviceImages.First(k => k.SurveyGUID.Equals(GUID)).Pictures.Add(picture);
+                    if (LocalData.Instance.LocalUserDetails.DeviceImages.Any(k => k.SurveyGUID == GUID))
+                        LocalData.Instance.LocalUserDetails.DeviceImages.First(k => k.SurveyGUID == GUID).Pictures.Add(picture);
                 }
             }
             catch (Exception x)

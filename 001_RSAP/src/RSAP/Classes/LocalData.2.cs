@@ -282,7 +282,7 @@ namespace RSAP.Classes
         public void UpdateDeviceImages(string guid, int RDSAPID)
         {
             var result =
-                LocalUserDetails.DeviceImages.Where(b => b.SurveyGUID.Equals(guid)).FirstOrDefault();
+                LocalUserDetails.DeviceImages.Where(b => b.SurveyGUID == guid).FirstOrDefault();
             if (result != null)
                 result.RDSAPID = RDSAPID;
             SaveLocalUserDetails();

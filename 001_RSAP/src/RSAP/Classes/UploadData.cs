@@ -311,7 +311,7 @@ namespace RSAP.Classes
             //Check Images Device List
             var imageObject =
                 (from b in LocalData.Instance.LocalUserDetails.DeviceImages.ToList()
-                 where b.SurveyGUID.Equals(guid) || (b.RDSAPID > 0 && b.RDSAPID.Equals(rdSapId))
+                 where b.SurveyGUID == guid || (b.RDSAPID > 0 && b.RDSAPID.Equals(rdSapId))
                  select b).FirstOrDefault();
 
             if (imageObject == null || imageObject.Pictures.Count <= 0)
@@ -347,7 +347,7 @@ namespace RSAP.Classes
             //Check Images Device List
             var imageObject =
                 (from b in LocalData.Instance.LocalUserDetails.DeviceImages.ToList()
-                 where b.SurveyGUID.Equals(guid) || (b.RDSAPID > 0 && b.RDSAPID.Equals(rdSapId))
+                 where b.SurveyGUID == guid || (b.RDSAPID > 0 && b.RDSAPID.Equals(rdSapId))
                  select b).FirstOrDefault();
 
             if (imageObject == null || imageObject.Pictures.Count <= 0)
@@ -1322,15 +1322,14 @@ namespace RSAP.Classes
                 var myImages = LocalData.Instance.LocalUserDetails.DeviceImages.ToList();
 
                 // The group is found by the survey GUID or by a positive RDSAPID. If none is
-                // found, or the found group has a blank GUID, a new group is created and added; a
-                // blank group stays in place.
+                // found, a new group is created and added; a found group with a blank GUID takes
+                // the survey's.
                 var myLocalPictures =
                     (from b in myImages
-                     where b.SurveyGUID.Equals(mySurvey.Info.GUID) || (b.RDSAPID > 0 && b.RDSAPID.Equals(mySurvey.General.RdSapID))
+                     where b.SurveyGUID == mySurvey.Info.GUID || (b.RDSAPID > 0 && b.RDSAPID.Equals(mySurvey.General.RdSapID))
                      select b).FirstOrDefault();
 
-                if (myLocalPictures == null ||
-                    string.IsNullOrWhiteSpace(myLocalPictures.SurveyGUID))
+                if (myLocalPictures == null)
                 {
                     myLocalPictures = new LocalPictures
                     {
@@ -1339,6 +1338,8 @@ namespace RSAP.Classes
                     };
                     LocalData.Instance.LocalUserDetails.DeviceImages.Add(myLocalPictures);
                 }
+                else if (string.IsNullOrWhiteSpace(myLocalPictures.SurveyGUID))
+                    myLocalPictures.SurveyGUID = mySurvey.Info.GUID;
 
                 // The dwelling for this survey is validated and refreshed here, before the merge,
                 // and every open survey is validated again after it.
@@ -1351,7 +1352,7 @@ namespace RSAP.Classes
 
                 // When the group was matched by RDSAPID under a different GUID, the survey adopts
                 // the group's GUID so folder paths and later lookups agree.
-                if (!myLocalPictures.SurveyGUID.Equals(mySurvey.Info.GUID))
+                if (myLocalPictures.SurveyGUID != mySurvey.Info.GUID)
                     mySurvey.Info.GUID = myLocalPictures.SurveyGUID;
 
                 foreach (var imageItem in e.Result)
@@ -1488,11 +1489,10 @@ namespace RSAP.Classes
 
                 var myLocalDocs =
                     (from b in myFiles
-                     where b.SurveyGUID.Equals(mySurvey.Info.GUID) || (b.RDSAPID > 0 && b.RDSAPID.Equals(mySurvey.General.RdSapID))
+                     where b.SurveyGUID == mySurvey.Info.GUID || (b.RDSAPID > 0 && b.RDSAPID.Equals(mySurvey.General.RdSapID))
                      select b).FirstOrDefault();
 
-                if (myLocalDocs == null ||
-                    string.IsNullOrWhiteSpace(myLocalDocs.SurveyGUID))
+                if (myLocalDocs == null)
                 {
                     myLocalDocs = new LocalSupportingDocs
                     {
@@ -1501,8 +1501,10 @@ namespace RSAP.Classes
                     };
                     LocalData.Instance.LocalUserDetails.DeviceFiles.Add(myLocalDocs);
                 }
+                else if (string.IsNullOrWhiteSpace(myLocalDocs.SurveyGUID))
+                    myLocalDocs.SurveyGUID = mySurvey.Info.GUID;
 
-                if (!myLocalDocs.SurveyGUID.Equals(mySurvey.Info.GUID))
+                if (myLocalDocs.SurveyGUID != mySurvey.Info.GUID)
                     mySurvey.Info.GUID = myLocalDocs.SurveyGUID;
 
                 foreach (var FileItem in e.Result)

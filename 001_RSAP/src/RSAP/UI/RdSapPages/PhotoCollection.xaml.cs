@@ -52,7 +52,7 @@ namespace RSAP.UI.RdSapPages
 			OnPropertyChanged("planUpControl");
 
 			myLocalPictures = (from b in LocalData.Instance.LocalUserDetails.DeviceImages
-							   where b.SurveyGUID.Equals(currentSurvey.Info.GUID) ||
+							   where b.SurveyGUID == currentSurvey.Info.GUID ||
 									 (b.RDSAPID > 0 && b.RDSAPID.Equals(CurrentSurvey.General.RdSapID))
 							   select b).FirstOrDefault();
 

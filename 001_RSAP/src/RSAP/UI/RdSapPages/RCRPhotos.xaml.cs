@@ -39,12 +39,16 @@ namespace RSAP.UI.RdSapPages
             var guid = CurrentSurvey.Info.GUID;
 
             var images = LocalData.Instance.LocalUserDetails.DeviceImages;
-            myLocalPictures = images.Where(r => r.SurveyGUID.Equals(guid) || (r.RDSAPID > 0 && r.RDSAPID.Equals(CurrentSurvey.General.RdSapID)))
+            myLocalPictures = images.Where(r => guid.Equals(r.SurveyGUID) || (r.RDSAPID > 0 && r.RDSAPID.Equals(CurrentSurvey.General.RdSapID)))
                 .FirstOrDefault();
-            if (myLocalPictures == null || string.IsNullOrWhiteSpace(myLocalPictures.SurveyGUID))
+            if (myLocalPictures == null)
             {
                 myLocalPictures = new LocalPictures { SurveyGUID = guid, RDSAPID = CurrentSurvey.General.RdSapID };
                 LocalData.Instance.LocalUserDetails.DeviceImages.Add(myLocalPictures);
+            }
+            else if (string.IsNullOrWhiteSpace(myLocalPictures.SurveyGUID))
+            {
+                myLocalPictures.SurveyGUID = guid;
             }
 
             if (!myLocalPictures.SurveyGUID.Equals(guid))

@@ -167,19 +167,23 @@ namespace RSAP.UI.RdSapPages
 
             //Retrieve local file pictures
 
-            myLocalPictures = LocalData.Instance.LocalUserDetails.DeviceImages.Where(b => b.SurveyGUID.Equals(CurrentSurvey.Info.GUID) 
+            myLocalPictures = LocalData.Instance.LocalUserDetails.DeviceImages.Where(b => b.SurveyGUID == CurrentSurvey.Info.GUID 
                 || (b.RDSAPID > 0 && b.RDSAPID.Equals(CurrentSurvey.General.RdSapID))).FirstOrDefault();
 
 
-            if (myLocalPictures == null || string.IsNullOrWhiteSpace(myLocalPictures.SurveyGUID))
+            if (myLocalPictures == null)
             {
                 myLocalPictures = new LocalPictures { SurveyGUID = CurrentSurvey.Info.GUID, RDSAPID = CurrentSurvey.General.RdSapID };
                 LocalData.Instance.LocalUserDetails.DeviceImages.Add(myLocalPictures);
             }
+            else if (string.IsNullOrWhiteSpace(myLocalPictures.SurveyGUID))
+            {
+                myLocalPictures.SurveyGUID = CurrentSurvey.Info.GUID;
+            }
 
             var b1 = LocalData.Instance.LocalUserDetails.DeviceImages;
 
-            myLocalPictures = b1.Where(b => b.SurveyGUID.Equals(guid) || (b.RDSAPID > 0 && b.RDSAPID.Equals(CurrentSurvey.General.RdSapID))).FirstOrDefault();
+            myLocalPictures = b1.Where(b => b.SurveyGUID == guid || (b.RDSAPID > 0 && b.RDSAPID.Equals(CurrentSurvey.General.RdSapID))).FirstOrDefault();
 
             return (myLocalPictures != null && myLocalPictures.Pictures.Any()) ? true : false;
         }

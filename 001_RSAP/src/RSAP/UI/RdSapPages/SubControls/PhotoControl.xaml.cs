@@ -149,12 +149,16 @@ namespace RSAP.UI.RdSapPages.SubControls
             }
 
             myLocalPictures = LocalData.Instance.LocalUserDetails.DeviceImages
-                .Where(b => b.SurveyGUID.Equals(CurrentSurvey.Info.GUID) || b.RDSAPID > 0 && b.RDSAPID.Equals(CurrentSurvey.General.RdSapID)).FirstOrDefault();
+                .Where(b => b.SurveyGUID == CurrentSurvey.Info.GUID || b.RDSAPID > 0 && b.RDSAPID.Equals(CurrentSurvey.General.RdSapID)).FirstOrDefault();
 
-            if (myLocalPictures == null || string.IsNullOrWhiteSpace(myLocalPictures.SurveyGUID))
+            if (myLocalPictures == null)
             {
                 myLocalPictures = new LocalPictures { SurveyGUID = CurrentSurvey.Info.GUID, RDSAPID = CurrentSurvey.General.RdSapID };
                 LocalData.Instance.LocalUserDetails.DeviceImages.Add(myLocalPictures);
+            }
+            else if (string.IsNullOrWhiteSpace(myLocalPictures.SurveyGUID))
+            {
+                myLocalPictures.SurveyGUID = CurrentSurvey.Info.GUID;
             }
 
             // need to just make sure the right Survey GUID has been created since the above suits the summary item file (which may or may not be downloaded when displaying list)

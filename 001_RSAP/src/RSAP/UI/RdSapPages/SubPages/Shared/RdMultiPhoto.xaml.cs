@@ -163,12 +163,16 @@ namespace RSAP.UI.RdSapPages.SubPages.Shared
                 CurrentSurvey.Info.GUID = Guid.NewGuid().ToString();
             }
 
-            myLocalPictures = LocalData.Instance.LocalUserDetails.DeviceImages.Where(p => p.SurveyGUID.Equals(CurrentSurvey.Info.GUID) || (p.RDSAPID > 0 && p.RDSAPID.Equals(CurrentSurvey.General.RdSapID))).FirstOrDefault();
+            myLocalPictures = LocalData.Instance.LocalUserDetails.DeviceImages.Where(p => p.SurveyGUID == CurrentSurvey.Info.GUID || (p.RDSAPID > 0 && p.RDSAPID.Equals(CurrentSurvey.General.RdSapID))).FirstOrDefault();
 
-            if (myLocalPictures == null || String.IsNullOrWhiteSpace(myLocalPictures.SurveyGUID))
+            if (myLocalPictures == null)
             {
                 myLocalPictures = new LocalPictures { SurveyGUID = CurrentSurvey.Info.GUID, RDSAPID = CurrentSurvey.General.RdSapID };
                 LocalData.Instance.LocalUserDetails.DeviceImages.Add(myLocalPictures);
+            }
+            else if (String.IsNullOrWhiteSpace(myLocalPictures.SurveyGUID))
+            {
+                myLocalPictures.SurveyGUID = CurrentSurvey.Info.GUID;
             }
 
             if(!myLocalPictures.SurveyGUID.Equals(CurrentSurvey.Info.GUID))
