@@ -85,6 +85,7 @@ namespace RSAP.UI.RdSapPages
             if (e.Error != null)
             {
                 DisplayAlert("Result", e.Error.Message, "OK");
+                BtnAccept.IsEnabled = true;
             }
             else if (e.Result.Errors.Count > 0)
             {
@@ -188,7 +189,7 @@ namespace RSAP.UI.RdSapPages
             }
             catch (Exception e)
             {
-                DisplayAlert("Saving To OSA", "Saving To OSA Failed: " + e.Message, "OK");
+                Device.BeginInvokeOnMainThread(() => DisplayAlert("Saving To OSA", "Saving To OSA Failed: " + e.Message, "OK"));
             }
         }
 
@@ -216,6 +217,15 @@ namespace RSAP.UI.RdSapPages
         {
             try
             {
+                TrustmarkLodgementService.Instance.ServiceClient.CreateLodgementCompleted -= ServiceClient_CreateLodgementCompleted;
+                if (e.Error != null)
+                {
+                    Device.BeginInvokeOnMainThread(() => DisplayAlert("Saving To OSA", "Saving To OSA Failed: " + e.Error.Message, "OK"));
+                }
+                else if (!e.Result.Success)
+                {
+                    Device.BeginInvokeOnMainThread(() => DisplayAlert("Saving To OSA", "Saving To OSA Failed: " + e.Result.Message, "OK"));
+                }
 
             }
             catch (Exception)

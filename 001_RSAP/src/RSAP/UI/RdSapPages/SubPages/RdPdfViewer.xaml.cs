@@ -243,10 +243,10 @@ namespace RSAP.UI.RdSapPages.SubPages
             try
             {
                 //  only report when saving has failed
-                if (e.Result != null && e.Cancelled == false && e.Error == null)
+                if (e.Result != null && e.Cancelled == false && e.Error == null && e.Result.Success)
                     return;
 
-                DisplayAlert("Saving To OSA", "Saving To OSA Failed: " + e.Error.Message, "OK");
+                DisplayAlert("Saving To OSA", "Saving To OSA Failed: " + (e.Error?.Message ?? e.Result.Message), "OK");
             }
             catch (Exception ex)
             {
