@@ -17,6 +17,7 @@ namespace RSAP.UI.RdSapPages
         Survey_Class CurrentSurvey;
         LocalPictures myLocalPictures;
         List<Image> FloorPlanImages;
+        bool uploadPending;
         #region Constructor
         public RdPlanUpFloorPlans(Survey_Class currentSurvey)
         {
@@ -29,7 +30,7 @@ namespace RSAP.UI.RdSapPages
 
             if (LocalImagesExist())
                 loadLocalImages();
-            else if (!string.IsNullOrEmpty(CurrentSurvey.Info.UploadedPlanUpID))
+            if (!FloorPlanImages.Any() && !string.IsNullOrEmpty(CurrentSurvey.Info.UploadedPlanUpID))
                 GetFloorPlans();
 
             if (!FloorPlanImages.Any())
@@ -132,7 +133,10 @@ namespace RSAP.UI.RdSapPages
                 }
             }
 
-            catch { }
+            catch (Exception ex)
+            {
+                DisplayAlert("Image Load Error", ex.Message, Strings.OK);
+            }
         }
 
         private bool AddImageToCollection(ImageSource myImage)
@@ -198,8 +202,25 @@ namespace RSAP.UI.RdSapPages
 
             PlanUpService.PlanUp.PlanUpTransferCompletedEvent -= PlanUpTransferCompleted;
             PlanUpService.PlanUp.PlanUpTransferCompletedEvent += PlanUpTransferCompleted;
+            uploadPending = true;
 
             DependencyService.Get<IPlanUp>().RequestPlanUpUpload(uploadRequest);
+        }
+
+        protected override void OnAppearing()
+        {
+            base.OnAppearing();
+            if (uploadPending)
+            {
+                PlanUpService.PlanUp.PlanUpTransferCompletedEvent -= PlanUpTransferCompleted;
+                PlanUpService.PlanUp.PlanUpTransferCompletedEvent += PlanUpTransferCompleted;
+            }
+        }
+
+        protected override void OnDisappearing()
+        {
+            PlanUpService.PlanUp.PlanUpTransferCompletedEvent -= PlanUpTransferCompleted;
+            base.OnDisappearing();
         }
 
         private void PlanUpTransferCompleted(object sender, PlanUpService.PlanUpTransferCompletedEventArgs e)
@@ -243,20 +264,29 @@ namespace RSAP.UI.RdSapPages
             }
         }
 
-        private void GetFloorPlans()
+        private async void GetFloorPlans()
         {
             ImageSource imageSource = new UriImageSource { Uri = new Uri($"https://get.planup.co.uk/{CurrentSurvey.Info.UploadedPlanUpID}-8x11-all-epc.jpg") };
-            HttpClient httpClient = new HttpClient();
 
             //add to display list
             AddImageToCollection(imageSource);
 
-            //get data from uri
-            byte[] bytes = httpClient.GetByteArrayAsync(((UriImageSource)imageSource).Uri).Result ?? new byte[0];
+            try
+            {
+                using (HttpClient httpClient = new HttpClient())
+                {
+                    //get data from uri
+                    byte[] bytes = await httpClient.GetByteArrayAsync(((UriImageSource)imageSource).Uri) ?? new byte[0];
 
-            //save to local if data returned
-            if (bytes.Length != 0)
-                SavePlansToLocal(bytes, "Floor Plans 1");
+                    //save to local if data returned
+                    if (bytes.Length != 0)
+                        SavePlansToLocal(bytes, "Floor Plans 1");
+                }
+            }
+            catch (Exception ex)
+            {
+                DisplayAlert("Floor Plan Error", ex.Message, Strings.OK);
+            }
         }
 
         private void DisplayFloorPlans()
