@@ -291,7 +291,7 @@ namespace RSAP.UI.RdSapPages
             BtnCsvExport2.IsEnabled = true;
             BtnCsvExportAppendixQ.IsEnabled = true;
             BtnSurveyNotes.IsEnabled = true;
-            btnOsaButton.IsEnabled = true;
+            btnOsaButton.IsEnabled = CurrentSurvey.Info.Success == 1;
             
             BtnViewEpr.IsEnabled = CurrentSurvey.Info.SurveyType == (int) SurveyObjectEnums.SurveyType.EPR ||
                                    CurrentSurvey.Info.SurveyType == (int) SurveyObjectEnums.SurveyType.RAR;
