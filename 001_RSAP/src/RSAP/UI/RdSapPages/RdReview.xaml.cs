@@ -193,18 +193,22 @@ namespace RSAP.UI.RdSapPages {
                     });
                 }
                 else {
-                    if (e.Result.Errors != null && e.Result.Errors.Count > 0)
-                        DisplayAlert("Error", e.Result.Errors[0].ErrorText, "OK");
-                    else
-                        DisplayAlert("Error", "There was an error while saving XML file", "OK");
+                    Device.BeginInvokeOnMainThread(() => {
+                        if (e.Result.Errors != null && e.Result.Errors.Count > 0)
+                            DisplayAlert("Error", e.Result.Errors[0].ErrorText, "OK");
+                        else
+                            DisplayAlert("Error", "There was an error while saving XML file", "OK");
+                    });
                 }
             }catch {
                 Device.BeginInvokeOnMainThread(() => {
-                    DisplayAlert("Error", "There was an error while saving XML file", "OK");
+                    DisplayAlert("Error", e.Error != null ? e.Error.Message : "There was an error while saving XML file", "OK");
                 });
             }
 
-            this.ScreenBusy = false;
+            Device.BeginInvokeOnMainThread(() => {
+                this.ScreenBusy = false;
+            });
 
         }
         #endregion
