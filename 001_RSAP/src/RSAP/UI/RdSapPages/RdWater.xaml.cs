@@ -111,6 +111,7 @@ namespace RSAP.UI.RdSapPages
                 CurrentSurvey.WaterHeating.CylinderSize = 0;
                 PickerController.SetupPicker(PkrCylinderSize, cylinderSizeList.Keys.ToList(), 0);
             }
+            else PickerController.SetupPicker(PkrCylinderSize, cylinderSizeList.Keys.ToList(), cylinderSizeList.First(k => k.Value == CurrentSurvey.WaterHeating.CylinderSize).Key);
         }
 
         private void SetupWaterHeatingTypeList()
@@ -145,7 +146,7 @@ namespace RSAP.UI.RdSapPages
                         if (heatingSystem.SecondaryType == 4)
                         {
                             var boiler = PCDF.Instance.HeatPumps.Where(b => b.ID.Equals(heatingSystem.BoilerCode.ToString())).FirstOrDefault();
-                            return (!boiler.ServiceProvision.Equals(3));
+                            return (boiler == null || !boiler.ServiceProvision.Equals(3));
                         }
 
                         return true;
