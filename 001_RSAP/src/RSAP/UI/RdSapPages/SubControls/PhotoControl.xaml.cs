@@ -42,6 +42,9 @@ namespace RSAP.UI.RdSapPages.SubControls
 
             if (CurrentSurvey.Info.GUID == null)
                 return;
+            //Load previously stored images from the device if there are any
+            LoadDevicePictures();
+
             GUID = CurrentSurvey.Info.GUID;
 
             imageHelper = new ImageHelper(Tag, GUID);
@@ -49,8 +52,6 @@ namespace RSAP.UI.RdSapPages.SubControls
 
             CurrentStatus = PhotoEnums.ImageSyncStatus.NoStatus;
 
-            //Load previously stored images from the device if there are any
-            LoadDevicePictures();
             LaunchSyncTimer();
             SetCurrentImage();
         }
@@ -110,7 +111,7 @@ namespace RSAP.UI.RdSapPages.SubControls
             SetCurrentImage();
 
             //Start the sync process required
-            if (CurrentStatus == PhotoEnums.ImageSyncStatus.IsDownloading || CurrentStatus == PhotoEnums.ImageSyncStatus.IsUploading)
+            if (CurrentStatus == PhotoEnums.ImageSyncStatus.IsDownloading || CurrentStatus == PhotoEnums.ImageSyncStatus.IsUploading || CurrentStatus == PhotoEnums.ImageSyncStatus.IsUploadingAndDownloading)
                 UploadData.Instance.ProcessAll();
         }
 
