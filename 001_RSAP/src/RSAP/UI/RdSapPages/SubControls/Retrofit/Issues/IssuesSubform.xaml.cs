@@ -68,6 +68,14 @@ namespace RSAP.UI.RdSapPages.SubControls.Retrofit.Issues
             this.OnPropertyChanged("IssueHeader");
         }
 
+        protected override void OnParentSet()
+        {
+            base.OnParentSet();
+            this.Issue.PropertyChanged -= this.Issue_PropertyChanged;
+            if (this.Parent != null)
+                this.Issue.PropertyChanged += this.Issue_PropertyChanged;
+        }
+
         private void SetupPickers()
         {
             PickerController.SetupPicker(this.PkrActionRequired, RetrofitPickers.ActionBeforeRetrofits, Issue.PriorAction);
