@@ -11,7 +11,18 @@ namespace RSAP.UI.RdSapPages.SubControls
 	{
 		public RetrofitAirPermeabilityTest (RdSAP.Survey_Class currentSurvey, GridLength columnWidth) : base (currentSurvey, columnWidth)
 		{
-			CurrentSurvey.RetrofitData.PropertyChanged += RetrofitDataOnPropertyChanged;
+			var weakSelf = new WeakReference<RetrofitAirPermeabilityTest> (this);
+			var retrofitData = CurrentSurvey.RetrofitData;
+			PropertyChangedEventHandler handler = null;
+			handler = (s, e) =>
+			{
+				RetrofitAirPermeabilityTest self;
+				if (weakSelf.TryGetTarget (out self))
+					self.RetrofitDataOnPropertyChanged (s, e);
+				else
+					retrofitData.PropertyChanged -= handler;
+			};
+			retrofitData.PropertyChanged += handler;
 
 			RetrofitDataOnPropertyChanged (null, new PropertyChangedEventArgs ("AirPermeabilityTested"));
 		}
