@@ -13,7 +13,17 @@ namespace RSAP.UI.RdSapPages.SubControls
     {
         public RetrofitOccupancy(Survey_Class currentSurvey, GridLength columnWidth) : base(currentSurvey, columnWidth)
         {
-            currentSurvey.RetrofitData.Ventilation.PropertyChanged += VentilationChanged;
+            var weakSelf = new System.WeakReference<RetrofitOccupancy>(this);
+            var ventilation = currentSurvey.RetrofitData.Ventilation;
+            PropertyChangedEventHandler handler = null;
+            handler = (s, e) =>
+            {
+                if (weakSelf.TryGetTarget(out var self))
+                    self.VentilationChanged(s, e);
+                else
+                    ventilation.PropertyChanged -= handler;
+            };
+            ventilation.PropertyChanged += handler;
         }
 
         protected override void InitializeDerivedComponent()
