@@ -31,7 +31,7 @@ namespace RSAP.UI.RdSapPages.SubControls
             {
                 case "AllRoomsOpenableWindows":
                     LblRoomsWOutOpenableWindows.IsVisible = grdUnopenable.IsVisible = CurrentSurvey.RetrofitData.Ventilation.AllRoomsOpenableWindows == 2;
-                    GrdControls.RowDefinitions[Grid.GetRow(grdUnopenable)].Height = EntryUnopenableWindows.IsVisible ? GridLength.Auto : new GridLength(1);
+                    GrdControls.RowDefinitions[Grid.GetRow(grdUnopenable)].Height = grdUnopenable.IsVisible ? GridLength.Auto : new GridLength(1);
                     break;
                 case "VentilationTypes":
                     LblWindowsWithTrickleVents.IsVisible = EntryWindowsWithTrickleVents.IsVisible = LblTrickleVentPercentage.IsVisible = EntryTrickleVentPercentage.IsVisible = CurrentSurvey.RetrofitData.Ventilation.VentilationTypes.Contains(3);
