@@ -67,6 +67,8 @@ namespace RSAP.UI.RdSapPages.SubControls.Shared
         {
             if (address != null)
             {
+                try
+                {
                 var approximateLocations = await _geoCoder.GetPositionsForAddressAsync(address);
                 approximateLocations.ForEach(position =>
                 {
@@ -93,6 +95,11 @@ namespace RSAP.UI.RdSapPages.SubControls.Shared
                     Position = AddressPosition,
                     Label = GeneralDetails.AddressLine1
                 });
+                }
+                catch (Exception)
+                {
+                    // Location lookup unavailable; no pin is placed
+                }
             }
         }
     }
