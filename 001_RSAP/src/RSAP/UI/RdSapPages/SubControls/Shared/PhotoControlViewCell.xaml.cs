@@ -73,6 +73,7 @@ namespace RSAP.UI.RdSapPages.SubControls.Shared
             ForceTimerStop = false;
             if(!TimerActive)
             {
+                TimerActive = true;
                 TimerCount = 0;
                 Device.StartTimer(TimeSpan.FromMilliseconds(500), () =>
                 {
@@ -141,6 +142,18 @@ namespace RSAP.UI.RdSapPages.SubControls.Shared
                     Device.BeginInvokeOnMainThread(() => frameStatusObject.button.BackgroundColor = frameStatusObject.button.BackgroundColor == Color.Green ? Color.Transparent : Color.Green);
                     break;
             }
+        }
+
+        protected override void OnAppearing()
+        {
+            base.OnAppearing();
+            SetupTimers();
+        }
+
+        protected override void OnDisappearing()
+        {
+            ForceTimerStop = true;
+            base.OnDisappearing();
         }
 
         void GridTapped(object sender, EventArgs e)
