@@ -187,7 +187,7 @@ namespace RSAP.UI.RdSapPages.SubPages
 
                     } else
                     {
-                        ErrorHandling.DisplayError("The address has been submitted through to Northgate", this, "New Address");
+                        ErrorHandling.DisplayError(e.msg.ToString(), this, "New Address");
 
                     }
 
