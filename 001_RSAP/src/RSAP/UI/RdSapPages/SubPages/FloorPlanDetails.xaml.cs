@@ -76,7 +76,7 @@ namespace RSAP.UI.RdSapPages.SubPages
             if (!_visible) return;
             if (CurrentDwellingMenu?.ValidationController == null) return;
 
-            CurrentDwellingMenu?.ValidationController.ValidateSection(ValidationEnums.ValidationItems.Water);
+            CurrentDwellingMenu?.ValidationController.ValidateSection(ValidationEnums.ValidationItems.FloorPlan);
             CurrentDwellingMenu?.UpdateUI();
 
             Title = "Floor Plan Details";
