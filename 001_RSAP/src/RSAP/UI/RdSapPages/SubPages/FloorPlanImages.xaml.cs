@@ -47,10 +47,7 @@ namespace RSAP.UI.RdSapPages.SubPages
             else
             {
                 string ext = myFloorPic.Filename.Substring(myFloorPic.Filename.LastIndexOf(".")).ToLower();//ext/type
-                if (ext == ".jpg" || ext == ".png")
-                {
-                    BtnDownloadImage.IsVisible = true;
-                }
+                BtnDownloadImage.IsVisible = ext == ".jpg" || ext == ".png";
             }
         }
 
@@ -91,12 +88,14 @@ namespace RSAP.UI.RdSapPages.SubPages
             if (!SharedFunctions.IsOnline()) return;
             try
             {
+                FloorPlansService.Instance.ServiceClient.DownloadImageCompleted -= new EventHandler<FloorPlansSvc.DownloadImageCompletedEventArgs>(ServiceClient_DownloadImageCompleted);
                 FloorPlansService.Instance.ServiceClient.DownloadImageCompleted += new EventHandler<FloorPlansSvc.DownloadImageCompletedEventArgs>(ServiceClient_DownloadImageCompleted);
                 FloorPlansService.Instance.ServiceClient.DownloadImageAsync(floorPlanData, floorPlanImage, FloorPlansService.MySecurity);
                 ScreenBusy = true;
             }
             catch (Exception ex)
             {
+                FloorPlansService.Instance.ServiceClient.DownloadImageCompleted -= new EventHandler<FloorPlansSvc.DownloadImageCompletedEventArgs>(ServiceClient_DownloadImageCompleted);
                 Crashes.TrackError(ex);
             }
         }
@@ -111,6 +110,11 @@ namespace RSAP.UI.RdSapPages.SubPages
         }
         private async void PorcessDownloadImage(FloorPlansSvc.DownloadImageCompletedEventArgs e)
         {
+            if (e.Error != null || e.Cancelled)
+            {
+                await DisplayAlert("Error Downloading Picture", e.Error?.Message ?? string.Empty, "Ok");
+                return;
+            }
             if (e.Result.Success)
             {
                 FloorPlansSvc.FloorPlanImageData myImage = e.Result.ImageData[0];
