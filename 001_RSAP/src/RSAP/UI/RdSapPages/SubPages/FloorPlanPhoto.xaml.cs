@@ -43,8 +43,10 @@ namespace RSAP.UI.RdSapPages.SubPages
 
         private async void BtnAddPhoto_Clicked(object sender, EventArgs e)
         {
-            PermissionCheck.CheckStoragePermission();
-            PermissionCheck.CheckCameraPermission();
+            if (!await PermissionCheck.CheckStoragePermission())
+                return;
+            if (!await PermissionCheck.CheckCameraPermission())
+                return;
             await CrossMedia.Current.Initialize();
 
             if (!CrossMedia.Current.IsCameraAvailable || !CrossMedia.Current.IsTakePhotoSupported)
@@ -72,13 +74,17 @@ namespace RSAP.UI.RdSapPages.SubPages
             if (!await PermissionCheck.CheckStoragePermission())
                 return;
 
-            PermissionCheck.CheckPhotosPermission();
+            if (!await PermissionCheck.CheckPhotosPermission())
+                return;
             if (!CrossMedia.Current.IsPickPhotoSupported)
                 return;
 
             MediaFile file = await CrossMedia.Current.PickPhotoAsync(null);
 
             string picTest = SaveImage(file, myImage.LocalFilePath);
+
+            if (!string.IsNullOrWhiteSpace(picTest))
+                await DisplayAlert("Saving Picture", picTest, "ok");
         }
 
         public string SaveImage(MediaFile myMediaFile, string guid)
@@ -93,7 +99,8 @@ namespace RSAP.UI.RdSapPages.SubPages
 
             using (MemoryStream ms = new MemoryStream())
             {
-                myMediaFile.GetStream().CopyTo(ms);
+                using (Stream mediaStream = myMediaFile.GetStream())
+                    mediaStream.CopyTo(ms);
                 mybytes = ms.ToArray();
             }
 

@@ -360,8 +360,11 @@ namespace RSAP.UI.RdSapPages.SubPages.Shared
             try
             {
 
-                PermissionCheck.CheckStoragePermission();
-                PermissionCheck.CheckCameraPermission();
+                if (!await PermissionCheck.CheckStoragePermission() || !await PermissionCheck.CheckCameraPermission())
+                {
+                    Actions.RemoveAction(nameof(BtnAddPhoto_OnClicked));
+                    return;
+                }
 
                 await CrossMedia.Current.Initialize().ConfigureAwait(false);
 
