@@ -80,6 +80,21 @@ namespace RSAP.Tests
             Assert.Contains(shown.Children, v => ((RSAP.UI.Controls.ValidationItem)v).MyHeaderLabel == "Missing Item 1: Defect Risk");
         }
 
+        [Fact]
+        public void ReopenedCisternShowsItsInsulationAnswers()
+        {
+            var survey = ImportLra();
+            Pick(new LRAMain(survey), "PkrCisterns", "1");
+            var cold = new LRAColdWaterCistern(survey);
+            Pick(cold.Children[0], "PkIsInsulated", "Yes");
+            Pick(cold.Children[0], "PkIsPipeworkInsulated", "No");
+
+            var reopened = new LRAColdWaterCistern(survey).Children[0];
+            string Shown(string name) => ((RSAP.Pickers.PickerObjectItem)AppTests.Find<RSAP.UI.RdSapPages.SubControls.RadComboBoxControl>(reopened, name).SelectedItem)?.Description;
+            Assert.Equal("Yes", Shown("PkIsInsulated"));
+            Assert.Equal("No", Shown("PkIsPipeworkInsulated"));
+        }
+
         // Answers every question of an LRA with nothing stored but one outlet reading.
         static void Complete(Survey_Class.Legionella lra)
         {

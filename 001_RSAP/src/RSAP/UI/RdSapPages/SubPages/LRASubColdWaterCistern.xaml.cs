@@ -59,7 +59,8 @@ namespace RSAP.UI.RdSapPages.SubPages
             PickerController.SetupPicker(PkCisternInUse, PickerController.PickerFromEnum(typeof(YesNo), ""), ColdWaterCisternViewModel.CisternIsInUse);
             PickerController.SetupPicker(PkAccessibleCistern, PickerController.PickerFromEnum(typeof(YesNoNA), ""), ColdWaterCisternViewModel.IsCisternAccessible);
             PickerController.SetupPicker(PkIsAppropriateSize, PickerController.PickerFromEnum(typeof(YesNoNA), ""), ColdWaterCisternViewModel.IsAppropriateSize);
-            PickerController.SetupPicker(PkIsPipeworkInsulated, PickerController.PickerFromEnum(typeof(YesNoNA), ""), ColdWaterCisternViewModel.IsCisternInsulated);
+            PickerController.SetupPicker(PkIsInsulated, PickerController.PickerFromEnum(typeof(YesNoNA), ""), ColdWaterCisternViewModel.IsCisternInsulated);
+            PickerController.SetupPicker(PkIsPipeworkInsulated, PickerController.PickerFromEnum(typeof(YesNoNA), ""), ColdWaterCisternViewModel.VisiblePipeWorkInsulated);
             PickerController.SetupPicker(PkMaterial, PickerController.PickerFromEnum(typeof(CisternMaterial), ""), ColdWaterCisternViewModel.CisternMaterial);
             PickerController.SetupPicker(PkOpposingInletOutlet, PickerController.PickerFromEnum(typeof(YesNoNA), ""), ColdWaterCisternViewModel.CisternOpposingInletOutlet);
             PickerController.SetupPicker(PkHasDustIngress, PickerController.PickerFromEnum(typeof(YesNoNA), ""), ColdWaterCisternViewModel.CisternHasDustIngress);
