@@ -240,7 +240,6 @@ namespace RSAP.UI.RdSapPages.SubPages
         {
             var textSrch = TxtSearch.Text;
             PcdfModels.Clear();
-            StorageItems.Clear();
             if (string.IsNullOrWhiteSpace(textSrch))
             {
                 LstPcdfItems.ItemsSource = null;
@@ -311,7 +310,7 @@ namespace RSAP.UI.RdSapPages.SubPages
             {
                 _rdData.PcdfOverRide.Add(a);
             }
-            LstStorageItems.ItemsSource = i > 0 ? StorageItems : null;
+            LstStorageItems.ItemsSource = StorageItems;
         }
        
         private void BtnRemoveStorage_OnClicked(object sender, EventArgs e)
@@ -369,6 +368,7 @@ namespace RSAP.UI.RdSapPages.SubPages
             string msg = "";
             foreach (var storage in StorageItems)
             {
+                if (!storage.IsSelected) continue;
                 msg = "Admittance: " + storage.PcdfItem.Adm;
                 msg += Environment.NewLine + "Rated Power: " +  storage.PcdfItem.RatedPower ;
                 msg += Environment.NewLine + "Heat Control Type: "  + storage.PcdfItem.HeatControlType;
