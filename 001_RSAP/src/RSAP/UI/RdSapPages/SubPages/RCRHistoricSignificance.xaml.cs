@@ -39,9 +39,17 @@ namespace RSAP.UI.RdSapPages.SubPages
         protected override void OnAppearing()
         {
             base.OnAppearing();
+            CurrentSurvey.RetrofitData.HistoricalSignificance.PropertyChanged -= HistoricalSignificance_PropertyChanged;
+            CurrentSurvey.RetrofitData.HistoricalSignificance.PropertyChanged += HistoricalSignificance_PropertyChanged;
             Device.BeginInvokeOnMainThread(() => {
                 ValidateScreen();
             });
+        }
+
+        protected override void OnDisappearing()
+        {
+            base.OnDisappearing();
+            CurrentSurvey.RetrofitData.HistoricalSignificance.PropertyChanged -= HistoricalSignificance_PropertyChanged;
         }
 
         private void HistoricalSignificance_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
