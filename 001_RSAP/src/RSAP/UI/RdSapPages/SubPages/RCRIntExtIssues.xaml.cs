@@ -60,6 +60,34 @@ namespace RSAP.UI.RdSapPages.SubPages
             OnPropertyChanged(e.PropertyName);
         }
 
+        protected override void OnAppearing()
+        {
+            base.OnAppearing();
+            if (IsInternalIssues)
+            {
+                return;
+            }
+
+            CurrentSurvey.Age.PropertyChanged -= Age_PropertyChanged;
+            CurrentSurvey.Age.PropertyChanged += Age_PropertyChanged;
+            CurrentSurvey.RetrofitData.PropertyChanged -= RetrofitDataOnPropertyChanged;
+            CurrentSurvey.RetrofitData.PropertyChanged += RetrofitDataOnPropertyChanged;
+            Age_PropertyChanged(null, new System.ComponentModel.PropertyChangedEventArgs("NumberOfExtension"));
+            ValidateScreen();
+        }
+
+        protected override void OnDisappearing()
+        {
+            base.OnDisappearing();
+            if (IsInternalIssues)
+            {
+                return;
+            }
+
+            CurrentSurvey.Age.PropertyChanged -= Age_PropertyChanged;
+            CurrentSurvey.RetrofitData.PropertyChanged -= RetrofitDataOnPropertyChanged;
+        }
+
         public bool IsInternalIssues { get; }
 
         public System.Collections.ObjectModel.ObservableCollection<RetrofitIssueClass> Items =>
