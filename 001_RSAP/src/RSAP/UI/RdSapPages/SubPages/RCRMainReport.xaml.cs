@@ -44,10 +44,21 @@ namespace RSAP.UI.RdSapPages.SubPages
     protected override void OnAppearing()
     {
       base.OnAppearing();
+      CurrentSurvey.Age.PropertyChanged -= RetrofitDataOnPropertyChanged;
+      CurrentSurvey.RetrofitData.PropertyChanged -= RetrofitDataOnPropertyChanged;
+      CurrentSurvey.Age.PropertyChanged += RetrofitDataOnPropertyChanged; // For High Rise message triggers
+      CurrentSurvey.RetrofitData.PropertyChanged += RetrofitDataOnPropertyChanged; // For High Rise
       Device.BeginInvokeOnMainThread(() =>
       {
         ValidateScreen();
       });
+    }
+
+    protected override void OnDisappearing()
+    {
+      base.OnDisappearing();
+      CurrentSurvey.Age.PropertyChanged -= RetrofitDataOnPropertyChanged;
+      CurrentSurvey.RetrofitData.PropertyChanged -= RetrofitDataOnPropertyChanged;
     }
 
     private void RetrofitDataOnPropertyChanged(object sender, PropertyChangedEventArgs e)
