@@ -73,6 +73,21 @@ namespace RSAP.UI.RdSapPages.SubPages
             CurrentSurvey.General.Country = PickerController.GetSelectedEnumValue(PkrCountry, SurveyPickers.CountryCodes);
             OnPropertyChanged("IsAddressSearchEnabled");
             Actions.RemoveAction(nameof(PkrCountry_OnSelectedIndexChanged));
+            ValidateScreen();
+        }
+
+        protected override void OnAppearing()
+        {
+            base.OnAppearing();
+            CurrentSurvey.General.PropertyChanged -= General_PropertyChanged;
+            CurrentSurvey.General.PropertyChanged += General_PropertyChanged;
+            General_PropertyChanged(this, null);
+        }
+
+        protected override void OnDisappearing()
+        {
+            CurrentSurvey.General.PropertyChanged -= General_PropertyChanged;
+            base.OnDisappearing();
         }
 
         private void BtnAddressSearch_OnClicked(object sender, EventArgs e)
