@@ -45,10 +45,36 @@ namespace RSAP.UI.RdSapPages.SubPages
         protected override void OnAppearing()
         {
             base.OnAppearing();
+            UnsubscribeSurveyEvents();
+            SubscribeSurveyEvents();
+            RetrofitOtherVentsControl.IsVisible = AnyOtherVents();
+            RetrofitAirPressureControl.IsVisible = CurrentSurvey.RetrofitData.AirPermeabilityTested == 1;
             Device.BeginInvokeOnMainThread(() =>
             {
                 ValidateScreen();
             });
+        }
+
+        protected override void OnDisappearing()
+        {
+            base.OnDisappearing();
+            UnsubscribeSurveyEvents();
+        }
+
+        private void SubscribeSurveyEvents()
+        {
+            CurrentSurvey.RetrofitData.Ventilation.PropertyChanged += RetrofitDataOnPropertyChanged;
+            CurrentSurvey.RetrofitData.Ventilation.VentilationTypes.CollectionChanged += VentilationTypes_CollectionChanged;
+            CurrentSurvey.RetrofitData.Ventilation.PropertyChanged += RetrofitData_PropertyChanged;
+            CurrentSurvey.RetrofitData.PropertyChanged += RetrofitData_PropertyChanged;
+        }
+
+        private void UnsubscribeSurveyEvents()
+        {
+            CurrentSurvey.RetrofitData.Ventilation.PropertyChanged -= RetrofitDataOnPropertyChanged;
+            CurrentSurvey.RetrofitData.Ventilation.VentilationTypes.CollectionChanged -= VentilationTypes_CollectionChanged;
+            CurrentSurvey.RetrofitData.Ventilation.PropertyChanged -= RetrofitData_PropertyChanged;
+            CurrentSurvey.RetrofitData.PropertyChanged -= RetrofitData_PropertyChanged;
         }
 
         private void RetrofitDataOnPropertyChanged(object sender, PropertyChangedEventArgs e)
@@ -75,7 +101,7 @@ namespace RSAP.UI.RdSapPages.SubPages
             RetrofitAirPressureControl = new RetrofitAirPressureTest(CurrentSurvey, MyViewModel.ColumnWidth);
             CurrentSurvey.RetrofitData.PropertyChanged += RetrofitData_PropertyChanged;
             AddSubControl(RetrofitAirPressureControl);
-            OnPropertyChanged(nameof(CurrentSurvey.RetrofitData.AirPermeabilityTested));
+            RetrofitAirPressureControl.IsVisible = CurrentSurvey.RetrofitData.AirPermeabilityTested == 1;
             AddSubControl(new RetrofitResult(CurrentSurvey, MyViewModel.ColumnWidth));
         }
 
