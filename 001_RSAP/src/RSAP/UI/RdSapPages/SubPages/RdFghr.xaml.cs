@@ -204,6 +204,7 @@ namespace RSAP.UI.RdSapPages.SubPages
         private void SwtfghrsPresent_OnToggled(object sender, Xamarin.Forms.ToggledEventArgs e)
         {
             Actions.AddAction("SwtfghrsPresent_OnToggled");
+            GrdFghrsPv.IsVisible = SwtfghrsPresent.IsToggled && HeatingSystem.FGHRPVInclude;
             Actions.RemoveAction("SwtfghrsPresent_OnToggled");
             ValidateScreen();
         }
