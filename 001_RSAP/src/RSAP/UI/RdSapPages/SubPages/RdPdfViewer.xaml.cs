@@ -172,7 +172,8 @@ namespace RSAP.UI.RdSapPages.SubPages
             {
                 if (IsNotes)
                 {
-                    SaveReportToOSA(CreateNotesReportForOSA(url, TrustmarkLodgementSvc.ReportType.SurveyNotes));
+                    var notesReport = CreateNotesReportForOSA(url, TrustmarkLodgementSvc.ReportType.SurveyNotes);
+                    if (notesReport != null) SaveReportToOSA(notesReport);
                 }
             }
 
@@ -205,7 +206,7 @@ namespace RSAP.UI.RdSapPages.SubPages
             catch (Exception ex)
             {
                 DisplayAlert("Saving To OSA", "Creating Notes Report Failed: " + ex.Message, "OK");
-                return new TrustmarkLodgementSvc.Reports();
+                return null;
             }
 
         }
@@ -240,6 +241,8 @@ namespace RSAP.UI.RdSapPages.SubPages
 
         private void ServiceClient_CreateLodgementCompleted(object sender, TrustmarkLodgementSvc.CreateLodgementCompletedEventArgs e)
         {
+            TrustmarkLodgementService.Instance.ServiceClient.CreateLodgementCompleted -= this.ServiceClient_CreateLodgementCompleted;
+
             try
             {
                 //  only report when saving has failed
@@ -272,8 +275,9 @@ namespace RSAP.UI.RdSapPages.SubPages
                 this.documentStream.Position = 0;
                 this.PdfViewerControl.LoadDocument(this.documentStream);
             }
-            catch
+            catch (Exception ex)
             {
+                DisplayAlert("Error", "Unable to display document: " + ex.Message, "OK");
             }
         }
 
@@ -476,7 +480,7 @@ namespace RSAP.UI.RdSapPages.SubPages
                 string DocumentUrl = Globals.DocumentUrl;
                 var document = DocumentUrl + e.Result;
 
-                if (!string.IsNullOrEmpty(document))
+                if (!string.IsNullOrEmpty(e.Result))
                 {
                     //  replaces http: with https: in the url
 
@@ -702,7 +706,7 @@ namespace RSAP.UI.RdSapPages.SubPages
            switch(report.Key)
             {
                 case "EPR": return report.Value.Replace(DocumentUrl + "EPR_Reports\\", "");
-                case "Notes": return report.Value.Replace(DocumentUrl + "rsap/", "");
+                case "Notes": return report.Value.Replace(DocumentUrl + "Rsap/", "").Replace(DocumentUrl + "rsap/", "");
             }
 
             return report.Value.Replace(DocumentUrl + "Lodgements/Retrofit/", "");
@@ -756,9 +760,9 @@ namespace RSAP.UI.RdSapPages.SubPages
 
                     await Email.ComposeAsync(message);
                 }
-                catch
+                catch (Exception ex)
                 {
-
+                    await DisplayAlert("Email", "Unable to compose email: " + ex.Message, "OK");
                 }
             }
             else
