@@ -40,6 +40,7 @@ namespace RSAP.UI.RdSapPages.SubPages
         private Switch SwtWindowPvc;
         private Picker PkrGlazingGap;
         private Picker PkrExOrientation;
+        private NumericalEntry TxtWindowArea;
         private NumericalEntry TxtWindowUvalue;
         private NumericalEntry TxtWindowGvalue;
         private Picker PkrExDataSource;
@@ -166,7 +167,7 @@ namespace RSAP.UI.RdSapPages.SubPages
             AddLabel(10, "Datasource");
 
             // 2.4 Right column inputs
-            AddNumericalEntry(1, "MyData.ExtendedWindow.WindowArea");
+            TxtWindowArea = AddNumericalEntry(1, "MyData.ExtendedWindow.WindowArea");
 
             PkrExWindowType = AddPicker(2, PkrExWindowType_OnSelectedIndexChanged);
             PkrExWindowLocation = AddPicker(3, PkrExWindowLocation_OnSelectedIndexChanged);
@@ -269,7 +270,7 @@ namespace RSAP.UI.RdSapPages.SubPages
             {
                 BaseWindowId = PkrExWindowType.SelectedItem == null ? "" : ((BaseItem)PkrExWindowType.SelectedItem).DisplayMember,
 
-                WindowArea = TxtWindowUvalue.Text,
+                WindowArea = TxtWindowArea.Text,
                 PVCWindowFrames = SwtWindowPvc.IsToggled,
 
                 WindowType = PkrExWindowType.SelectedItem == null ? "" : ((BaseItem)PkrExWindowType.SelectedItem).Id,
@@ -337,6 +338,7 @@ namespace RSAP.UI.RdSapPages.SubPages
 
                 Inp.ThisAssessment.ExtendedWindow.WindowsGap = gValues.gap;
                 Inp.ThisAssessment.ExtendedWindow.WindowsOrientation = gValues.orientation;
+                PkrExOrientation.SelectedIndex = GlobalInputData.Fnc.PickerIndexById(PkrExOrientation, Inp.ThisAssessment.ExtendedWindow.WindowsOrientation);
                 Inp.ThisAssessment.ExtendedWindow.WindowSolarTransmittance = Convert.ToString(gValues.g);
                 Inp.ThisAssessment.ExtendedWindow.WindowsUValue = (Inp.ThisAssessment.ExtendedWindow.PVCWindowFrames ? Convert.ToString(gValues.uPvc) : Convert.ToString(gValues.uWood));
 
