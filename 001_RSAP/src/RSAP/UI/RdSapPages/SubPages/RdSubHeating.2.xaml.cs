@@ -220,7 +220,7 @@ namespace RSAP.UI.RdSapPages.SubPages
 
             if (HeatingSystem.SecondaryType == (int) MyEnums.PCDF.PcdfSecondary.Solid_fuel)
             {
-                HeatingSystem.PrimaryType = (int) MyEnums.PCDF.PcdfPrimary.Warm_Air; // Warm Air
+                HeatingSystem.PrimaryType = (int) MyEnums.PCDF.PcdfPrimary.Space_heating; // Boilers
                 var boilerList = (List<SEDBUK_Solid>) Convert.ChangeType(searchList, typeof(T));
 
                 boilerList = PCDF.Instance.Solid_Boilers
