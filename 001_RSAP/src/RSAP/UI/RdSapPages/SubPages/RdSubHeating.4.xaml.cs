@@ -26,7 +26,7 @@ namespace RSAP.UI.RdSapPages.SubPages
                     case (int)HeatingEnums.secondaryType.system_boiler:
                         {
                             var searchItem = PCDF.Instance.Boilers.Where(b => b.ID.Equals(Functions.SEDBUKFull(HeatingSystem.BoilerCode.ToString()))).FirstOrDefault();
-                            if (searchItem == null) return;
+                            if (searchItem == null) { Actions.RemoveAction("CompleteSudbuk"); return; }
                             boilerfuelstring = MyEnums.Sap.Instance.FuelList.Where(b => (int)b.FuelCode == HeatingSystem.Fuel).Select(b => b.Text).FirstOrDefault();
                             PickerController.SearchPicker(PkrHeatingFuel, boilerfuelstring);
                             PickerController.SearchPicker(PkrBrandName, searchItem.BrandName);
@@ -38,7 +38,7 @@ namespace RSAP.UI.RdSapPages.SubPages
                     case (int)HeatingEnums.secondaryType.solid_fuel_boiler:
                         {
                             var searchItem = PCDF.Instance.Solid_Boilers.Where(b => b.ID.Equals(Functions.SEDBUKFull(HeatingSystem.BoilerCode.ToString()))).FirstOrDefault();
-                            if (searchItem == null) return;
+                            if (searchItem == null) { Actions.RemoveAction("CompleteSudbuk"); return; }
                             boilerfuelstring = MyEnums.Sap.Instance.FuelList.Where(b => (int)b.FuelCode == HeatingSystem.Fuel).Select(b => b.Text).FirstOrDefault();
                             PickerController.SearchPicker(PkrHeatingFuel, boilerfuelstring);
                             PickerController.SearchPicker(PkrBrandName, searchItem.BrandName);
@@ -51,7 +51,7 @@ namespace RSAP.UI.RdSapPages.SubPages
                     case (int)HeatingEnums.secondaryType.dual_heat_pumps:
                         {
                             var searchItem = PCDF.Instance.HeatPumps.Where(b => b.ID.Equals(Functions.SEDBUKFull(HeatingSystem.BoilerCode.ToString()))).FirstOrDefault();
-                            if (searchItem == null) return;
+                            if (searchItem == null) { Actions.RemoveAction("CompleteSudbuk"); return; }
                             boilerfuelstring = MyEnums.Sap.Instance.SearchFuel(HeatingSystem.Fuel);
                             PickerController.SearchPicker(PkrHeatingFuel, boilerfuelstring);
                             PickerController.SearchPicker(PkrBrandName, searchItem.Brand);
@@ -63,7 +63,7 @@ namespace RSAP.UI.RdSapPages.SubPages
                     case (int)HeatingEnums.secondaryType.community_chp:
                         {
                             var searchItem = PCDF.Instance.CHPs.Where(b => b.ID.Equals(Functions.SEDBUKFull(HeatingSystem.BoilerCode.ToString()))).FirstOrDefault();
-                            if (searchItem == null) return;
+                            if (searchItem == null) { Actions.RemoveAction("CompleteSudbuk"); return; }
                             boilerfuelstring = MyEnums.Sap.Instance.FuelList.Where(b => (int)b.FuelCode == HeatingSystem.Fuel).Select(b => b.Text).FirstOrDefault();
                             PickerController.SearchPicker(PkrHeatingFuel, boilerfuelstring);
                             PickerController.SearchPicker(PkrBrandName, searchItem.Brand);
@@ -75,7 +75,7 @@ namespace RSAP.UI.RdSapPages.SubPages
                     case (int)HeatingEnums.secondaryType.warm_air:
                         {
                             var searchItem = PCDF.Instance.WarmAirs.Where(b => b.ID.Equals(Functions.SEDBUKFull(HeatingSystem.BoilerCode.ToString()))).FirstOrDefault();
-                            if (searchItem == null) return;
+                            if (searchItem == null) { Actions.RemoveAction("CompleteSudbuk"); return; }
                             boilerfuelstring = MyEnums.Sap.Instance.FuelList.Where(b => (int)b.FuelCode == HeatingSystem.Fuel).Select(b => b.Text).FirstOrDefault();
                             PickerController.SearchPicker(PkrHeatingFuel, boilerfuelstring);
                             PickerController.SearchPicker(PkrBrandName, searchItem.Brand_name);
@@ -291,7 +291,7 @@ namespace RSAP.UI.RdSapPages.SubPages
             if (HeatingSystem.DataSource == 1)
                 if (HeatingSystem.SecondaryType == (int) HeatingEnums.secondaryType.system_boiler)
                 {
-                    var sedbukdetails = PCDF.Instance.Boilers.Where(b => b.ID == HeatingSystem.BoilerCode.ToString()).FirstOrDefault();
+                    var sedbukdetails = PCDF.Instance.Boilers.Where(b => b.ID == Functions.SEDBUKFull(HeatingSystem.BoilerCode.ToString())).FirstOrDefault();
                     if (sedbukdetails == null) return;
                     if (sedbukdetails.SubType == "1") HeatingSystem.FanFluePresent = false;
                 }
