@@ -270,7 +270,10 @@ namespace RSAP.UI.RdSapPages.SubPages
             if (((Picker)sender).SelectedIndex == -1) return;
             Actions.AddAction("PkrRoofInsulationThickness_OnSelectedIndexChanged");
             List<PickerObjectItem> items;
-            if (CurrentExtension.RoofInsulation == 4)
+            if (!PkrRoofInsulationThickness.IsEnabled)
+                items = RoofsPickers.RoofInsulationThicknessCodes.Where(b => b.Category.Contains("None") && b.Active)
+                    .ToList();
+            else if (CurrentExtension.RoofInsulation == 4)
                 items = RoofsPickers.RoofInsulationThicknessCodes.Where(b => b.Category.Contains("Joists") && b.Active)
                     .ToList();
             else
@@ -312,6 +315,9 @@ namespace RSAP.UI.RdSapPages.SubPages
             Actions.AddAction("PkrRoofRoomThicknessSlope_OnSelectedIndexChanged");
             List<PickerObjectItem> items =
                 RoofsPickers.RoofRoomSlopingThicknessCodes.Where(b => !b.Category.Contains("None") && b.Active)
+                    .ToList();
+            if (!PkrRoofRoomThicknessSlope.IsEnabled)
+                items = RoofsPickers.RoofRoomSlopingThicknessCodes.Where(b => b.Category.Contains("None") && b.Active)
                     .ToList();
 
             CurrentExtension.RoomRoofInsulationAtSlope =
