@@ -253,6 +253,7 @@ namespace RSAP.UI.RdSapPages.SubPages
             Actions.AddAction("SwtWallUValueKnown_OnToggled");
             TxtWallUValue.IsEnabled = CurrentExtension.WallUValueKnown;
             WallInsulationThicknessIsEnabled(false);
+            SetupWallInsulationThickness(false);
             Actions.RemoveAction("SwtWallUValueKnown_OnToggled");
             ValidateScreen();
         }
@@ -302,6 +303,7 @@ namespace RSAP.UI.RdSapPages.SubPages
             Actions.AddAction("SwtAltWallUValueKnown_OnToggled");
             TxtAltWallUValue.IsEnabled = CurrentExtension.AltWallUValueKnown;
             WallInsulationThicknessIsEnabled(true);
+            SetupWallInsulationThickness(true);
             Actions.RemoveAction("SwtAltWallUValueKnown_OnToggled");
             ValidateScreen();
         }
