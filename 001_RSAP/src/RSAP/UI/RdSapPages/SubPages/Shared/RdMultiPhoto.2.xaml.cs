@@ -16,14 +16,18 @@ namespace RSAP.UI.RdSapPages.SubPages.Shared
 
 		private void BtnDeleteImage_OnClicked(object sender, EventArgs e)
 		{
-			MelnemexService.Instance.ServiceClient.DeleteImageCompleted += ServiceClient_DeleteImageCompleted;
 			if (SectionPictures.Any(B => SectionPictures.IndexOf(B) == FocusedPictureIndex))
+			{
+				MelnemexService.Instance.ServiceClient.DeleteImageCompleted -= ServiceClient_DeleteImageCompleted;
+				MelnemexService.Instance.ServiceClient.DeleteImageCompleted += ServiceClient_DeleteImageCompleted;
 				imageHelper.DeleteImage(SectionPictures[FocusedPictureIndex], CurrentSurvey);
+			}
 		}
 
 
 		private void ServiceClient_DeleteImageCompleted(object sender, DeleteImageCompletedEventArgs e)
 		{
+			MelnemexService.Instance.ServiceClient.DeleteImageCompleted -= ServiceClient_DeleteImageCompleted;
 			ForceTimerStop = true;
 			try
 			{
@@ -47,10 +51,10 @@ namespace RSAP.UI.RdSapPages.SubPages.Shared
 				myLocalPictures.Pictures = LocalData.Instance.LocalUserDetails.DeviceImages
 					.FirstOrDefault(k => k.RDSAPID == CurrentSurvey.General.RdSapID && k.SurveyGUID == CurrentSurvey.Info.GUID)
 					?.Pictures;
-				MelnemexService.Instance.ServiceClient.DeleteImageCompleted -= ServiceClient_DeleteImageCompleted;
-				SectionPictures.RemoveAt(FocusedPictureIndex);
+				var removedIndex = FocusedPictureIndex;
+				SectionPictures.RemoveAt(removedIndex);
 				Device.InvokeOnMainThreadAsync(() =>
-					GrdPhotoCollection.Children.RemoveAt(FocusedPictureIndex));
+					GrdPhotoCollection.Children.RemoveAt(removedIndex));
 			}
 			catch (Exception exception)
 			{
