@@ -689,9 +689,9 @@ namespace RSAP.UI.RdSapPages.SubPages.Shared
 					else if (ApplicationData.mNewFilePath != "")
 					{
 						mulitPhotoCollection.AddGlobalRowAndDataToTable(ApplicationData.GlobalRowIdColumn,
-						                                                _ExitSurveyReferenceNumber);
+						                                                ApplicationData.mNewFilePath);
 
-						ApplicationData.NewImage = "";
+						ApplicationData.mNewFilePath = "";
 					}
 					else
 					{
@@ -763,7 +763,7 @@ namespace RSAP.UI.RdSapPages.SubPages.Shared
 				                                               await mulitPhotoCollection.SaveMultiPhotoFilesAsync();
 
 				                                               mReasonForEditExit.EditExitVariables();
-				                                               ((RdSapDataTable)_thisMultiPhotoHandler).LoadDetails(null);
+				                                               ((RdSapDataTable)_thisMultiPhotoHandler)?.LoadDetails(null);
 				                                           }
 				                                           else
 				                                           {
@@ -930,14 +930,13 @@ namespace RSAP.UI.RdSapPages.SubPages.Shared
 				fileNo = ApplicationData.mRecordSelected;
 			}
 
-			if (!ApplicationData.mPhotoHasBeenTaken)
+			_thisMultiPhotoHandler = new MultiPhotoHandler(MyImage, LblHeader, _photoType, txtNotes, IDLImage, null, BtnSaveNotes, GrdPhotoCollection);
+			if (ApplicationData.mPhotoType != "")
 			{
-				_thisMultiPhotoHandler = new MultiPhotoHandler(MyImage, LblHeader, _photoType, txtNotes, IDLImage, null, BtnSaveNotes, GrdPhotoCollection);
-				if (ApplicationData.mPhotoType != "")
-				{
-					_thisMultiPhotoHandler.LoadDetails(fileNo, photoUID);
-				}
+				_thisMultiPhotoHandler.LoadDetails(fileNo, photoUID);
 			}
+
+			TaskEndIndicator();
 		}
 
 		void BusyIndicator()
