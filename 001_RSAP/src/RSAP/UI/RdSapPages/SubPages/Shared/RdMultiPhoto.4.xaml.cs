@@ -41,8 +41,12 @@ namespace RSAP.UI.RdSapPages.SubPages.Shared
 
 
             }
-            catch (Exception )
+            catch (Exception ex)
             {
+                txtNotes.IsEnabled = false;
+                BtnSaveNotes.IsEnabled = false;
+                BtnDeleteImage.IsEnabled = false;
+                DisplayAlert("Photo", "Unable to display the selected photo: " + ex.Message, "OK");
             }
             OnPropertyChanged("txtNotes");
             OnPropertyChanged("BtnSaveNotes");
