@@ -102,7 +102,7 @@ namespace RSAP.UI.RdSapPages.SubPages.Shared
             var fileData = await FilePicker.PickAsync();
             if (fileData == null) return;
 
-            int ExtStart = fileData.FileName.IndexOf(".");
+            int ExtStart = fileData.FileName.LastIndexOf(".");
             if (ExtStart < 0) ExtStart = fileData.FileName.Length;
             string filePath = fileData.FullPath.Substring(0, fileData.FullPath.Length - fileData.FileName.Length);
 
@@ -150,7 +150,8 @@ namespace RSAP.UI.RdSapPages.SubPages.Shared
 
 
             var memoryStream = new MemoryStream();
-            stream.CopyTo(memoryStream);
+            using (stream)
+                stream.CopyTo(memoryStream);
             var myBytes = memoryStream.ToArray();
 
             //save the file
