@@ -19,15 +19,15 @@ namespace RSAP.UWP.NativeClasses
 
             try
             {
-                string address = "\"" + survey.General.AddressLine1;
+                string address = survey.General.AddressLine1 ?? string.Empty;
                 if (!string.IsNullOrEmpty(survey.General.AddressLine2)) address += ", " + survey.General.AddressLine2;
                 if (!string.IsNullOrEmpty(survey.General.AddressLine3)) address += ", " + survey.General.AddressLine3;
                 if (!string.IsNullOrEmpty(survey.General.City)) address += ", " + survey.General.City;
                 if (!string.IsNullOrEmpty(survey.General.PostCode)) address += ", " + survey.General.PostCode;
-                address += "\"";
+                address = CsvField(address);
 
                 string csvTxt = "Property Address:," + address + Environment.NewLine;
-                csvTxt = csvTxt + "Customer Ref 1:," + survey.General.CustomerReference1 + " " + Environment.NewLine;
+                csvTxt = csvTxt + "Customer Ref 1:," + CsvField(survey.General.CustomerReference1) + Environment.NewLine;
                 csvTxt += $"RDSAP ID:,{survey.General.RdSapID} {Environment.NewLine}";
 
                 if (isEcoSurv)
@@ -81,7 +81,7 @@ namespace RSAP.UWP.NativeClasses
                     }
                 }
 
-                csvTxt += $"Value,{Math.Round(value1, 2)},{Math.Round(value2, 2)},{Math.Round(value3, 2)}";
+                csvTxt += FormattableString.Invariant($"Value,{Math.Round(value1, 2)},{Math.Round(value2, 2)},{Math.Round(value3, 2)}");
 
                 var picker = new FileSavePicker { SuggestedStartLocation = PickerLocationId.DocumentsLibrary, DefaultFileExtension = ".csv" };
                 picker.FileTypeChoices.Add("CSV File", new List<string> { ".csv" });
@@ -102,6 +102,11 @@ namespace RSAP.UWP.NativeClasses
             }
 
             return result;
+        }
+
+        private static string CsvField(string value)
+        {
+            return "\"" + (value ?? string.Empty).Replace("\"", "\"\"") + "\"";
         }
     }
 }
