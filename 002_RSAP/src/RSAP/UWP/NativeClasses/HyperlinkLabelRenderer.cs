@@ -21,10 +21,11 @@ namespace RSAP.UWP.NativeClasses
 
                 UWP_inline inl = new UWP_inline
                 {
-                    Text = Element.Text
+                    Text = Element.Text ?? string.Empty
                 };
                 hyperlink.Inlines.Add(inl);
-                hyperlink.NavigateUri = new Uri(Element.Text);
+                if (Uri.TryCreate(Element.Text, UriKind.Absolute, out Uri uri))
+                    hyperlink.NavigateUri = uri;
 
                 Control.Inlines.Add(hyperlink);
             }
