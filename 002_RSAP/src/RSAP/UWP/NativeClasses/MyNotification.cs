@@ -15,8 +15,8 @@ namespace RSAP.UWP.NativeClasses
         {
             string toastXmlStringForVisual = $@"<visual>
                     <binding template='ToastGeneric'>
-                    <text>{MessageTitle}</text>
-                    <text>{MessageText}</text>
+                    <text>{System.Net.WebUtility.HtmlEncode(MessageTitle)}</text>
+                    <text>{System.Net.WebUtility.HtmlEncode(MessageText)}</text>
                     </binding>
                 </visual>";
             var toast = string.Format(@"<toast>
