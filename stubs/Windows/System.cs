@@ -19,6 +19,10 @@ namespace Windows.UI.Popups
 {
     public sealed class MessageDialog
     {
+        public MessageDialog(string content) : this(content, null)
+        {
+        }
+
         public MessageDialog(string content, string title)
         {
             Content = content;

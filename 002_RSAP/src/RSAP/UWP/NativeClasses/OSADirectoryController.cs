@@ -34,7 +34,11 @@ namespace RSAP.UWP.NativeClasses
                             var task = Windows.System.Launcher.LaunchUriAsync(folderUri).AsTask();
                         }
                     }
-                    catch { }
+                    catch (Exception)
+                    {
+                        var dialog = new MessageDialog("The survey folder could not be opened.");
+                        var dialogTask = dialog.ShowAsync();
+                    }
                 }
             }
         }
