@@ -76,7 +76,15 @@ namespace RSAP.UWP.NativeClasses
                     return fileList.Add(file);
                 }
             }
-            catch { return null; }
+            catch (Exception ex)
+            {
+                try
+                {
+                    await new MessageDialog(ex.Message, "File not saved").ShowAsync();
+                }
+                catch { }
+                return null;
+            }
         }
     }
 }
