@@ -82,7 +82,10 @@ namespace RSAP.UWP.UI
                     if (storageFile != null)
                     {
                         var bitmapImage = new BitmapImage();
-                        bitmapImage.SetSource(await storageFile.OpenAsync(Windows.Storage.FileAccessMode.Read));
+                        using (var stream = await storageFile.OpenAsync(Windows.Storage.FileAccessMode.Read))
+                        {
+                            await bitmapImage.SetSourceAsync(stream);
+                        }
                         _newImage.Source = bitmapImage;
                     }
                 }
