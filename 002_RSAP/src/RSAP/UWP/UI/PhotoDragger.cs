@@ -42,8 +42,9 @@ namespace RSAP.UWP.UI
 				SetupUi();
 				Children.Add(_page);
 			}
-			catch
+			catch (Exception ex)
 			{
+				System.Diagnostics.Debug.WriteLine(ex);
 			}
 		}
 
@@ -102,6 +103,8 @@ namespace RSAP.UWP.UI
 			tabView.TabItems?.Add(mandatoryIfTab);
 
 			Grid mandatoryIfGrid = CreateTabGrid();
+			_location.Item1 = -1;
+			_location.Item2 = 0;
 
 			foreach (var photo in SurveyPhotoCollections.Instance.GetSelectedMandatoryPhotos(_currentSurvey))
 			{
@@ -122,6 +125,8 @@ namespace RSAP.UWP.UI
 			};
 			tabView.TabItems?.Add(optionalTab);
 			Grid optionalGrid = CreateTabGrid();
+			_location.Item1 = -1;
+			_location.Item2 = 0;
 
 			foreach (var photo in SurveyPhotoCollections.Instance.GetOptionalPhotos(_currentSurvey))
 			{
@@ -248,8 +253,10 @@ namespace RSAP.UWP.UI
 			var bitmapImage = new BitmapImage();
 			
 			var sampleFile = await ApplicationData.Current.LocalFolder.GetFileAsync(file);
-			var stream = await sampleFile.OpenAsync(FileAccessMode.Read);
-			bitmapImage.SetSource(stream);
+			using (var stream = await sampleFile.OpenAsync(FileAccessMode.Read))
+			{
+				await bitmapImage.SetSourceAsync(stream);
+			}
 			return bitmapImage;
 		}
 
@@ -271,8 +278,10 @@ namespace RSAP.UWP.UI
 					
 					BitmapImage bitmapImage = new BitmapImage();
 					
-					var stream = await newFile.OpenAsync(FileAccessMode.Read);
-					bitmapImage.SetSource(stream);
+					using (var stream = await newFile.OpenAsync(FileAccessMode.Read))
+					{
+						await bitmapImage.SetSourceAsync(stream);
+					}
 					
 					var bytes = await StorageFileHelper.ReadBytesAsync(newFile);
 
