@@ -1,8 +1,0 @@
-using Xamarin.Forms;
-
-namespace RSAP.UI.RdSapPages
-{
-    public partial class RdDoor : TabbedPage
-    {
-    }
-}
