@@ -91,13 +91,6 @@ namespace RSAP.Calculation.RdSAP_Calculation
             ActualDwelling = GetDwelling.Convert_2_SAP(rdSapDwelling);
             Calculation.Dwelling = ActualDwelling;
             CalculationRegional.Dwelling = ActualDwelling;
-            MainLast = CalculationRegional.Calculation.Actual_costs_10a.Box240 + StandingCharge(ActualDwelling.MainHeating.Fuel, ActualDwelling);
-            AddLast = CalculationRegional.Calculation.Actual_costs_10a.Box241 + StandingCharge(ActualDwelling.MainHeating2.Fuel, ActualDwelling);
-            SecLast = CalculationRegional.Calculation.Actual_costs_10a.Box242 + StandingCharge(ActualDwelling.SecHeating.Fuel, ActualDwelling);
-            WaterLast = CalculationRegional.Calculation.Actual_costs_10a.Box245 + CalculationRegional.Calculation.Actual_costs_10a.Box246 + CalculationRegional.Calculation.Actual_costs_10a.Box247;
-            WaterImmLast = CalculationRegional.Calculation.Actual_costs_10a.Box247Imm;
-            CoolingLast = CalculationRegional.Calculation.Actual_costs_10a.Box248;
-            FansLast = CalculationRegional.Calculation.Actual_costs_10a.Box249 + CalculationRegional.Calculation.Actual_costs_10a.Box250;
 
             Functions.GetImprovementDetails(PCDF.Instance.Table131s, Improve, false);
             SetCancelledImprovements(vobjCancellations);
