@@ -151,12 +151,6 @@ namespace RSAP.Classes
 
         public void GetOsaReport(RdSAP.Get_OSA_DetailsCompletedEventArgs e, IOSAController.OSARequiredFields OSAInfo, ReportFormat format)
         {
-            if (e.Error != null)
-            {
-                Device.BeginInvokeOnMainThread(() =>
-                    UI.MasterScreen.Instance.DisplayAlert("Retrieving Report", $"The Report failed to download: {e.Error.Message}", "OK"));
-                return;
-            }
             if (e.Error == null)
             {
                 if (e.Result != null)
@@ -187,6 +181,11 @@ namespace RSAP.Classes
 
 
                 }
+            }
+            else
+            {
+                Device.BeginInvokeOnMainThread(() =>
+                    UI.MasterScreen.Instance.DisplayAlert("Retrieving Report", $"The Report failed to download: {e.Error.Message}", "OK"));
             }
         }
 
