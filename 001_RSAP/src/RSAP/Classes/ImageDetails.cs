@@ -117,7 +117,7 @@ namespace RSAP.Classes
                 var s = FileFunctions.LoadFileStream(Folder, myImageName + ".jpg", true);
                 if (s == null)
                     return;
-                myImage = ImageSource.FromStream(() => { var r = s ?? FileFunctions.LoadFileStream(Folder, myImageName + ".jpg", true); s = null; return r; });
+                myImage = FromOpenedStream(s, Folder);
                 ShowSaveButton = true;
             }
             catch { }
@@ -133,7 +133,7 @@ namespace RSAP.Classes
             if (s == null)
                 return null;
 
-            return ImageSource.FromStream(() => { var r = s ?? FileFunctions.LoadFileStream(folder, myImageName + ".jpg", true); s = null; return r; });
+            return FromOpenedStream(s, folder);
         }
 
         /// <summary>
@@ -145,7 +145,15 @@ namespace RSAP.Classes
             if (s == null)
                 return null;
 
-            return ImageSource.FromStream(() => { var r = s ?? FileFunctions.LoadFileStream(Folder, myImageName + ".jpg", true); s = null; return r; });
+            return FromOpenedStream(s, Folder);
+        }
+
+        /// <summary>
+        /// The first read takes the stream already opened; each later read opens the file again.
+        /// </summary>
+        private ImageSource FromOpenedStream(System.IO.Stream s, string folder)
+        {
+            return ImageSource.FromStream(() => { var r = s ?? FileFunctions.LoadFileStream(folder, myImageName + ".jpg", true); s = null; return r; });
         }
     }
 }
