@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using RSAP.Calculation.Calculation_2012;
 using RSAP.Classes;
 using RSAP.Classes.RdSAPClasses.Interfaces;
@@ -38,9 +37,9 @@ namespace RSAP.UWP.NativeClasses
                          "Measure - Using Local Weather Data" + "," + "Box 4" + "," + "Box 62" + "," + "Box 64" + "," +
                          "Box 211" + "," + "Box 213" + "," + "Box 215" + "," + "Box 216" + "," + "Box 231" + "," + "Box 232" + "," + "Box 233" + Environment.NewLine;
                 csvTxt = csvTxt +
-                         "Value" + "," + Math.Round(calculation.Dimensions.Box4, 2).ToString(CultureInfo.InvariantCulture) + "," + Math.Round(calculation.Water_heating.Box62, 2).ToString(CultureInfo.InvariantCulture) + "," + Math.Round(calculation.Water_heating.Box64, 2).ToString(CultureInfo.InvariantCulture) + "," +
-                         Math.Round(calculation.Energy_Requirements_9a.Box211, 2).ToString(CultureInfo.InvariantCulture) + "," + Math.Round(calculation.Energy_Requirements_9a.Box213, 2).ToString(CultureInfo.InvariantCulture) + "," + Math.Round(calculation.Energy_Requirements_9a.Box215, 2).ToString(CultureInfo.InvariantCulture) + "," + Math.Round(calculation.Energy_Requirements_9a.Box216, 2).ToString(CultureInfo.InvariantCulture) + "," +
-                         Math.Round(calculation.Energy_Requirements_9a.Box231, 2).ToString(CultureInfo.InvariantCulture) + "," + Math.Round(calculation.Energy_Requirements_9a.Box232, 2).ToString(CultureInfo.InvariantCulture) + "," + Math.Round(calculation.Energy_Requirements_9a.Box233, 2).ToString(CultureInfo.InvariantCulture);
+                         "Value" + "," + FormattableString.Invariant($"{Math.Round(calculation.Dimensions.Box4, 2)},{Math.Round(calculation.Water_heating.Box62, 2)},{Math.Round(calculation.Water_heating.Box64, 2)},") +
+                         FormattableString.Invariant($"{Math.Round(calculation.Energy_Requirements_9a.Box211, 2)},{Math.Round(calculation.Energy_Requirements_9a.Box213, 2)},{Math.Round(calculation.Energy_Requirements_9a.Box215, 2)},{Math.Round(calculation.Energy_Requirements_9a.Box216, 2)},") +
+                         FormattableString.Invariant($"{Math.Round(calculation.Energy_Requirements_9a.Box231, 2)},{Math.Round(calculation.Energy_Requirements_9a.Box232, 2)},{Math.Round(calculation.Energy_Requirements_9a.Box233, 2)}");
 
                 var picker = new FileSavePicker { SuggestedStartLocation = PickerLocationId.DocumentsLibrary, DefaultFileExtension = ".csv" };
                 picker.FileTypeChoices.Add("CSV File", new List<string> { ".csv" });
