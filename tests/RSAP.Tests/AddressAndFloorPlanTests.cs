@@ -165,6 +165,39 @@ namespace RSAP.Tests
             Assert.Equal(new[] { 2, 1 }, survey.Extensions.Take(2).Select(e => e.Storeys));
             Assert.Equal(12, survey.Extensions[1].Storey[0].Area);
             Assert.Equal(2.4, survey.Extensions[0].Storey[1].Height);
+            // each part takes its own wall types, and each floor keeps its rooms
+            Assert.Equal(new[] { (4, 1), (3, 2) }, survey.Extensions.Take(2).Select(e => (e.WallConstruction, e.WallInsulation)));
+            Assert.Equal("Lounge", Assert.Single(reply.Data.FloorInfo[0].Rooms).RoomTitle);
+        }
+
+        // The UPRN search fills the survey's address; an unknown UPRN is reported and the
+        // indicator stops.
+        [Fact]
+        public void UprnSearchFillsTheAddressAndAnUnknownUprnIsReported()
+        {
+            FormsHost.Platform.Init();
+            Globals.IsOffline = false; // signed in online
+            var survey = new RdSAP.Survey_Class { General = new RdSAP.Survey_Class.General_Class { Country = 1 } };
+            var page = new RSAP.UI.RdSapPages.SubPages.AddressSearchByUprn(survey);
+            FormsHost.Platform.Show(page);
+            var alerts = new List<string>();
+            var answer = FormsHost.Platform.AnswerAlert;
+            FormsHost.Platform.AnswerAlert = args => { alerts.Add(args.Message); return false; };
+            try
+            {
+                AppTests.Find<Entry>(page, "TxtUprn").Text = "999";
+                AppTests.Find<Button>(page, "BtnAddressSearch").SendClicked();
+                AppTests.Until(() => alerts.Contains("UPRN not found"));
+                Assert.False(AppTests.Find<ActivityIndicator>(page, "ActivityIndicator").IsRunning);
+
+                AppTests.Find<Entry>(page, "TxtUprn").Text = "100000000205";
+                AppTests.Find<Button>(page, "BtnAddressSearch").SendClicked();
+                AppTests.Until(() => survey.General.AddressLine1 == "5 Mill Lane");
+            }
+            finally
+            {
+                FormsHost.Platform.AnswerAlert = answer;
+            }
         }
     }
 }

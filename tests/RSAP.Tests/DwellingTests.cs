@@ -120,6 +120,18 @@ namespace RSAP.Tests
         }
 
         [Fact]
+        public void ElectricUnderfloorHeatingIsNamedAsUnderfloorHeating()
+        {
+            var survey = Survey(1, Part(7, 50, 30, 2));
+            survey.MainHeating[0].SAPCode = 421; survey.MainHeating[0].Fuel = 30;
+
+            var dwelling = new RdSAP_TO_SAP().Convert_2_SAP(survey);
+
+            Assert.Equal("Electric underfloor heating", dwelling.MainHeating.HGroup);
+            Assert.Equal("In concrete slab (off-peak only)", dwelling.MainHeating.MHType);
+        }
+
+        [Fact]
         public void FlatOnCommunityHeatNetworkTakesItsHeatSourcesFromPcdf()
         {
             var main = Part(9, 60, 32, 1);

@@ -34,7 +34,7 @@ namespace RSAP.Tests
         public async Task Sts2FileBecomesANewSurveyWithItsExtensionsAndStoreys()
         {
             var done = new TaskCompletionSource<Survey_Class>(TaskCreationOptions.RunContinuationsAsynchronously);
-            EventHandler completed = (sender, e) => done.TrySetResult(sender as Survey_Class);
+            EventHandler completed = (sender, e) => { if ((sender as Survey_Class)?.General.AddressLine1 == "4 Elm Close") done.TrySetResult((Survey_Class)sender); };
             sts2ToSurvey.SurveyCompleted += completed;
             try
             {
@@ -70,6 +70,13 @@ namespace RSAP.Tests
             Assert.Equal(new[] { 40.25, 40.25 }, survey.Extensions[0].Storey.Select(s => s.Area));
             Assert.Equal(10, survey.Extensions[1].PropAge);
             Assert.Equal(102, survey.MainHeating[0].SAPCode);
+
+            // without an instantaneous WWHRS, and with a PV array of fractional peak power
+            string xml = Data("house-extension.xml");
+            xml = xml.Remove(xml.IndexOf("<Instantaneous-WWHRS>"), xml.IndexOf("</Instantaneous-WWHRS>") + 22 - xml.IndexOf("<Instantaneous-WWHRS>"))
+                .Replace("<None-Or-No-Details><Percent-Roof-Area>0</Percent-Roof-Area></None-Or-No-Details>", "<PV-Arrays><PV-Array><Peak-Power>2.5</Peak-Power></PV-Array></PV-Arrays>");
+            survey = XMLToSurvey.ConvertToSurvey(xml, "Import", SurveyFunctions.SurveyConstructor());
+            Assert.Equal(2.5, Assert.Single(survey.Renewable.PVArray).PeakPower);
         }
 
         [Fact]
@@ -83,18 +90,32 @@ namespace RSAP.Tests
             Assert.Equal(3, Assert.Single(survey.MainHeating[0].StorageHeaters).Number_Of_Heaters);
         }
 
+        // The V17 converter asks the signed-in user which survey type to import as, and goes on
+        // once the type is picked.
+        static async Task<Survey_Class> ConvertV17(EnergyPerformanceCertificate cert, string type)
+        {
+            LocalData.Instance.CurrentLocalUser ??= new LocalUser();
+            LocalData.Instance.CurrentLocalUser.UserPermissions ??= new LocalUserPermissions();
+            var popups = Rg.Plugins.Popup.Services.PopupNavigation.Instance;
+            var before = popups.PopupStack.LastOrDefault();
+            var converting = new CalculationTesting.Converters.V17ToSurvey().ConvertToSurvey(cert);
+            AppTests.Until(() => popups.PopupStack.LastOrDefault() is RSAP.UI.Controls.NewSurveySelection shown && shown != before);
+            var popup = popups.PopupStack.Last();
+            Assert.False(converting.IsCompleted);
+            ((Syncfusion.XForms.Buttons.SfRadioButton)popup.FindByName(type)).IsChecked = true;
+            ((Xamarin.Forms.Button)popup.FindByName("BeginSelectedSurvey")).SendClicked();
+            return await converting.WaitAsync(TimeSpan.FromSeconds(30));
+        }
+
         [Fact]
-        public void V17ConverterReadsALodgedHouseThroughTheSchemaClasses()
+        public async Task V17ConverterReadsALodgedHouseThroughTheSchemaClasses()
         {
             var cert = (EnergyPerformanceCertificate)new System.Xml.Serialization.XmlSerializer(typeof(EnergyPerformanceCertificate))
                 .Deserialize(new StringReader(Data("house-extension.xml")));
 
-            // the converter asks the signed-in user which survey type to import as
-            LocalData.Instance.CurrentLocalUser ??= new LocalUser();
-            LocalData.Instance.CurrentLocalUser.UserPermissions ??= new LocalUserPermissions();
+            Survey_Class survey = await ConvertV17(cert, "EPR");
 
-            Survey_Class survey = new CalculationTesting.Converters.V17ToSurvey().ConvertToSurvey(cert);
-
+            Assert.Equal(1, survey.Info.SurveyType);
             Assert.Equal("Midlands", survey.General.Region);
             Assert.Equal(2, survey.General.RPD);
             Assert.Equal(1, survey.General.FirePlacesCount);
@@ -102,7 +123,7 @@ namespace RSAP.Tests
         }
 
         [Fact]
-        public void V17ConverterTakesTheRoomInRoofOfAnExtension()
+        public async Task V17ConverterTakesTheRoomInRoofOfAnExtension()
         {
             var cert = (EnergyPerformanceCertificate)new System.Xml.Serialization.XmlSerializer(typeof(EnergyPerformanceCertificate))
                 .Deserialize(new StringReader(Data("house-extension.xml")));
@@ -114,11 +135,11 @@ namespace RSAP.Tests
                     FlatCeilingUValue1 = 0.3m, FlatCeilingUValue1Specified = true, FlatCeilingArea1 = new Measurement { Value = 12 }
                 }
             };
-            LocalData.Instance.CurrentLocalUser ??= new LocalUser();
-            LocalData.Instance.CurrentLocalUser.UserPermissions ??= new LocalUserPermissions();
+            cert.SAPData.SAPPropertyDetails.SAPBuildingParts.SAPBuildingPart[1].RoofInsulationLocation = RdSAP10.RoofInsulationLocationCode.Item3;
 
-            Survey_Class survey = new CalculationTesting.Converters.V17ToSurvey().ConvertToSurvey(cert);
+            Survey_Class survey = await ConvertV17(cert, "EPC");
 
+            Assert.Equal(5, survey.Extensions[1].RoofInsulation);
             Assert.True(survey.Extensions[1].RoofRoom);
             Assert.Equal(0.3, survey.Extensions[1].RoofRoom_FlatCeiling[0].U_Value);
             Assert.Equal(12, survey.Extensions[1].RoofRoom_FlatCeiling[0].Area);

@@ -73,6 +73,9 @@ namespace RSAP.Tests
             var defects = Assert.IsType<LRASubControlColdWaterDefectsPage>(cold.Children[1]);
             defects.FindByName<Grid>("GrdMain").Children.OfType<LRASubControlRiskDefect>().Single().AddNewDoc.SendClicked();
             Assert.Single(survey.LegionellaData.ColdWaterCisterns[0].ColdWaterDefects);
+            // each recommendation a cistern defect offers has a value of its own
+            var recommendations = RSAP.Pickers.LegionellaRecommendationPickers.CisternDefectRecommendations;
+            Assert.Equal(recommendations.Count, recommendations.Select(r => r.EnumValue).Distinct().Count());
 
             Assert.Equal(ValidationFlag.Red, Flag(survey, ValidationFlags.LRAStoredColdWater));
             var review = new LRAReview(survey);

@@ -171,8 +171,8 @@ namespace RSAP.Tests
             Assert.DoesNotContain("##", html);
             Assert.Contains("base64, " + (await Services.AlveTix.Instance.GetRatingsGraph(1, 61, 80)).Data + "\"", html);
 
-            // a truncated file leaves the page with its placeholders
-            Assert.Contains("###Address###", Classes.RdSAPClasses.DraftEpc.GetDraftEpc(Data("malformed.xml")));
+            // a truncated file is reported, not shown with its placeholders
+            Assert.ThrowsAny<System.Xml.XmlException>(() => Classes.RdSAPClasses.DraftEpc.GetDraftEpc(Data("malformed.xml")));
         }
     }
 }

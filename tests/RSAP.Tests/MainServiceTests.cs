@@ -112,6 +112,24 @@ namespace RSAP.Tests
 
             var found = await Call<GetUser_Surveys_SearchCompletedEventArgs>(h => c.GetUser_Surveys_SearchCompleted += h, () => c.GetUser_Surveys_SearchAsync(1, "ab1", 1, Service.ServiceSecurity));
             Assert.Contains(found.Result, i => i.RDSAPID == survey.General.RdSapID.ToString() && i.SurveyType == "EPR");
+
+            // an .sts2 file of a survey held online is rebuilt as that survey's type
+            survey.Info.SurveyType = 4;
+            survey.General.RdSapID = 0;
+            var rcvsr = await Call<Upload_SurveyCompletedEventArgs>(h => c.Upload_SurveyCompleted += h, () => c.Upload_SurveyAsync(survey, Service.ServiceSecurity));
+            var built = new TaskCompletionSource<Survey_Class>();
+            EventHandler done = (s, e) => { if ((s as Survey_Class)?.General.AddressLine1 == "3 Online Road") built.TrySetResult((Survey_Class)s); };
+            Converters.sts2ToSurvey.SurveyCompleted += done;
+            try
+            {
+                Converters.sts2ToSurvey.ConvertToSurvey("<SurveyFile xmlns=\"http://schemas.datacontract.org/2004/07/RSAP\"><RdSAP xmlns:d2p1=\"http://schemas.datacontract.org/2004/07/RSAP.RdSAP\"><d2p1:RdSAPID>"
+                    + rcvsr.Result.NewSurvey + "</d2p1:RdSAPID><d2p1:General><d2p1:AddressLine1>3 Online Road</d2p1:AddressLine1></d2p1:General></RdSAP></SurveyFile>");
+                Assert.Equal(4, (await built.Task.WaitAsync(TimeSpan.FromSeconds(30))).Info.SurveyType);
+            }
+            finally
+            {
+                Converters.sts2ToSurvey.SurveyCompleted -= done;
+            }
         }
 
         [Fact]

@@ -98,5 +98,42 @@ namespace RSAP.Tests
             Assert.Equal("mains gas", assessment.OccupancySAPImprove.MainHeating.Fuel);
             Assert.Contains(assessment.Other_kWh_Saved, f => f.Fuel == "heating oil" && f.kWh > 1000);
         }
+
+        // Heating controls on a heat pump, with the boiler's first controls option stored, get
+        // the heat pump's zone control.
+        [Fact]
+        public void HeatPumpControlsUpgradeKeepsAHeatPumpControl()
+        {
+            var household = Household("G");
+            household.Survey.MainHeating[0].SAPCode = 211;
+            household.Survey.MainHeating[0].Fuel = (int)HeatingEnums.HeatingFuelType.Standard_tarrif;
+            household.Survey.MainHeating[0].ControlsCode = 2201;
+            household.MainFuel = HeatingEnums.HeatingFuelType.Standard_tarrif;
+            var gdip = new GDIPClass { Information = new GDIPClass.Info() };
+            var controls = new OccupancyClass.Recommendation { RecommendationCode = "G" };
+            controls.RecommendationOptions.Add(new OccupancyClass.MeasureOption(OccupancyClass.MeasureOptionType._integer, "Controls", 1));
+            gdip.Recommends.Add(controls);
+            var assessment = new OccupancyFunction2012();
+            var result = assessment.CalculateNow(household, false, gdip);
+            Assert.True(result.Complete, result.ErrorString);
+            Assert.Equal(2207, assessment.OccupancySAPImprove.MainHeating.ControlCode);
+        }
+
+        // Cavity wall insulation leaves an alternative wall that is not a cavity wall as it is.
+        [Fact]
+        public void CavityInsulationLeavesASolidAlternativeWall()
+        {
+            var household = Household("Q2");
+            var main = household.Survey.Extensions[0];
+            main.AltPresent = true;
+            main.AltWallConstruction = 3;
+            main.AltWallInsulationType = 2;
+            main.AltWallArea = 10;
+            var assessment = new OccupancyFunction2012();
+            var result = assessment.CalculateNow(household, false);
+            Assert.True(result.Complete, result.ErrorString);
+            static double Alternative(Calculation.Dwelling dwelling) => dwelling.Walls.Single(w => w.Name.StartsWith("Alternative")).U_Value;
+            Assert.Equal(Alternative(assessment.OccupancySAPDwelling), Alternative(assessment.OccupancySAPImprove));
+        }
     }
 }

@@ -182,6 +182,11 @@ namespace RSAP.Tests
             LocalData.Instance.LocalUserDetails.DeviceImages.Insert(0, new LocalPictures { SurveyGUID = null, RDSAPID = survey.General.RdSapID });
             master.GetDwellingMenu(survey).OpenPageWithoutClick(RSAP.UI.Controls.MenuItem.ActionType.PhotoCollection);
             AppTests.Until(() => master.GetNavigation().CurrentPage is RSAP.UI.RdSapPages.PhotoCollection);
+
+            // a photo whose newer copy waits on the server shows as one to download
+            FileFunctions.SaveFile(new ImageHelper("Front", survey.Info.GUID).Path, "Front_1.jpg", Jpeg(40, 30));
+            LocalData.Instance.LocalUserDetails.DeviceImages[0].Pictures.Add(new Picture { ImageName = "Front_1", IsDownloaded = false });
+            Assert.True(new RSAP.UI.RdSapPages.SubPages.Shared.RdMultiPhoto(survey, "Front Elevation", "Front").CurrentImage.ToDownload);
         }
 
         // Puts an APP1 Exif segment (IFD0 with DateTime and the Exif and GPS pointers) after SOI.

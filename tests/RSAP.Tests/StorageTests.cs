@@ -81,6 +81,10 @@ namespace RSAP.Tests
             Assert.Equal("Different", session.SyncedStatus(loaded, true));
             Assert.Equal("Not Saved", session.SyncedStatus(loaded, false));
 
+            // a stored EPC that lacks its Age section is verified, and gets one
+            loaded.Age = null;
+            Assert.NotNull(SurveyFunctions.SurveyVerifier(loaded).Age);
+
             // Deleted from Local Surveys, it stays deleted when the user's local data is loaded again.
             Assert.True(LocalData.Instance.SaveLocalUserDetails().Success);
             var list = (Xamarin.Forms.ITemplatedItemsView<Xamarin.Forms.Cell>)new RSAP.UI.MainMenuPages.LocalSurveys().FindByName("ItemsListView");

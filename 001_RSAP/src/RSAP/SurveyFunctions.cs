@@ -568,6 +568,9 @@ namespace RSAP
                     AddendumList = new System.Collections.ObjectModel.ObservableCollection<int>()
                 };
 
+            if (mySurvey.Age == null)
+                mySurvey.Age = new Survey_Class.Age_Class();
+
             // Brings the extension list to Age.NumberOfExtension + 1 entries, the main building
             // plus its extensions, before the loop below walks it. For example, a stored count of
             // 2 with four entries drops the last entry.
@@ -637,9 +640,6 @@ namespace RSAP
 
             if (mySurvey.General == null)
                 mySurvey.General = new Survey_Class.General_Class();
-
-            if (mySurvey.Age == null)
-                mySurvey.Age = new Survey_Class.Age_Class();
 
             if (mySurvey.WaterHeating == null)
                 mySurvey.WaterHeating = new Survey_Class.WaterHeating_Class();

@@ -11,6 +11,7 @@ using RSAP.UI.Controls;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading.Tasks;
 using static RSAP.MyEnums.SurveyObjectEnums;
 using static RSAP.RdSAP.Heating_Class;
 
@@ -24,12 +25,12 @@ namespace CalculationTesting.Converters
         /// <summary>
         /// Converts a V17 XML to a RSAP2018 survey Class
         /// </summary>
-        public Survey_Class ConvertToSurvey(EnergyPerformanceCertificate v17)
+        public async Task<Survey_Class> ConvertToSurvey(EnergyPerformanceCertificate v17)
         {
             _v17 = v17;
             _survey = SurveyFunctions.SurveyConstructor(0);
             
-            GetSurveyType();
+            await GetSurveyType();
 
             GeneralOtherDetails();
             Dims();
@@ -48,13 +49,16 @@ namespace CalculationTesting.Converters
             return _survey;
         }
 
-        async void GetSurveyType()
+        async Task GetSurveyType()
         {
             NewSurveySelection v17typeSelector = new NewSurveySelection(SurveyChoiceType.V17);
 
             await Rg.Plugins.Popup.Services.PopupNavigation.Instance.PushAsync(v17typeSelector);
 
             v17typeSelector.Disappearing += SurveyTypeSelected;
+            var selected = new TaskCompletionSource<bool>();
+            v17typeSelector.Disappearing += (sender, e) => selected.TrySetResult(true);
+            await selected.Task;
         }
         async void SurveyTypeSelected(object sender, EventArgs e)
         {
@@ -1701,7 +1705,7 @@ namespace CalculationTesting.Converters
                     _survey.Extensions[ext].RoofInsulation = 4;
                     break;
                 case RoofInsulationLocationCode.Item3:
-                    _survey.Extensions[ext].RoofConstruction = 5;
+                    _survey.Extensions[ext].RoofInsulation = 5;
                     break;
                 case RoofInsulationLocationCode.Item4:
                     _survey.Extensions[ext].RoofInsulation = 2;

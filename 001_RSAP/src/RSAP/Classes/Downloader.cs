@@ -19,6 +19,7 @@ namespace RSAP.Classes
                 {
                     MemoryStream finalStream = new MemoryStream();
                     CopyStream(myStream, finalStream);
+                    finalStream.Position = 0;
                     return finalStream;
                 }
             }

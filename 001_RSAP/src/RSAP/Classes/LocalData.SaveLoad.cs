@@ -110,8 +110,8 @@ namespace RSAP.Classes
                 string data = SharedFunctions.SerializeToJson(LocalUserDetails);
                 string specialPath=string.Empty;
                 // On macOS the file goes to the system's local application data folder. On other
-                // platforms it goes to LocalData/<UserID>, which is the folder
-                // LoadLocalUserDetails reads; for user 42 that is LocalData/42/UserDetails.dat.
+                // platforms it goes to LocalData/<UserID>; for user 42 that is
+                // LocalData/42/UserDetails.dat. LoadLocalUserDetails reads the same folder.
                 if (Device.RuntimePlatform == "macOS")
                 {
                     var specialFolder = Environment.SpecialFolder.LocalApplicationData;
@@ -137,7 +137,8 @@ namespace RSAP.Classes
         }
 
         /// <summary>
-        /// Reads LocalData/&lt;userId&gt;/UserDetails.dat into LocalUserDetails. The userId
+        /// Reads LocalData/&lt;userId&gt;/UserDetails.dat into LocalUserDetails (on macOS, UserDetails.dat
+        /// in the local application data folder, where SaveLocalUserDetails writes it). The userId
         /// argument picks the folder, not the UserID already held.
         /// </summary>
         public ResultClass LoadLocalUserDetails(int userId)
@@ -147,6 +148,8 @@ namespace RSAP.Classes
             {
                 char directorySeparatorChar = PortablePath.DirectorySeparatorChar;
                 string path = "LocalData" + directorySeparatorChar.ToString() + userId.ToString();
+                if (Device.RuntimePlatform == "macOS")
+                    path = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
                 string data = FileFunctions.LoadFileString(path, "UserDetails.dat", true);
                 if (!string.IsNullOrWhiteSpace(data))
                     LocalUserDetails = SharedFunctions.DeSerializeJson<UserDetails>(data);

@@ -99,7 +99,7 @@ namespace RSAP.Classes
             var json = JsonConvert.SerializeObject(request, Newtonsoft.Json.Formatting.None);
             var content = new StringContent(json, Encoding.UTF8, "application/json");
 
-            var uri = new Uri(string.Format(Globals.ServiceAddress("http://photoservice.example/Service1.svc/Check_Directory"), string.Empty));
+            var uri = new Uri(string.Format(Globals.ServiceAddress("https://photoservice.example/Service1.svc/Check_Directory"), string.Empty));
 
             try
             {

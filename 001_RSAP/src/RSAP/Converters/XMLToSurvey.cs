@@ -458,11 +458,11 @@ namespace RSAP.Converters
         {
             XElement instw = (from arg0 in details.Descendants(ns + "Instantaneous-WWHRS")
                               select arg0).FirstOrDefault();
-            survey.WaterHeating.WWHRS.RoomsWithBathAndOrShower = Convert.ToInt32(instw.Element(ns + "Rooms-With-Bath-And-Or-Shower")?.Value);
-            survey.WaterHeating.WWHRS.RoomsWithMixedShowerNoBath = Convert.ToInt32(instw.Element(ns + "Rooms-With-Mixer-Shower-No-Bath")?.Value);
-            survey.WaterHeating.WWHRS.RoomsWithBathAndShower = Convert.ToInt32(instw.Element(ns + "Rooms-With-Bath-And-Mixer-Shower")?.Value);
+            survey.WaterHeating.WWHRS.RoomsWithBathAndOrShower = Convert.ToInt32(instw?.Element(ns + "Rooms-With-Bath-And-Or-Shower")?.Value);
+            survey.WaterHeating.WWHRS.RoomsWithMixedShowerNoBath = Convert.ToInt32(instw?.Element(ns + "Rooms-With-Mixer-Shower-No-Bath")?.Value);
+            survey.WaterHeating.WWHRS.RoomsWithBathAndShower = Convert.ToInt32(instw?.Element(ns + "Rooms-With-Bath-And-Mixer-Shower")?.Value);
             survey.WaterHeating.WWHRS.System.Clear();
-            var ind = Convert.ToInt32(instw.Element(ns + "WWHRS-Index-Number1")?.Value);
+            var ind = Convert.ToInt32(instw?.Element(ns + "WWHRS-Index-Number1")?.Value);
             if (ind > 0)
             {
                 survey.WaterHeating.WWHRS.WWHRSType = 2;
@@ -546,7 +546,7 @@ namespace RSAP.Converters
                         Orientation = PickerController.GetEnumValueBySchemaValue(PVPickers.Orientations, pv.Element(ns + "Orientation")?.Value),
                         Pitch = PickerController.GetEnumValueBySchemaValue(PVPickers.PitchTypes, pv.Element(ns + "Pitch")?.Value),
                         Overshading = PickerController.GetEnumValueBySchemaValue(PVPickers.OvershadingTypes, pv.Element(ns + "Overshading")?.Value),
-                        PeakPower = Convert.ToInt32(pv.Element(ns + "Peak-Power")?.Value),
+                        PeakPower = Convert.ToDouble(pv.Element(ns + "Peak-Power")?.Value),
                         Present = true
                     };
                     survey.Renewable.PVArray.Add(newpv);

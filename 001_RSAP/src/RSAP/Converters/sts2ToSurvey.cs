@@ -159,7 +159,7 @@ namespace RSAP.Converters
 
         private static void ServiceClient_Get_Survey_DetailsCompleted(object sender, Get_Survey_DetailsCompletedEventArgs e)
         {
-            var savedSurvey = sender as Survey_Class;
+            var savedSurvey = e.Error == null && string.IsNullOrEmpty(e.Result?.General?.ErrorsFound) ? e.Result : null;
 
             CreatedSurvey = savedSurvey != null ? SurveyFunctions.SurveyConstructor(savedSurvey.Info.SurveyType) : SurveyFunctions.SurveyConstructor();
 

@@ -39,7 +39,7 @@ namespace RSAP.MyEnums
             Upgrade_or_fit_insulation = 12,
             Install_interconnecting_pipe = 13,
             Install_second_outlet = 14,
-            Install_mesh_to_overflow_pipe = 14,
+            Install_mesh_to_overflow_pipe = 16,
             None = 15
         }
 

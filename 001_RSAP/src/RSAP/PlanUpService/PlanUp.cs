@@ -243,6 +243,7 @@ namespace RSAP.PlanUpService
 		{
 			// GetElementsByTagName searches all descendants of the floor, not just its direct
 			// children.
+			newFloor.Rooms = new List<RoomInformation>();
 			foreach (XmlElement room in floor.GetElementsByTagName("ROOM"))
 			{
 				var newRoom = new RoomInformation();
@@ -251,42 +252,44 @@ namespace RSAP.PlanUpService
 				newRoom.RoomHeading = room["ROOMHEADING"].InnerText;
 				newRoom.RoomPos = room["ROOMPOS"].InnerText;
 				ProcessRoomEPC(newRoom, room);
+				newFloor.Rooms.Add(newRoom);
 			}
 		}
 
 		/// <summary>
 		/// Builds seven WallInfo slots, one per building part, each filled by ProcessWallType from
-		/// the same WALLTYPES element.
+		/// its own child of the WALLTYPES element (MAIN, EXT1 to EXT4, NSCON, ALTERNATIVE).
 		/// </summary>
 		private void ProcessWallTypes(PlanUpData planUpData, XmlElement xmlElement)
 		{
 			planUpData.WallTypes = new WallTypesInformation();
 
 			planUpData.WallTypes.MainBuilding = new WallInfo();
-			ProcessWallType(planUpData.WallTypes.MainBuilding, xmlElement);
+			ProcessWallType(planUpData.WallTypes.MainBuilding, xmlElement["MAIN"]);
 
 			planUpData.WallTypes.Ext1 = new WallInfo();
-			ProcessWallType(planUpData.WallTypes.Ext1, xmlElement);
+			ProcessWallType(planUpData.WallTypes.Ext1, xmlElement["EXT1"]);
 
 			planUpData.WallTypes.Ext2 = new WallInfo();
-			ProcessWallType(planUpData.WallTypes.Ext2, xmlElement);
+			ProcessWallType(planUpData.WallTypes.Ext2, xmlElement["EXT2"]);
 
 			planUpData.WallTypes.Ext3 = new WallInfo();
-			ProcessWallType(planUpData.WallTypes.Ext3, xmlElement);
+			ProcessWallType(planUpData.WallTypes.Ext3, xmlElement["EXT3"]);
 
 			planUpData.WallTypes.Ext4 = new WallInfo();
-			ProcessWallType(planUpData.WallTypes.Ext4, xmlElement);
+			ProcessWallType(planUpData.WallTypes.Ext4, xmlElement["EXT4"]);
 
 			planUpData.WallTypes.NSCon = new WallInfo();
-			ProcessWallType(planUpData.WallTypes.NSCon, xmlElement);
+			ProcessWallType(planUpData.WallTypes.NSCon, xmlElement["NSCON"]);
 
 			planUpData.WallTypes.Alternative = new WallInfo();
-			ProcessWallType(planUpData.WallTypes.Alternative, xmlElement);
+			ProcessWallType(planUpData.WallTypes.Alternative, xmlElement["ALTERNATIVE"]);
 		}
 
 		private void ProcessWallType(WallInfo wallTypesMainBuilding, XmlElement xmlElement, bool alternative = false)
 		{
-			// Both values come from the first matching descendant, and empty text becomes 0.
+			// A slot the reply leaves out keeps 0. Empty text becomes 0.
+			if (xmlElement == null) return;
 			var construction = xmlElement.GetElementsByTagName("CONSTRUCTION")[0].InnerText;
 			wallTypesMainBuilding.Construction = Convert.ToInt32(string.IsNullOrEmpty(construction) ? "0" : construction);
 			var insulation = xmlElement.GetElementsByTagName("INSULATION")[0].InnerText;

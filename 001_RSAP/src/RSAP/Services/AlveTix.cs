@@ -89,7 +89,7 @@ namespace RSAP.Services
 
         public async Task<ImageResult> GetRatingsGraph(int country, int current, int potential)
         {
-            var urlToPost = Globals.ServiceAddress("http://rsapservice-live.example/Ratings/api/ratings");
+            var urlToPost = Globals.ServiceAddress("https://rsapservice-live.example/Ratings/api/ratings");
             var countryText = "";
             if (country.Equals(1) || country.Equals(2)) countryText = "England & Wales";
             if (country.Equals(3)) countryText = "Scotland";

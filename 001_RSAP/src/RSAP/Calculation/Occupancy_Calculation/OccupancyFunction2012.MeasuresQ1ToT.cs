@@ -255,15 +255,15 @@ namespace RSAP.Calculation.Occupancy_Calculation
 								SetupImprovementIssues_Cavity(ext, true);
 							}
 						}
-					}
-					else if (ext.AltWallInsulationType == 2)
-					{
-						if (ext.PropAge <= 6)
+						else if (ext.AltWallInsulationType == 2)
 						{
-							ext.AltWallInsulationType = 6;
-							ext.AltWallUValueKnown = true;
-							ext.AltWallUValue = u;
-							SetupImprovementIssues_Cavity(ext, true);
+							if (ext.PropAge <= 6)
+							{
+								ext.AltWallInsulationType = 6;
+								ext.AltWallUValueKnown = true;
+								ext.AltWallUValue = u;
+								SetupImprovementIssues_Cavity(ext, true);
+							}
 						}
 					}
 				}

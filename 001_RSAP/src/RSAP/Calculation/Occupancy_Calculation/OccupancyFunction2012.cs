@@ -100,7 +100,7 @@ namespace RSAP.Calculation.Occupancy_Calculation
                 conChoice = Convert.ToInt32(optionsValue.OptionValue);
             }
 
-            if (conChoice == 1)
+            if (conChoice == 1 && !hp)
             {
                 retValCon = HeatingEnums.HeatingControlsCode.Programmer_room_thermostat_and_TRVs_2106;
             }

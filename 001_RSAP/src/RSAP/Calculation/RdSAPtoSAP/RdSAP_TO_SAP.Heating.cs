@@ -436,15 +436,15 @@ namespace RSAP.Calculation.RdSAPtoSAP
                     switch (heatingSystem.SAPCode)
                     {
                         case 421:
-                            core.MHType = "Old (large volume) storage heaters";
+                            core.MHType = "In concrete slab (off-peak only)";
                             core.SGroup = "Off-peak tariffs";
                             break;
                         case 422:
-                            core.MHType = "Modern (slimline) storage heaters";
+                            core.MHType = "Integrated (storage+direct-acting)";
                             core.SGroup = "Off-peak tariffs";
                             break;
                         case 424:
-                            core.MHType = "Fan storage heaters";
+                            core.MHType = "In screed above insulation";
                             core.SGroup = "Standard tariff";
                             break;
                     }

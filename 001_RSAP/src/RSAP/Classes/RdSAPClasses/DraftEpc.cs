@@ -32,6 +32,7 @@ namespace RSAP.Classes.RdSAPClasses
             catch (Exception es)
             {
                 Console.WriteLine(es);
+                throw;
             }
 
             return html;

@@ -679,7 +679,17 @@ namespace RSAP.UI.RdSapPages
             ScreenBusy = false;
             var request = LodgementService.Instance.GetRequest(LodgementSvc.AssessmentAssessmentType.EPC, CurrentSurvey.General.RdSapID);
             request.XML = currentXML;
-            Navigation.PushAsync(new RdPdfViewer("", true, CurrentSurvey, request, true, DraftEpc.GetDraftEpc(currentXML)));
+            string draftHtml;
+            try
+            {
+                draftHtml = DraftEpc.GetDraftEpc(currentXML);
+            }
+            catch (Exception ex)
+            {
+                ProcessError(ex.Message);
+                return;
+            }
+            Navigation.PushAsync(new RdPdfViewer("", true, CurrentSurvey, request, true, draftHtml));
         }
 
         private void GetEPR()

@@ -22,7 +22,7 @@ namespace RSAP.UI.RdSapPages.SubPages
             CurrentSurvey = currentSurvey;
         }
 
-        private void BtnAddressSearch_OnClicked(object sender, EventArgs e)
+        private async void BtnAddressSearch_OnClicked(object sender, EventArgs e)
         {
             if (!SharedFunctions.IsOnline())
                 return;
@@ -44,17 +44,27 @@ namespace RSAP.UI.RdSapPages.SubPages
                 Security = myAddressService.ServiceSecurity
             };
 
-            var result = SearchAddressByUPRN(new AddressSearchService.SearchByUPRNRequest
+            try
             {
-                Request = addressRequest,
-                UPRN = TxtUprn.Text.Trim()
-            });
+                await SearchAddressByUPRN(new AddressSearchService.SearchByUPRNRequest
+                {
+                    Request = addressRequest,
+                    UPRN = TxtUprn.Text.Trim()
+                });
+            }
+            catch (Exception ex)
+            {
+                IsBusy = false;
+                ActivityIndicator.IsRunning = false;
+                ActivityIndicator.IsVisible = false;
+                await DisplayAlert("Address Search", ex.Message, "OK");
+            }
         }
 
         private async Task SearchAddressByUPRN(AddressSearchService.SearchByUPRNRequest request)
         {
             var response = await myAddressService.GetAddressByUPRN(request);
-            SearchByUPRNCompletedAsync(response);
+            await SearchByUPRNCompletedAsync(response);
         }
 
         private void BtnUprn_OnClicked(object sender, EventArgs e)
@@ -77,6 +87,8 @@ namespace RSAP.UI.RdSapPages.SubPages
             }
 
             IsBusy = false;
+            ActivityIndicator.IsRunning = false;
+            ActivityIndicator.IsVisible = false;
 
             if (response.Msg == null && response.Success)
             {
@@ -99,6 +111,8 @@ namespace RSAP.UI.RdSapPages.SubPages
                     Navigation.PopAsync();
                 });
             }
+            else
+                await DisplayAlert("Address Search", response.Msg ?? "No address information is available against this UPRN", "OK");
         }
     }
 }

@@ -379,7 +379,10 @@ namespace RSAP.UI.RdSapPages.SubControls.Legionella
                     galleryImageView.BindingContext = ImageGalleryViewModel;
                     ImgPhotos.Children.Add(galleryImageView);
                     galleryImageView.RemoveAt = new Action<int>((objModel) =>
-                        _ChangePhotoImages(galleryImageView, PhotoIndex));
+                    {
+                        DefectRisk.Images.RemoveAt(objModel);
+                        _ChangePhotoImages(galleryImageView, PhotoIndex);
+                    });
                     PhotoIndex = 0;
                 }
             }

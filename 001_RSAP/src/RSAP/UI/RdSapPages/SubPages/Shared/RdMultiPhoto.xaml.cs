@@ -50,12 +50,12 @@ namespace RSAP.UI.RdSapPages.SubPages.Shared
             SectionPictures = new List<ImageHelper.ImageDetailsAndPicture>();
             PermissionCheck.CheckStoragePermission();
             PermissionCheck.CheckPhotosPermission();
-            Update();
             LoadDevicePictures();
             //Setup new ImageHelper
             imageHelper = new ImageHelper(ImageDescriptor,CurrentSurvey.Info.GUID);            
             imageHelper.LoadLocalImages();
             CheckLocalImages();
+            Update();
             AddPhotosToSelectionGrid();
             SetupTimers();           
             if (SectionPictures.Any())
@@ -123,7 +123,7 @@ namespace RSAP.UI.RdSapPages.SubPages.Shared
             if (UploadData.Instance.DownloadListClean != null && UploadData.Instance.DownloadListClean.Any())
             {
                 foreach (var pic in SectionPictures)
-                    pic.imageDetails.ToDownload = UploadData.Instance.DownloadListClean.Where(b => b.GUID.Equals(CurrentSurvey.Info.GUID) && b.Name.Equals(Name)).FirstOrDefault() != null;
+                    pic.imageDetails.ToDownload = UploadData.Instance.DownloadListClean.Where(b => b.GUID == CurrentSurvey.Info.GUID && b.Name == pic.imageDetails.myImageName).FirstOrDefault() != null;
             }
 
         }
